@@ -1,0 +1,48 @@
+using Model;
+using IdeaBlade.Persistence.Rdb;
+using IdeaBlade.Persistence;
+
+namespace WebOrderModule.Helper_Classes
+{
+    public class cWebOrderDetail
+    {
+        /// <summary>
+        /// True when the line is null, a null entity, or has no company code; the last rule treats
+        /// lines never tied to a company as empty.
+        /// </summary>
+        public static bool isNullEntity(WebOrderDetail pItem)
+        {
+            bool _mse_tmp_bool_137;
+            try
+            {
+                if (pItem == null)
+                {
+                    _mse_tmp_bool_137 = true;
+                }
+                else if (pItem.IsNullEntity)
+                {
+                    _mse_tmp_bool_137 = true;
+                }
+                else if (!((WebOrderDetailDataRow)pItem).CompanyCode.HasValue)
+                {
+                    _mse_tmp_bool_137 = true;
+                }
+                else
+                {
+                    _mse_tmp_bool_137 = false;
+                }
+            }
+            catch
+            {
+                // Rethrows unchanged, so the cast or a property access failure reaches the caller
+                // as is.
+                throw;
+            }
+            finally
+            {
+            }
+
+            return _mse_tmp_bool_137;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+
+namespace WebOrderModule.Helper_Classes
+{
+    public class cWebOrderHelper
+    {
+        /// <summary>
+        /// Three lines joined with Environment.NewLine. The text warns that cancelling does not
+        /// touch payments or the website.
+        /// </summary>
+        public static string CancelOrderPrompt
+        {
+            get
+            {
+                string _mse_tmp_string;
+                try
+                {
+                    string lPromptString = "All refunds/voids need to be done through the webstore.";
+                    lPromptString += Environment.NewLine + "This action does not effect payments/website.";
+                    lPromptString += Environment.NewLine + "Are you sure you want to cancel this order?";
+                    _mse_tmp_string = lPromptString;
+                }
+                catch
+                {
+                    throw;
+                }
+                finally
+                {
+                }
+
+                return _mse_tmp_string;
+            }
+        }
+
+        public static string CancelledOrder
+        {
+            get
+            {
+                string _mse_tmp_string;
+                try
+                {
+                    // Fixed marker text for a cancelled order. Anything that searches for it must
+                    // match this exact string.
+                    _mse_tmp_string = "******CANCELLED***ORDER******";
+                }
+                catch
+                {
+                    throw;
+                }
+                finally
+                {
+                }
+
+                return _mse_tmp_string;
+            }
+        }
+    }
+}
