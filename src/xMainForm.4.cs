@@ -22,7 +22,6 @@ using Model;
 using SplashScreen;
 
 using WebOrderModule.Api2Cart;
-using WebOrderModule.Api2Cart.Model;
 using WebOrderModule.Helper_Classes;
 using WebOrderModule.Management;
 using WebOrderModule.Report;

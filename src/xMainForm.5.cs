@@ -17,18 +17,9 @@ namespace WebOrderModule
   public partial class xMainForm : DevExpress.XtraEditors.XtraForm
   {
 
-    //the persistence manager
-    public static PersistenceManager mPersMgr;
 
   
-    //the datatables
-    EntityList<WebOrderHeader> mWebOrderHeader;
-    EntityList<WebOrderHeader> mWebOrderHeaderTemp;
-    EntityList<WebOrderDetail> mWebOrderDetail;
-    EntityList<InvWebField> mInvWebFields;
 
-    BindingSource mWebOrderHeaderBS;
-    ArrayList mNewWebItems;
 
     private void CreateNewWebOrderHeader(AspDotNetStorefrontImportResultGetOrder vOrder)
     {
