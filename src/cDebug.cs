@@ -9,7 +9,7 @@ namespace WebOrderModule {
     /// Trace helpers gated by DebugSettings switches. Each switch is read at call time, so a toggle
     /// takes effect at once.
     /// </summary>
-    public class cDebug {
+    public partial class cDebug {
         public static void log(string comment, bool trigger) {
             IdeaBlade.Util.TraceFns.WriteLineIf(trigger, comment);
         }

@@ -304,8 +304,8 @@ namespace WebOrderModule
                     EntityList<Entity> el = new EntityList<Entity>();
                     // This Purchase branch reads TransferHeader and TransferDetail from the cache
                     // of asyncPersMgr04, the same types the Transfer branch reads.
-                    el.ReplaceRange(asyncPersMgr04.GetEntities<TransferHeader>(QueryStrategy.CacheOnly));
-                    el.AddRange(asyncPersMgr04.GetEntities<TransferDetail>(QueryStrategy.CacheOnly));
+                    el.ReplaceRange(asyncPersMgr04.GetEntities<POHeader>(QueryStrategy.CacheOnly));
+                    el.AddRange(asyncPersMgr04.GetEntities<PODetail>(QueryStrategy.CacheOnly));
 
                     // Put the changes into the main Manager
                     mPersMgr.ImportEntities(el, MergeStrategy.OverwriteChangedWithCacheAndCancel);

@@ -690,7 +690,7 @@ namespace WebOrderModule
             // the same catch.
             try
             {
-                PingReply reply1 = aPing.Send("rt1.status-host.example", 2000);
+                PingReply reply1 = aPing.Send(ProgramSettings.Default.PingHost, 2000);
                 if (reply1.Status != IPStatus.Success)
                 {
                     throw (new Exception("no internet connection"));

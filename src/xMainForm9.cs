@@ -575,7 +575,7 @@ namespace WebOrderModule
             {
             }
 
-            this.WsiGetOrdersComplete = true;
+            WsiGetOrdersComplete = true;
 
             // The list is reloaded only while the web order page is showing; other pages see the
             // new orders the next time they load.
@@ -629,6 +629,7 @@ namespace WebOrderModule
                 aPingDone = false;
                 TestInternetAsync();
             }
+            CheckWsiGetOrdersTrigger();
 
             if (!CheckWsiSettings()) labelWsiSetupWarning.Visible = true;
             else

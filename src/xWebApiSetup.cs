@@ -367,10 +367,10 @@ namespace WebOrderModule
             this.checkA2CAutoAssign.Properties.BeginInit();
             this.checkA2CUpdateOrder.Properties.BeginInit();
             this.mApiCredGC.BeginInit();
-            this.mApiCredBS.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mApiCredBS)).BeginInit();
             this.mApiCredGV.BeginInit();
             this.repositoryItemLookUpEdit1.BeginInit();
-            this.mSiteTypeBS.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mSiteTypeBS)).BeginInit();
             this.tabAspDotNetStorefront.SuspendLayout();
             this.comboSecurityProtocol.Properties.BeginInit();
             this.checkQuantityUpdate.Properties.BeginInit();
@@ -702,10 +702,10 @@ namespace WebOrderModule
             this.checkA2CAutoAssign.Properties.EndInit();
             this.checkA2CUpdateOrder.Properties.EndInit();
             this.mApiCredGC.EndInit();
-            this.mApiCredBS.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mApiCredBS)).EndInit();
             this.mApiCredGV.EndInit();
             this.repositoryItemLookUpEdit1.EndInit();
-            this.mSiteTypeBS.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mSiteTypeBS)).EndInit();
             this.tabAspDotNetStorefront.ResumeLayout(false);
             this.tabAspDotNetStorefront.PerformLayout();
             this.comboSecurityProtocol.Properties.EndInit();

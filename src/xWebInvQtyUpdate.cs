@@ -125,7 +125,7 @@ namespace WebOrderModule {
         private void UpdateWebInvQty() {
             // The configured store API name picks the path. "---None" or any other name sends
             // nothing, and the dialog still closes.
-            switch (Helper_Classes.cProgramSetting.WebApiName) {
+            switch (cProgramSetting.WebApiName) {
                 case "Api2Cart":
                     SendWebQtyUpdate_Api2Cart();
                     break;
@@ -237,7 +237,7 @@ namespace WebOrderModule {
 
                             // Same batching as the storefront path. Each field's current WebQty is
                             // copied into WebQtyOld and TempQty before it is buffered.
-                            if (this.mInvWebBuffer.Count >= Helper_Classes.cProgramSetting.PushPricesBatchSize) {
+                            if (this.mInvWebBuffer.Count >= cProgramSetting.PushPricesBatchSize) {
                                 this.WsiUpdateWebInvQtySendXml();
                                 this.mInvWebBuffer.Clear();
                             }
@@ -329,7 +329,7 @@ namespace WebOrderModule {
 
                 // Sends a full batch as soon as one fills, then starts a new one. With a batch
                 // size of 50 and 120 web fields, three calls go out with 50, 50 and 20 fields.
-                if (this.mInvWebBuffer.Count >= Helper_Classes.cProgramSetting.PushPricesBatchSize) {
+                if (this.mInvWebBuffer.Count >= cProgramSetting.PushPricesBatchSize) {
                     this.UpdateWebInvQtySendXml();
                     this.mInvWebBuffer.Clear();
                 }

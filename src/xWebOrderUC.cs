@@ -63,6 +63,7 @@ namespace WebOrderModule
             mPersMgr = pPersMgr;
             ConfigureBindingSources();
             RestoreSavedLayout();
+            timer1.Start();
         }
 
         private void ConfigureBindingSources()

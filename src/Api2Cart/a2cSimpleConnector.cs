@@ -17,7 +17,7 @@ namespace WebOrderModule.Api2Cart
     /// </summary>
     public class a2cSimpleConnector
     {
-        private const string APICART_URL = "https://api.api2cart.com/v1.0/";
+        private static string APICART_URL { get { return WebOrderModule.Settings.WelvoliaSettings.Default.Api2CartUrl; } }
 
 
         private string StoreKey, ApiKey, DataFormat;
@@ -83,6 +83,7 @@ namespace WebOrderModule.Api2Cart
             {
                 sbReturn.AppendLine(responseFromServer);
             }
+            response.Close();
 
             cDebug.log_WelvoliaLogRawRequest("Api2Cart result", sbReturn);
 
