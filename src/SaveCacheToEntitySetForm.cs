@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using IdeaBlade.Persistence;
-using Model;
 
 namespace WebOrderModule
 {
@@ -33,13 +32,13 @@ namespace WebOrderModule
         }
 
         /// <summary>
-        /// Nothing is written when nobody signed in or no company data was loaded, so the file of the
-        /// last session is kept.
+        /// The start-up load ends by setting the manager to CacheOnly; before that (no sign-in, or
+        /// the load never ran) the cache is incomplete and the file of the last session is kept.
         /// </summary>
         public void SaveEntitySet()
         {
             if (mPersMgr == null || CommonUser.CurrentUser == null
-                || mPersMgr.GetEntities<CompanyInfo>(QueryStrategy.CacheOnly).Count == 0)
+                || mPersMgr.DefaultQueryStrategy.FetchStrategy != FetchStrategy.CacheOnly)
             {
                 Dispose();
                 return;

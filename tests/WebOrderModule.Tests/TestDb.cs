@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using IdeaBlade.Persistence;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WebOrderModule.Tests {
     /// <summary>
     /// The test database weborder_test, made once per run from Model/schema.sql and stubs/seed.sql,
