@@ -17,8 +17,11 @@ INSERT INTO employee (employeeid, companycode, username, password, firstname, la
 INSERT INTO role (id, companycode, name) VALUES (1, 1, 'Administrator');
 INSERT INTO employeerole (id, employeeid, roleid) VALUES (1, 1, 1);
 INSERT INTO securityrights (id, name, description) VALUES
- (1, 'WebOrders', 'Web orders'), (2, 'WebItems', 'Web items'), (3, 'Setup', 'Setup'), (4, 'Reports', 'Reports');
-INSERT INTO rolerights (assignid, roleid, rightid) VALUES (1, 1, 1), (2, 1, 2), (3, 1, 3), (4, 1, 4);
+ (1, 'WebOrder - General - Assign Orders To Stores', 'Assign web orders to stores'),
+ (2, 'WebOrder - General - Mass Mark WebOrders Shipped Admin', 'Mark many web orders shipped'),
+ (3, 'Inventory - General - Add Inventory Item', 'Add inventory items'), (4, 'Inventory - General - Add Barcode', 'Add barcodes'),
+ (5, 'Inventory - General - Serial Numbers', 'Serial numbers'), (6, 'Inventory - General - Build Break Kits', 'Build and break kits');
+INSERT INTO rolerights (assignid, roleid, rightid) VALUES (1, 1, 1), (2, 1, 2), (3, 1, 3), (4, 1, 4), (5, 1, 5), (6, 1, 6);
 
 INSERT INTO departments (departmentcode, companycode, description) VALUES ('APP', 1, 'Apparel'), ('ACC', 1, 'Accessories');
 INSERT INTO categories (categorycode, companycode, description, departmentcode, inactive) VALUES

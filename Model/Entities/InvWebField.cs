@@ -31,6 +31,7 @@ namespace Model
             pm.GenerateId(e, IdEntityColumn);
             e.CompanyCode = Validation.LoginClientCore.CompanyCode;
             e.ItemNum = itemNum;
+            e.WebSku = "";
             e.Inactive = false;
             e.AddToManager();
             return e;
