@@ -16,7 +16,7 @@ namespace WebOrderModule {
             catch (Exception ex) {
                 // Only exceptions whose message names the object 'xMainForm' are swallowed; all
                 // others are rethrown with their stack intact.
-                if (!ex.Message.Contains("Object name: 'xMainForm'")) {
+                if (!ex.Message.Contains("Object name: 'xMainForm'") && !ex.Message.Contains("Object name: 'WebOrderModule.xMainForm'")) {
                     throw;
                 }
             }

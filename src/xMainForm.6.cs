@@ -335,7 +335,7 @@ namespace WebOrderModule {
                     // do nothing
                 }
             } finally {
-                aPing.SendAsyncCancel();
+                try { aPing.SendAsyncCancel(); } catch (InvalidOperationException) { }
                 // Set on every completion, including errors, so callers waiting on it are not left
                 // blocked.
                 aPingDone = true;

@@ -74,6 +74,7 @@ INSERT INTO weborderheader (id, companycode, ordernumber, orderguid, orderdate, 
  (3, 1, '100233', '5b0e8f1c-1d2a-4f3b-8c11-000000100233', now() - interval '3 hours', '503', true, false, false, 1,
   'UPS Ground', 6.50, 39.50, 2.37, 48.37, 'Priya Natarajan', '207-555-0102', 'priya.n@example.com', '9 Pine Road', NULL,
   'Portland', 'ME', '04101', 'United States', 3, 3, 'Priya Natarajan', '207-555-0102', 'Priya Natarajan', '207-555-0102', 'en-US', 'Credit Card', 'Visa', 'Priya Natarajan', '1881');
+UPDATE weborderheader SET shippedvia = '' WHERE shippedvia IS NULL;
 
 INSERT INTO weborderdetail (id, companycode, weborderheaderid, itemnum, invwebfieldid, productid, productsku, webname, description,
     chosencolor, chosensize, price, quantity, shippedqty, extprice) VALUES

@@ -17,6 +17,7 @@ namespace Model
             e.IsAssigned = false;
             e.IsShipped = false;
             e.ReadyToShip = false;
+            e.ShippedVia = "";
             e.AddToManager();
             return e;
         }
