@@ -302,8 +302,8 @@ namespace WebOrderModule
 
                     // Get the changed Purchase entities, (and detached entities, and Romoved entities from query cache)
                     EntityList<Entity> el = new EntityList<Entity>();
-                    // This Purchase branch reads TransferHeader and TransferDetail from the cache
-                    // of asyncPersMgr04, the same types the Transfer branch reads.
+                    // This Purchase branch reads POHeader and PODetail from the cache of
+                    // asyncPersMgr04, where the purchase query put them.
                     el.ReplaceRange(asyncPersMgr04.GetEntities<POHeader>(QueryStrategy.CacheOnly));
                     el.AddRange(asyncPersMgr04.GetEntities<PODetail>(QueryStrategy.CacheOnly));
 
