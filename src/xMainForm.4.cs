@@ -646,9 +646,9 @@ namespace WebOrderModule
             }
 
             // Saving happens only when new headers were created. The 5 is passed to
-            // SaveAllChanges_General as it stands.
-            if (mWebOrderHeaderTemp.Count > 0)
-                cPersistenceHelper.SaveAllChanges_General(mPersMgr, 5);
+            // SaveAllChanges_General as it stands. Saved orders are marked not new in the store.
+            if (mWebOrderHeaderTemp.Count > 0 && cPersistenceHelper.SaveAllChanges_General(mPersMgr, 5))
+                WsiUpdateIsNewSendXml(mWebOrderHeaderTemp);
 
         }
 

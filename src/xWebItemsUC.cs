@@ -74,8 +74,15 @@ namespace WebOrderModule
 
         private void mMultiSiteButton_Click(object sender, EventArgs e)
         {
-            // An empty list means the dialog was closed without saving.
-            List<a2cProductId2> sites = xApi2CartMultiSiteSet.ShowForm(mPersMgr);
+            SetSiteFlags(xApi2CartMultiSiteSet.ShowForm(mPersMgr));
+        }
+
+        /// <summary>
+        /// Sets the sites' enabled flags on every visible web item, saves the items and sends each to the
+        /// sites (a site switched off gets quantity 0). An empty list means the dialog was closed without saving.
+        /// </summary>
+        private void SetSiteFlags(List<a2cProductId2> sites)
+        {
             if (sites == null || sites.Count == 0) return;
 
             EntityList<InvWebField> changed = new EntityList<InvWebField>();
@@ -98,6 +105,8 @@ namespace WebOrderModule
                 changed.Add(item);
             }
             if (changed.Count > 0) cPersistenceHelper.SaveAllChanges_General(mPersMgr, changed, 5);
+            foreach (InvWebField item in changed)
+                a2cInterface.UpdateProduct(mPersMgr, item, new a2cProductUpdate(item.WebId) { inactive = item.Inactive == true }, false);
             LoadData();
         }
 

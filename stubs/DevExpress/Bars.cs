@@ -181,7 +181,6 @@ namespace DevExpress.XtraBars
     public class BarManager : Component, ISupportInitialize
     {
         private Control form;
-        public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
         public BarCollection Bars { get; } = new BarCollection();
         public BarItemCollection Items { get; } = new BarItemCollection();
@@ -242,7 +241,6 @@ namespace DevExpress.XtraBars
     public class PopupMenu : Component, ISupportInitialize
     {
         private ContextMenuStrip menu;
-        public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public string Name { get; set; }
         public BarManager Manager { get; set; }

@@ -119,7 +119,12 @@ namespace DevExpress.XtraGrid.Columns
 
         public string Name { get; set; }
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
-        public string Caption { get { return string.IsNullOrEmpty(caption) ? fieldName : caption; } set { caption = value; Changed(); } }
+        /// <summary>Without a Caption the header is the FieldName split into words ("OrderNumber" shows "Order Number").</summary>
+        public string Caption
+        {
+            get { return string.IsNullOrEmpty(caption) ? System.Text.RegularExpressions.Regex.Replace(fieldName, "(?<=[a-z])(?=[A-Z])", " ") : caption; }
+            set { caption = value; Changed(); }
+        }
         public int Width { get { return width; } set { width = value; Changed(); } }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
@@ -426,17 +431,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellPainting += OnCellPainting;
             grid.RowPostPaint += OnRowPostPaint;
             grid.DataError += (s, e) => e.ThrowException = false;
+            grid.CurrentCellChanged += (s, e) => { int i = GetDataSourceRowIndex(FocusedRowHandle); if (GridControl?.DataSource is BindingSource bs && i >= 0 && i < bs.Count) bs.Position = i; };
             Bind();
         }
 
         protected override void OnEndInit()
         {
-            if (SortInfo.Count > 0)
-                for (int i = 0; i < SortInfo.Count; i++)
-                {
-                    SortInfo[i].Column.SortOrder = SortInfo[i].SortOrder;
-                    if (i < GroupCount) SortInfo[i].Column.GroupIndex = i;
-                }
+            for (int i = 0; i < SortInfo.Count; i++)
+            {
+                SortInfo[i].Column.SortOrder = SortInfo[i].SortOrder;
+                if (i < GroupCount) SortInfo[i].Column.GroupIndex = i;
+            }
             defaultLayout = SaveLayout();
             OnColumnsChanged();
         }

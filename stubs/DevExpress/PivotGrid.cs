@@ -526,19 +526,24 @@ namespace DevExpress.XtraPivotGrid
             return string.Join("\n", parts);
         }
 
-        /// <summary>Texts and values of table row <paramref name="row"/>; repeated outer row values are left blank.</summary>
+        /// <summary>
+        /// Texts and values of table row <paramref name="row"/>. A detail row leaves blank the outer values it shares with the
+        /// detail row before it; a subtotal row shows only "value Total" in its field's column.
+        /// </summary>
         private object[] RowValues(int row)
         {
             var values = new List<object>();
             var tr = tableRows[row];
             var rk = tr.Key;
-            var previous = row > 0 ? tableRows[row - 1] : null;
-            bool same = previous?.Key != null && previous.Level == rowFields.Count;
+            int previous = row - 1;
+            while (previous >= 0 && tableRows[previous].Level < rowFields.Count) previous--;
+            bool same = previous >= 0 && tableRows[previous].Key != null;
             for (int i = 0; i < rowFields.Count; i++)
             {
-                same = same && previous.Key.Texts[i] == rk?.Texts[i] && i < tr.Level;
+                same = same && i < rowFields.Count - 1 && tableRows[previous].Key.Texts[i] == rk?.Texts[i];
                 string text = rk == null ? (i == 0 ? "Grand Total" : "")
-                    : i > tr.Level ? "" : i == tr.Level ? rk.Texts[i] + " " + (tr.Summary?.ToString() ?? "Total") : same ? "" : rk.Texts[i];
+                    : tr.Level < rowFields.Count ? (i == tr.Level ? rk.Texts[i] + " " + (tr.Summary?.ToString() ?? "Total") : "")
+                    : same ? "" : rk.Texts[i];
                 values.Add(text);
             }
             foreach (var dc in columns)

@@ -131,7 +131,6 @@ namespace DevExpress.XtraPrinting
 
     public class PrintingSystem : Component, ISupportInitialize
     {
-        public PrintingSystem() { }
         public PrintingSystem(IContainer container) { container?.Add(this); }
         public ArrayList Links { get; } = new ArrayList();
         public void BeginInit() { }
@@ -144,7 +143,6 @@ namespace DevExpress.XtraPrinting
         private List<string> lines = new List<string>();
         private int nextLine;
 
-        public PrintableComponentLink() { }
         public PrintableComponentLink(IContainer container) { container?.Add(this); }
         public object Component { get; set; }
         public bool Landscape { get; set; }

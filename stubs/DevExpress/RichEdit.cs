@@ -48,10 +48,7 @@ namespace DevExpress.XtraRichEdit.Design
 
 namespace DevExpress.XtraRichEdit.UI
 {
-    public class RichEditBarController : Component
-    {
-        public RichEditControl Control { get; set; }
-    }
+    public class RichEditBarController : Component { }
 
     public class FontBar : Bar { }
     public class ParagraphBar : Bar { }

@@ -8,7 +8,7 @@ using WebOrderModule.Settings;
 namespace WebOrderModule.Tests {
     /// <summary>
     /// Starts stubs/StoreServer (both web stores) on 127.0.0.1 once per run, with its data fresh, and points
-    /// the program's WSI and Api2Cart addresses at it. The server stops with the test process.
+    /// the program's WSI and Api2Cart addresses at it. A server left by an earlier run is stopped first.
     /// </summary>
     public static class TestStore {
         public const int Port = 18089;
@@ -19,8 +19,9 @@ namespace WebOrderModule.Tests {
         public static void Start() {
             if (server == null) {
                 string exe = Path.Combine(TestDb.RepoRoot, "stubs", "StoreServer", "bin", "Debug", "net48", "StoreServer.exe");
-                server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port) { UseShellExecute = false, RedirectStandardOutput = true });
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { server.Kill(); } catch { } };
+                // A server left by an earlier run (the test host is killed without exit events) would keep its changes.
+                Process.Start("pkill", "-f \"StoreServer.exe " + Port + "\"").WaitForExit();
+                server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
                 for (int i = 0; i < 100; i++) {
                     try { using (new TcpClient("127.0.0.1", Port)) break; } catch (SocketException) { Thread.Sleep(100); }
                 }

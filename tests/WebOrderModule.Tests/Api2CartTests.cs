@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using Model;
+using WebOrderModule.Api2Cart;
+using WebOrderModule.Helper_Classes;
+using WebOrderModule.Settings;
+using Xunit;
+
+namespace WebOrderModule.Tests {
+    /// <summary>
+    /// The Api2Cart jobs against the stand-in store's two sites (North Shop, South Shop, inserted as Api2CartCred rows),
+    /// with web items for its Canvas Tote, Ceramic Mug and Wool Beanie products (3 on hand in each store).
+    /// Effects are read back from the sites through the program's a2c* classes, or from the database.
+    /// </summary>
+    public class Api2CartTests : IDisposable {
+        static readonly object sync = new object();
+        static string north, south;   // the sites' Api2CartCred ids
+        readonly string apiName = ProgramSettings.Default.WebApiName;
+        readonly PersistenceManager pm;
+
+        public Api2CartTests() {
+            lock (sync) if (north == null) AddSitesAndItems();
+            pm = TestDb.LoggedIn();
+            var q = new RdbQuery(typeof(Employee));
+            q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, "admin");
+            CommonUser.CurrentUser = pm.GetEntity<Employee>(q, QueryStrategy.Normal);
+            cQtyUpdate.createdInvStoreQty = new EntityList<InvStoreQuantity>();
+            ProgramSettings.Default.WebApiName = "Api2Cart";
+            a2cInterface.siteList = null;
+            a2cInterface.webQtys = null;
+            xMainForm.a2cErrorList = new List<a2cError>();
+        }
+
+        public void Dispose() {
+            ProgramSettings.Default.WebApiName = apiName;
+            a2cInterface.siteList = null;
+        }
+
+        static void AddSitesAndItems() {
+            TestDb.Make();
+            TestStore.Start();
+            TestDb.Sql("insert into api2cartcred (companycode, name, apikey, storekey, carttype, inactive) values " +
+                "(1, 'North Shop', '" + TestStore.ApiKey + "', '" + TestStore.NorthKey + "', 'Magento', false), " +
+                "(1, 'South Shop', '" + TestStore.ApiKey + "', '" + TestStore.SouthKey + "', 'Magento', false)");
+            string n = TestDb.Sql("select id from api2cartcred where name = 'North Shop'"), s = TestDb.Sql("select id from api2cartcred where name = 'South Shop'");
+            WebItem(n, s, "Canvas Tote", "TOTE-200", "102", "202", "TOTE-200");
+            WebItem(n, s, "Ceramic Mug", "MUG-300", "103", "203", "MUG-300");
+            WebItem(n, s, "Wool Beanie", "HAT-400", "104", "204", "HAT-400-GRY", "HAT-400-BLK");
+            south = s;
+            north = n;
+        }
+
+        // A web item with the site product ids stored per site, its inventory items (one per variant Sku) and their stock.
+        static void WebItem(string n, string s, string name, string webSku, string northProduct, string southProduct, params string[] skus) {
+            string ids = n + ",True,North Shop," + northProduct + ",False;" + s + ",True,South Shop," + southProduct + ",False";
+            string id = TestDb.Sql("insert into invwebfield (companycode, webid, webname, websku, webprice, inactive, api2cartprodids) values (1, '" +
+                northProduct + "', '" + name + "', '" + webSku + "', 10, false, '" + ids + "') returning id").Split('\n')[0];
+            foreach (string sku in skus) {
+                string item = TestDb.Sql("insert into inventory (companycode, sku, description, iswebitem, iswebonly, inactive, invwebfieldid, price) values (1, '" +
+                    sku + "', '" + name + "', true, false, false, " + id + ", 10) returning itemnum").Split('\n')[0];
+                TestDb.Sql("insert into invstorequantity (companycode, itemnum, invgroupid, locationid, locationohqty, minqty, maxqty, inactive) " +
+                    "select 1, " + item + ", invgroupid, invgroupid, 3, 0, 0, false from invgroup");
+            }
+        }
+
+        static a2cSimpleConnector Site(string storeKey) { return new a2cSimpleConnector(storeKey, TestStore.ApiKey); }
+
+        static Api2Cart.Json.Product Product(string storeKey, string id) {
+            return a2cProduct.info_json(Site(storeKey), new a2cProductUpdate(id), false).Single();
+        }
+
+        xMainForm MainForm() {
+            var form = new xMainForm();
+            xMainForm.mPersMgr = pm;
+            return form;
+        }
+
+        [Fact]
+        public void NewOrdersOfEachSiteBecomeWebOrdersOnce() {
+            using (var form = MainForm()) {
+                for (int run = 0; run < 2; run++) {
+                    var work = new DoWorkEventArgs(null);
+                    Reflect.Call(form, "bgApi2Cart_DoWork", null, work);
+                    Reflect.Call(form, "bgApi2Cart_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(work.Result, null, false));
+                }
+            }
+            string lines = "select string_agg(d.productsku, ',' order by d.productsku) from weborderdetail d join weborderheader h on h.id = d.weborderheaderid ";
+            Assert.Equal("MUG-300,TEE-100-RED-M", TestDb.Sql(lines + "where h.orderguid = '5001' and h.locale = 'North Shop'"));
+            Assert.Equal("MUG-300,TEE-100-BLU-M", TestDb.Sql(lines + "where h.orderguid = '7001' and h.locale = 'South Shop'"));
+            Assert.Equal("Dana Whitfield", TestDb.Sql("select customername from weborderheader where orderguid = '5001'"));
+            Assert.Equal("3", TestDb.Sql("select count(*) from weborderheader where locale in ('North Shop', 'South Shop')"));
+        }
+
+        [Fact]
+        public void ChangedQuantityReachesTheSiteProduct() {
+            long item = long.Parse(TestDb.Sql("select itemnum from inventory where sku = 'MUG-300'"));
+            TestDb.Sql("update invstorequantity set locationohqty = locationohqty + 5 where invgroupid = 1 and itemnum = " + item);
+            var q = new RdbQuery(typeof(InvStoreQuantity));
+            q.AddClause(InvStoreQuantityDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, item);
+            q.AddClause(InvStoreQuantityDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, 1L);
+            var changed = pm.GetEntity<InvStoreQuantity>(q, QueryStrategy.Normal);
+            using (var form = MainForm()) {
+                Reflect.Set(form, "mInvUpdateList", new EntityList<InvStoreQuantity> { changed });
+                Reflect.Set(form, "mInvUpdateIdList", new List<long>());
+                Reflect.Call(form, "bgSendQtyUpdate_Api2Cart_DoWork", null, new DoWorkEventArgs(null));
+            }
+            Assert.Equal(decimal.Parse(TestDb.Sql("select sum(locationohqty) from invstorequantity where itemnum = " + item)), Product(TestStore.NorthKey, "103").quantity);
+        }
+
+        [Fact]
+        public void ReadyToShipOrderReachesItsSiteAsShipped() {
+            // The South site's order (not the first site's), as the import would have made it.
+            var header = WebOrderHeader.Create(pm);
+            header.OrderGUID = "7001";
+            header.OrderNumber = "2001";
+            header.Locale = "South Shop";
+            header.ReadyToShip = true;
+            header.IsShipped = false;
+            header.ShippedVia = "UPS";
+            header.ShippingTrackingNumber = "1Z7001";
+            bool updateOrder = WsiSettings.Default.a2cUpdateOrder;
+            WsiSettings.Default.a2cUpdateOrder = true;
+            try {
+                using (var form = MainForm()) Reflect.Call(form, "ProcessReadyToShipOrders_Api2Cart");
+                Assert.Equal("true|false", TestDb.Sql("select isshipped || '|' || readytoship from weborderheader where id = " + header.Id));
+            } finally {
+                WsiSettings.Default.a2cUpdateOrder = updateOrder;
+                TestDb.Sql("delete from weborderheader where id = " + header.Id);   // leaves the order to the import test
+            }
+            var site = cApi2CartCred.getList(pm).Single(c => c.Name == "South Shop");
+            var order = a2cOrder.list_json(Site(TestStore.SouthKey), 100, "2000-01-01 00:00:00", site).Single(o => o.id == "7001");
+            Assert.Equal("Complete", order.status);
+        }
+
+        [Fact]
+        public void SetupTabTestsSiteKeysAndRetrievesShippingMethods() {
+            using (var setup = new xWebApiSetup(pm)) {
+                Reflect.Call(setup, "Api2Cart_Load");
+                // What the Test button runs: the carriers of both sites, no error.
+                var carriers = a2cInterface.cart_info(pm);
+                Assert.Equal(new[] { "DHL Express", "FedEx 2Day", "UPS Ground", "UPS Ground", "USPS Priority Mail" }, carriers.Select(c => c.name).OrderBy(c => c));
+                Assert.Empty(xMainForm.a2cErrorList);
+
+                // What Retrieve Shipping Methods runs: the distinct methods, kept in the company's WebShippingMethod row.
+                Assert.Equal(4, a2cInterface.getShippingMethods(pm));
+                Assert.Contains("DHL Express", TestDb.Sql("select xmlstring from webshippingmethod where companycode = 1"));
+
+                // A site added in the grid with a wrong key adds no carriers and shows in the Error List.
+                Reflect.Call(setup, "Api2Cart_Add");
+                var added = Reflect.Get<EntityList<Api2CartCred>>(setup, "mApiCred").Single(c => c.StoreKey == null);
+                added.ApiKey = "WRONG-KEY";
+                added.StoreKey = TestStore.NorthKey;
+                Assert.Equal(carriers.Count, a2cInterface.cart_info(pm).Count);
+                Assert.Equal("Incorrect API Key", xMainForm.a2cErrorList.Single().return_message);
+            }
+        }
+
+        [Fact]
+        public void WebInventorySetupKeepsStoreToSiteChoices() {
+            using (var form = new xWebInvSetup2(pm)) {
+                Reflect.Click(form, "xWebInvSetup2_Load");
+                Reflect.Get<List<a2cStoreData>>(form, "mStoreData").Single(r => r.InvGroupId == 2 && r.storeKey == south).isEnabled = false;
+                Reflect.Click(form, "buttonSave_Click");
+            }
+            using (var form = new xWebInvSetup2(TestDb.LoggedIn())) {
+                Reflect.Click(form, "xWebInvSetup2_Load");
+                var rows = Reflect.Get<List<a2cStoreData>>(form, "mStoreData").Where(r => r.storeKey == north || r.storeKey == south);
+                Assert.Equal(new[] { "1 North Shop True", "1 South Shop True", "2 North Shop True", "2 South Shop False" },
+                    rows.Select(r => r.InvGroupId + " " + r.SiteName + " " + r.isEnabled).OrderBy(r => r));
+            }
+        }
+
+        [Fact]
+        public void WebItemEditedInTheEditorReachesTheSiteProduct() {
+            var item = cInvWebField.getSingle(pm, long.Parse(TestDb.Sql("select id from invwebfield where websku = 'TOTE-200'")));
+            using (var edit = new xWebItemEdit(pm, item)) {
+                Reflect.Click(edit, "xWebItemEdit_Load");
+                Reflect.Get<Control>(edit, "mWebName_TE").Text = "Harbor Canvas Tote";
+                Reflect.Get<Control>(edit, "mWebPrice_TE").Text = "26.5";
+                Reflect.Click(edit, "buttonSave_Click");
+            }
+            var product = Product(TestStore.NorthKey, "102");
+            Assert.Equal("Harbor Canvas Tote", product.name);
+            Assert.Equal(26.5m, product.price);
+            Assert.Equal("Harbor Canvas Tote", TestDb.Sql("select webname from invwebfield where id = " + item.Id));
+        }
+
+        [Fact]
+        public void MultiSiteFlagReachesTheSites() {
+            List<a2cProductId2> sites;
+            using (var dialog = new xApi2CartMultiSiteSet(pm)) {
+                Reflect.Click(dialog, "xApi2CartMultiSiteSet_Load");
+                sites = Reflect.Get<List<a2cProductId2>>(dialog, "siteIntegration");
+                Assert.All(sites, s => Assert.False(s.isEnabled));   // with several sites none is ticked at first
+                sites.Single(s => s.store_key == north).isEnabled = true;
+                Reflect.Click(dialog, "buttonSave_Click");
+            }
+            using (var items = new xWebItemsUC(pm)) {
+                items.LoadData();
+                Reflect.Call(items, "SetSiteFlags", sites);   // what the Multi Site button does with the dialog's list
+            }
+            Assert.Contains(south + ",False,South Shop,204", TestDb.Sql("select api2cartprodids from invwebfield where websku = 'HAT-400'"));
+            Assert.All(Product(TestStore.SouthKey, "204").product_variants, v => Assert.Equal(0m, v.quantity));
+            Assert.All(Product(TestStore.NorthKey, "104").product_variants, v => Assert.Equal(6m, v.quantity));
+        }
+    }
+}
