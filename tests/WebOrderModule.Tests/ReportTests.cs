@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.XtraPivotGrid;
+using Model;
+using WebOrderModule.Helper_Classes;
+using WebOrderModule.Settings;
+using Xunit;
+
+namespace WebOrderModule.Tests {
+    /// <summary>The Reports tab: the pivot over the web sales, layouts (saved, preset, cleared) and export.</summary>
+    public class ReportTests : IDisposable {
+        readonly System.Collections.Generic.List<Form> made = new System.Collections.Generic.List<Form>();
+
+        public void Dispose() { foreach (var f in made) f.Dispose(); }
+
+        xReportPivot_UC Report(out PivotGridControl pivot) {
+            var pm = WebOrderTests.Session();
+            var form = new Form { ShowInTaskbar = false, Width = 1000, Height = 600 };
+            made.Add(form);
+            var report = new xReportPivot_UC(pm) { Dock = DockStyle.Fill };
+            form.Controls.Add(report);
+            form.Show();
+            pivot = Reflect.Get<PivotGridControl>(report, "pivotGridControl1");
+            return report;
+        }
+
+        /// <summary>The visible fields as "Area:Name" in area order.</summary>
+        static string Shown(PivotGridControl pivot) {
+            return string.Join(" ", pivot.Fields.Cast<PivotGridField>().Where(f => f.Visible).OrderBy(f => f.Area).ThenBy(f => f.AreaIndex)
+                .Select(f => f.Area.ToString()[0] + ":" + f.Name));
+        }
+
+        /// <summary>The exported table's rows (cells of each HTML row).</summary>
+        static string[][] Export(PivotGridControl pivot) {
+            string path = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid() + ".xls");
+            try {
+                pivot.ExportToXls(path);   // what barExportExcel_ItemClick does with the file the dialog returns
+                return Regex.Matches(File.ReadAllText(path), "<tr>(.*?)</tr>").Cast<Match>()
+                    .Select(r => Regex.Matches(r.Groups[1].Value, "<t[hd]>(.*?)</t[hd]>").Cast<Match>().Select(c => c.Groups[1].Value).ToArray()).ToArray();
+            } finally {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void PivotSumsWebSalesPerCategoryWithoutCancelledOrdersAndExportsThem() {
+            TestDb.Make();
+            TestDb.Sql("insert into categories (categorycode, companycode, description, departmentcode, inactive) values ('RPT', 1, 'Report Test', 'ACC', false);" +
+                "insert into inventory (itemnum, companycode, sku, description, categorycode, departmentcode, vendorcode, inactive, cost, price) values " +
+                "(9101, 1, 'RPT-1', 'Report Item', 'RPT', 'ACC', 'ACME', false, 4, 10)");
+            WebOrderTests.Order("R-1", false, false, 9101, 2);
+            WebOrderTests.Order("R-2", true, true, 9101, 3);
+            long cancelled = WebOrderTests.Order("R-3", false, false, 9101, 5);
+            TestDb.Sql("update weborderheader set shippedvia = '" + cWebOrderHelper.CancelledOrder + "' where id = " + cancelled);
+            long old = WebOrderTests.Order("R-OLD", false, false, 9101, 7);   // before the report's start date (two months back)
+            TestDb.Sql("update weborderheader set orderdate = now() - interval '3 months' where id = " + old);
+            var report = Report(out var pivot);
+            Reflect.Call(report, "buttonRefreshData_Click", null, EventArgs.Empty);
+            var table = Export(pivot);
+            var total = table.Single(r => r[0] == "Report Test Total");   // ExtPrice and Quantity are the last two columns
+            Assert.Equal(new[] { "50.00", "5" }, total.Skip(total.Length - 2));
+        }
+
+        [Fact]
+        public void SavedLayoutIsListedAndRestoredAfterClearLayout() {
+            var report = Report(out var pivot);
+            var customer = pivot.Fields.Cast<PivotGridField>().Single(f => f.Name == "fieldCustomerName");
+            customer.Area = PivotArea.RowArea;   // as the field list would place it
+            customer.AreaIndex = 0;
+            customer.Visible = true;
+            string layout = Shown(pivot);
+
+            string name = "Layout " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var save = new xReportPivotSaveLayout { ShowInTaskbar = false };
+            made.Add(save);
+            save.Show();
+            Reflect.Get<DevExpress.XtraEditors.TextEdit>(save, "mLayoutName_TE").Text = name;
+            Reflect.Call(save, "buttonSave_Click", null, EventArgs.Empty);
+            string path = Reflect.Get<string>(save, "mResult");
+            try {
+                pivot.SaveLayoutToXml(path);   // what mSaveLayoutButton_Click does with the dialog's answer
+                Reflect.Call(report, "mClearLayoutButton_Click", null, EventArgs.Empty);
+                Assert.Equal("", Shown(pivot));
+
+                var load = new xReportPivotLoadLayout { ShowInTaskbar = false };
+                made.Add(load);
+                load.Show();
+                var list = Reflect.Get<ListBox>(load, "listLayouts");
+                list.SelectedItem = name;
+                Reflect.Call(load, "buttonLoad_Click", null, EventArgs.Empty);
+                string chosen = Reflect.Get<string>(load, "mResult");
+                Assert.Equal(path, chosen);
+                pivot.RestoreLayoutFromXml(chosen);   // what mRestoreLayoutButton_Click does with a file answer
+                Assert.Equal(layout, Shown(pivot));
+            } finally {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void PresetLayoutsPlaceTheirFieldsInTheirAreas() {
+            var report = Report(out var pivot);
+            var presets = new[] {
+                new[] { PresetLayouts.Default.SalesReport, "R:fieldOrderYear R:fieldOrderMonth D:fieldQuantity D:fieldExtPrice D:fieldExtCost D:fieldMargin" },
+                new[] { PresetLayouts.Default.CustomerSales, "R:fieldCustomerIDName C:fieldOrderYear D:fieldQuantity D:fieldExtPrice" },
+                new[] { PresetLayouts.Default.VendorSales, "R:fieldVendorName C:fieldOrderYear D:fieldQuantity D:fieldExtPrice D:fieldMargin" },
+                new[] { PresetLayouts.Default.TimeToShip, "R:fieldShipYear R:fieldShipMonth D:fieldHoursTillShip D:fieldOrderNumber" } };
+            foreach (var preset in presets) {
+                // mRestoreLayoutButton_Click with a preset answer: all fields hidden, then the built-in layout.
+                report.ClearLayout();
+                pivot.RestoreLayoutFromStream((MemoryStream)Reflect.Call(report, "LoadFactoryReportStream", preset[0]));
+                Assert.Equal(preset[1], Shown(pivot));
+            }
+        }
+    }
+}

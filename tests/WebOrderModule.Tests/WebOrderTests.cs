@@ -1,0 +1,271 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraTab;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using Model;
+using WebOrderModule.Helper_Classes;
+using WebOrderModule.Settings;
+using Xunit;
+
+namespace WebOrderModule.Tests {
+    /// <summary>The Web Orders tab: filters, cancel, export, assigning to a store with its stock check, filling shortages, admin mass ship.</summary>
+    public class WebOrderTests : IDisposable {
+        /// <summary>Forms a test made; disposed after it, so the tab's timer (which takes xMainForm.WsiGetOrdersComplete) stops.</summary>
+        readonly List<Control> made = new List<Control>();
+
+        public void Dispose() { foreach (var c in made) c.Dispose(); }
+
+        /// <summary>A logged-in session whose cache holds what the start loads (orders, stores with stock, items): the tab reads the cache only.</summary>
+        internal static PersistenceManager Session() {
+            var pm = TestDb.LoggedIn();
+            var q = new RdbQuery(typeof(Employee));
+            q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, "admin");
+            CommonUser.CurrentUser = pm.GetEntity<Employee>(q, QueryStrategy.Normal);
+            xMainForm.mPersMgr = pm;
+            cQtyUpdate.createdInvStoreQty = new EntityList<InvStoreQuantity>();
+            pm.GetEntities<WebOrderHeader>(QueryStrategy.Normal);
+            pm.GetEntities<WebOrderDetail>(QueryStrategy.Normal);
+            pm.GetEntities<InvGroup>(QueryStrategy.Normal);
+            pm.GetEntities<InvStoreQuantity>(QueryStrategy.Normal);
+            pm.GetEntities<Inventory>(QueryStrategy.Normal);
+            return pm;
+        }
+
+        /// <summary>Inserts an order of one line (run before Session so the cache holds it).</summary>
+        /// <remarks>Each line costs 10.00 a piece.</remarks>
+        internal static long Order(string number, bool assigned, bool shipped, long item, long qty) {
+            TestDb.Make();
+            long id = long.Parse(TestDb.Sql("insert into weborderheader (companycode, ordernumber, orderdate, isassigned, isshipped, shippedvia, subtotal, tax) values " +
+                $"(1, '{number}', now(), {assigned}, {shipped}, '{(shipped ? "UPS" : "")}', {qty * 10}, 0) returning id").Split('\n')[0]);
+            TestDb.Sql("insert into weborderdetail (companycode, weborderheaderid, itemnum, productsku, quantity, price, extprice) values " +
+                $"(1, {id}, {item}, 'SKU-{item}', {qty}, 10, {qty * 10})");
+            return id;
+        }
+
+        static long OnHand(long item, long store) {
+            return long.Parse(TestDb.Sql($"select locationohqty::bigint from invstorequantity where itemnum = {item} and invgroupid = {store}"));
+        }
+
+        xWebOrderUC Tab(PersistenceManager pm) {
+            var form = new Form { ShowInTaskbar = false, Width = 1000, Height = 600 };
+            made.Add(form);
+            var tab = new xWebOrderUC(pm) { Dock = DockStyle.Fill };
+            form.Controls.Add(tab);
+            form.Show();
+            tab.LoadData();
+            return tab;
+        }
+
+        static List<WebOrderHeader> Listed(xWebOrderUC tab) { return Reflect.Get<EntityList<WebOrderHeader>>(tab, "mWebOrderHeader").ToList(); }
+
+        static string[] Ours(xWebOrderUC tab, string prefix) {
+            return Listed(tab).Select(h => h.OrderNumber).Where(n => n.StartsWith(prefix)).OrderBy(n => n).ToArray();
+        }
+
+        [Fact]
+        public void FiltersShowOpenAssignedShippedAndCancelledOrdersApart() {
+            Order("F-OPEN", false, false, 1001, 1);
+            Order("F-ASSIGNED", true, false, 1001, 1);
+            Order("F-SHIPPED", true, true, 1001, 1);
+            long cancelled = Order("F-CANCEL", false, false, 1001, 1);
+            var pm = Session();
+            var tab = Tab(pm);
+            Assert.Equal(new[] { "F-CANCEL", "F-OPEN" }, Ours(tab, "F-"));
+
+            // Cancel, as buttonCancelOrder_Click does once the user answers Yes.
+            var order = Listed(tab).Single(h => h.Id == cancelled);
+            order.ShippedVia = cWebOrderHelper.CancelledOrder;
+            Assert.True(cPersistenceHelper.SaveAllChanges_General(pm, new EntityList<WebOrderHeader> { order }, 5));
+            Assert.Equal(cWebOrderHelper.CancelledOrder, TestDb.Sql("select shippedvia from weborderheader where id = " + cancelled));
+
+            var showCancelled = Reflect.Get<CheckEdit>(tab, "checkShowCancelled");
+            tab.LoadData();
+            Assert.Equal(new[] { "F-OPEN" }, Ours(tab, "F-"));
+            showCancelled.Checked = true;
+            Assert.Equal(new[] { "F-CANCEL" }, Ours(tab, "F-"));
+            showCancelled.Checked = false;
+
+            Reflect.Get<CheckEdit>(tab, "mShowAssigned_CE").Checked = true;
+            Assert.Equal(new[] { "F-ASSIGNED" }, Ours(tab, "F-"));
+            Reflect.Get<CheckEdit>(tab, "mShowShipped_CE").Checked = true;
+            Assert.Equal(new[] { "F-SHIPPED" }, Ours(tab, "F-"));
+
+            // Export, as btnExport_Click does with the file the dialog returns.
+            string path = Path.Combine(Path.GetTempPath(), "weborders-" + Guid.NewGuid() + ".xlsx");
+            try {
+                Reflect.Get<GridControl>(tab, "gridControl1").Views[0].ExportToXlsx(path);
+                Assert.True(new FileInfo(path).Length > 0);
+            } finally {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void Api2CartOrdersWithoutLocaleShowTheirSiteName() {
+            string api = ProgramSettings.Default.WebApiName;
+            long site = long.Parse(TestDb.Sql("insert into api2cartcred (companycode, name, storekey) values (1, 'Lighthouse Shop', 'LH-KEY-1') returning id").Split('\n')[0]);
+            long blank = Order("L-BLANK", false, false, 1001, 1), named = Order("L-NAMED", false, false, 1001, 1);
+            TestDb.Sql($"update weborderheader set orderguid = 'LH-KEY-1', locale = case when id = {named} then 'en-US' else '' end where id in ({blank}, {named})");
+            try {
+                ProgramSettings.Default.WebApiName = "Api2Cart";
+                var tab = Tab(Session());
+                Assert.Equal("Lighthouse Shop", Listed(tab).Single(h => h.Id == blank).Locale);
+                Assert.Equal("en-US", Listed(tab).Single(h => h.Id == named).Locale);
+            } finally {
+                ProgramSettings.Default.WebApiName = api;
+                TestDb.Sql("delete from api2cartcred where id = " + site);
+            }
+        }
+
+        [Fact]
+        public void ChoosingAStoreMarksTheOrdersItLacksStockFor() {
+            long stocked = Order("S-STOCKED", false, false, 1007, 1);
+            long lacking = Order("S-LACKING", false, false, 1005, OnHand(1005, 2) + 1);
+            var tab = Tab(Session());
+            Reflect.Get<LookUpEdit>(tab, "mInvGroup_LE").EditValue = 2L;
+            Assert.True(Listed(tab).Single(h => h.Id == stocked).EnoughStock);
+            Assert.False(Listed(tab).Single(h => h.Id == lacking).EnoughStock);
+        }
+
+        [Fact]
+        public void DetailsOpenForTheFocusedOrderAndACancelledOrderIsReadOnly() {
+            long id = Order("V-FOCUS", false, false, 1001, 3);
+            var pm = Session();
+            var tab = Tab(pm);
+            var view = Reflect.Get<DevExpress.XtraGrid.Views.Grid.GridView>(tab, "gridView1");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Select(view.GetVisibleRowHandle).First(h => ((WebOrderHeader)view.GetRow(h)).Id == id);
+            // ViewDetails opens xWebOrderDetails (modal) for the binding source's current order.
+            var order = (WebOrderHeader)Reflect.Get<BindingSource>(tab, "mWebOrderHeaderBS").Current;
+            Assert.Equal(id, order.Id);
+            order.ShippedVia = cWebOrderHelper.CancelledOrder;
+            var details = new xWebOrderDetails(pm, order) { ShowInTaskbar = false };
+            made.Add(details);
+            details.Show();
+            Assert.EndsWith("V-FOCUS", details.Text);
+            Assert.True(Reflect.Get<TextEdit>(details, "mTrackingNumber_TE").Properties.ReadOnly);
+            details.Close();
+            order.ShippedVia = "";
+        }
+
+        [Fact]
+        public void AssignedOrdersAreSavedToStoreAndAShortageBecomesAPurchaseOrder() {
+            long stocked = Order("A-STOCKED", false, false, 1007, 1);
+            long dropShip = Order("A-DROP", false, false, 1009, 50);   // a web-only item: no stock check
+            long need = OnHand(1005, 2) + 2;
+            long shortOrder = Order("A-SHORT", false, false, 1005, need);
+            var pm = Session();
+            var tab = Tab(pm);
+            var store = Reflect.Get<EntityList<InvGroup>>(tab, "mInvGroup").Single(g => g.InvGroupId == 2);
+            WebOrderHeader Header(long id) => Listed(tab).Single(h => h.Id == id);
+            var needed = Reflect.Get<ArrayList>(tab, "mNeededItems");
+
+            // The store picker's data: each store's stock of an item.
+            var picker = Reflect.Get<List<cWebOrderAssigned>>(tab, "selectedLineItem");
+            typeof(xWebOrderUC).GetMethod("AssignSelectedToStore", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(cLineItem) }, null)
+                .Invoke(tab, new object[] { new cLineItem { ItemNum = 1005, Qty = need } });
+            Assert.Equal(OnHand(1005, 2), picker.Single(s => s.StoreID == 2).ItemQty);
+            Assert.Equal(OnHand(1005, 1), picker.Single(s => s.StoreID == 1).ItemQty);
+
+            // The picker answered store 2: an order in stock is saved assigned without any prompt.
+            Reflect.Call(tab, "AssignWebOrderToStore", Header(stocked), store);
+            Reflect.Call(tab, "AssignWebOrderToStore", Header(dropShip), store);
+            Assert.Empty(needed);
+            Reflect.Call(tab, "CheckPromptPO", store);
+            Assert.Equal("true|2", TestDb.Sql("select isassigned || '|' || invgroupid from weborderheader where id = " + stocked));
+            Assert.Contains(Header(dropShip), Reflect.Get<EntityList<WebOrderHeader>>(tab, "mWebOrderDropShip"));
+
+            // An order the store lacks stock for is collected for filling.
+            Reflect.Call(tab, "AssignWebOrderToStore", Header(shortOrder), store);
+            var item = (cNeededItem)needed.Cast<object>().Single();
+            Assert.Equal(new object[] { 1005L, 2L, 2L, "NORTH" }, new object[] { item.ItemNum, item.InvGroupId, item.Quantity, item.VendorCode });
+
+            // The fill prompt answered Purchase.
+            cWebOrderPOs.CreatePurchaseOrders(pm, needed, store);
+            Assert.True(cPersistenceHelper.SaveAllChanges_General(pm, 5));
+            Assert.Equal("true|2", TestDb.Sql("select isassigned || '|' || invgroupid from weborderheader where id = " + shortOrder));
+            Assert.Equal("NORTH|2|true|1005|2|38", TestDb.Sql("select h.vendorcode || '|' || h.locationid || '|' || (h.ponum like '2%') || '|' || d.itemnum || '|' || d.quantity::int || '|' || d.cost::int " +
+                "from poheader h join podetail d on d.poheaderid = h.id where d.itemnum = 1005 order by h.id desc limit 1"));
+        }
+
+        [Fact]
+        public void ShortageIsFilledByTransferFromAnotherStore() {
+            var pm = Session();
+            Assert.True(OnHand(1007, 1) >= 2);
+            string before = TestDb.Sql("select count(*) from transferdetail where itemnum = 1007");
+            var needed = new ArrayList { new cNeededItem { ItemNum = 1007, InvGroupId = 2, Quantity = 2, VendorCode = "NORTH" } };
+            var form = new xWeb_TO(pm, needed, CommonUser.CurrentUser.CompanyInfo) { ShowInTaskbar = false };
+            made.Add(form);
+            Reflect.Set(form, "selectedInvGroupId", 2L);   // as ShowForm does with the assigned store
+            form.Show();
+            Reflect.Get<LookUpEdit>(form, "lookUpEdit1").EditValue = 1L;
+            Reflect.Call(form, "mAcceptButton_Click", null, EventArgs.Empty);
+            Assert.True(form.IsDisposed || !form.Visible);
+            Assert.Equal((long.Parse(before) + 1).ToString(), TestDb.Sql("select count(*) from transferdetail where itemnum = 1007"));
+            Assert.Equal("1|2|2", TestDb.Sql("select h.invgroupid || '|' || h.destinvgroupid || '|' || d.quantity::int from transferheader h " +
+                "join transferdetail d on d.transferid = h.transferid where d.itemnum = 1007 order by d.id desc limit 1"));
+
+            // The other store holds too little: the form stays open with its notice, and Cancel leaves nothing behind.
+            needed = new ArrayList { new cNeededItem { ItemNum = 1010, InvGroupId = 2, Quantity = OnHand(1010, 1) + 3 } };
+            form = new xWeb_TO(pm, needed, CommonUser.CurrentUser.CompanyInfo) { ShowInTaskbar = false };
+            made.Add(form);
+            Reflect.Set(form, "selectedInvGroupId", 2L);
+            form.Show();
+            Reflect.Get<LookUpEdit>(form, "lookUpEdit1").EditValue = 1L;
+            Reflect.Call(form, "mAcceptButton_Click", null, EventArgs.Empty);
+            Assert.True(form.Visible);
+            Assert.True(Reflect.Get<Control>(form, "mNoticeLabel").Visible);
+            Reflect.Call(form, "mCancelButton_Click", null, EventArgs.Empty);
+            Assert.Empty(pm.GetEntities<TransferDetail>(System.Data.DataRowState.Added));
+            Assert.True(cPersistenceHelper.SaveAllChanges_General(pm, 5));
+            Assert.Equal("0", TestDb.Sql("select count(*) from transferdetail where itemnum = 1010"));
+        }
+
+        [Fact]
+        public void AdminMassShipFromMainFormShipsOnlyChosenOrdersAndNeedsTheRight() {
+            long chosen = Order("M-CHOSEN", false, false, 1001, 1);
+            long other = Order("M-OTHER", false, false, 1001, 1);
+            var pm = Session();
+            var main = new xMainForm();
+            made.Add(main);
+            xMainForm.mPersMgr = pm;
+            var page = new cWebOrderTabPage(pm);
+            var tabs = Reflect.Get<XtraTabControl>(main, "xtraTabControl1");
+            tabs.TabPages.Add(page);
+            Reflect.Set(main, "mWebPage", page);
+            var tab = Reflect.Get<xWebOrderUC>(page, "mWebUC");
+            page.LoadData();
+
+            // The admin step starts only while the web order tab is the one showing.
+            var otherPage = new XtraTabPage();
+            tabs.TabPages.Add(otherPage);
+            tabs.SelectedTabPage = otherPage;
+            Reflect.Click(main, "scModelUpdate_ItemClick");
+            Assert.False(Reflect.Get<Control>(tab, "buttonAdminShipBegin").Enabled);
+            tabs.SelectedTabPage = page;
+            Reflect.Click(main, "scModelUpdate_ItemClick");
+            Assert.True(Reflect.Get<Control>(tab, "buttonAdminShipBegin").Enabled);
+
+            // Begin asks the user to confirm; the check column then marks the chosen order.
+            Listed(tab).Single(h => h.Id == chosen).isSelected = true;
+            Reflect.Click(tab, "buttonAdminShipSave_Click");
+            Assert.Equal("true|false", TestDb.Sql($"select string_agg(isshipped::text, '|' order by id) from weborderheader where id in ({chosen}, {other})"));
+
+            // Without the right Save ships nothing.
+            TestDb.Sql("insert into employee (companycode, username, password, firstname, inactive) select 1, 'packer', 'x', 'Pack', false where not exists (select 1 from employee where username = 'packer')");
+            var q = new RdbQuery(typeof(Employee));
+            q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, "packer");
+            CommonUser.CurrentUser = pm.GetEntity<Employee>(q, QueryStrategy.Normal);
+            Listed(tab).Single(h => h.Id == other).isSelected = true;
+            Reflect.Click(tab, "buttonAdminShipSave_Click");
+            Assert.Equal("f", TestDb.Sql("select isshipped from weborderheader where id = " + other));
+        }
+    }
+}
