@@ -34,12 +34,13 @@ namespace DevExpress.XtraBars
         private string caption = "";
         private bool enabled = true;
         private BarItemVisibility visibility = BarItemVisibility.Always;
+        private BarItemLinkAlignment alignment;
         private Image glyph;
         private readonly List<ToolStripItem> views = new List<ToolStripItem>();
 
         public string Name { get; set; }
         public int Id { get; set; }
-        public BarItemLinkAlignment Alignment { get; set; }
+        public BarItemLinkAlignment Alignment { get { return alignment; } set { alignment = value; UpdateViews(); } }
         public BarShortcut ItemShortcut { get; set; }
         public string Caption { get { return caption; } set { caption = value ?? ""; UpdateViews(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; UpdateViews(); } }
@@ -52,7 +53,6 @@ namespace DevExpress.XtraBars
         internal ToolStripItem CreateView(bool inMenu)
         {
             ToolStripItem view = CreateViewCore(inMenu);
-            view.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             views.Add(view);
             UpdateView(view);
             return view;
@@ -68,12 +68,13 @@ namespace DevExpress.XtraBars
         protected virtual void UpdateView(ToolStripItem view)
         {
             view.Text = caption;
+            view.Alignment = alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             view.Enabled = enabled;
             view.Available = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
             view.Image = glyph;
         }
 
-        protected void UpdateViews() { foreach (var v in views) UpdateView(v); }
+        protected void UpdateViews() { foreach (var v in views) { UpdateView(v); v.Owner?.PerformLayout(); } }
     }
 
     public class BarButtonItem : BarItem
