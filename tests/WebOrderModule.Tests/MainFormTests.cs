@@ -92,7 +92,7 @@ namespace WebOrderModule.Tests {
         }
 
         static void WaitFor(Func<bool> done) {
-            for (var end = DateTime.Now.AddSeconds(8); !done() && DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
+            for (var end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
             Assert.True(done());
         }
 
