@@ -84,23 +84,7 @@ namespace WebOrderModule
         /// </summary>
         private void ShowLogin()
         {
-            mConnected = mFirstConnection && mPersMgr.IsConnected;
-            mConnectionStatus = mConnected ? "Connected" : "Disconnected";
-            ProgramSettings.Default.Connected = mConnected;
-            UiHelper.WorkingOffline = !mConnected;
-
-            // Offline the program works on the cache saved at the last close.
-            if (!mConnected && aMemArray != null)
-            {
-                try
-                {
-                    mPersMgr.RestoreEntitySet(new MemoryStream(aMemArray), RestoreStrategy.Normal, true);
-                }
-                catch (Exception ex)
-                {
-                    cDebug.log_ExMessage(ex, "ShowLogin: restore cache");
-                }
-            }
+            PrepareLogin();
 
             string aUserName = "";
             Employee aUser = null;
@@ -127,13 +111,45 @@ namespace WebOrderModule
                     XtraMessageBox.Show("Login failed: " + ex.Message);
                 }
 
-                if (aUser != null)
-                {
-                    mLoginUserName = aUserName;
-                    mLoginPassword = aPassword;
-                }
+                if (aUser != null) SetLoggedIn(aUser, aUserName, aPassword);
             }
 
+            SplashScreen.xLoginWait.ShowForm();
+        }
+
+        /// <summary>
+        /// Online or offline as the start's connection left it; offline the cache saved at the last
+        /// close is restored into the main manager.
+        /// </summary>
+        private void PrepareLogin()
+        {
+            mConnected = mFirstConnection && mPersMgr.IsConnected;
+            mConnectionStatus = mConnected ? "Connected" : "Disconnected";
+            ProgramSettings.Default.Connected = mConnected;
+            UiHelper.WorkingOffline = !mConnected;
+
+            // Offline the program works on the cache saved at the last close.
+            if (!mConnected && aMemArray != null)
+            {
+                try
+                {
+                    mPersMgr.RestoreEntitySet(new MemoryStream(aMemArray), RestoreStrategy.Normal, true);
+                }
+                catch (Exception ex)
+                {
+                    cDebug.log_ExMessage(ex, "ShowLogin: restore cache");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The signed-in user becomes the session's: the flags Load reads, the credentials the async
+        /// managers log in with, the store name.
+        /// </summary>
+        private void SetLoggedIn(Employee aUser, string pUserName, string pPassword)
+        {
+            mLoginUserName = pUserName;
+            mLoginPassword = pPassword;
             CommonUser.CurrentUser = aUser;
             mCompanyCode = aUser.CompanyCode ?? 0;
             mIsValidLogin = true;
@@ -142,8 +158,6 @@ namespace WebOrderModule
             mGetLocationIds();
             CompanyLocation aWkst = cCompany.CurrentWkst(mPersMgr);
             mStoreName = aWkst.IsNullEntity ? aUser.CompanyInfo.CompanyName : aWkst.Name;
-
-            SplashScreen.xLoginWait.ShowForm();
         }
 
         private Employee LoginOnline(string pUserName, string pPassword)

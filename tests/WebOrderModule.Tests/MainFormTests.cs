@@ -53,19 +53,9 @@ namespace WebOrderModule.Tests {
         /// <summary>What ShowLogin does around its modal dialog: online or offline (then on the restored cache),
         /// the sign-in check it calls, and the flags Load reads.</summary>
         static Employee SignIn(xMainForm form, string user, string password) {
-            bool online = Reflect.Get<bool>(form, "mFirstConnection") && xMainForm.mPersMgr.IsConnected;
-            Reflect.Set(form, "mConnected", online);
-            Reflect.Set(form, "mConnectionStatus", online ? "Connected" : "Disconnected");
-            ProgramSettings.Default.Connected = online;
-            if (!online) xMainForm.mPersMgr.RestoreEntitySet(new MemoryStream(Reflect.Get<byte[]>(form, "aMemArray")), RestoreStrategy.Normal, true);
-            var employee = (Employee)Reflect.Call(form, online ? "LoginOnline" : "LoginOffline", user, password);
-            if (employee == null) return null;
-            CommonUser.CurrentUser = employee;
-            Reflect.Set(form, "mLoginUserName", user);
-            Reflect.Set(form, "mLoginPassword", password);
-            Reflect.Set(form, "mCompanyCode", employee.CompanyCode ?? 0);
-            Reflect.Set(form, "mIsValidLogin", true);
-            Reflect.Set(form, "mLoginStatus", true);
+            Reflect.Call(form, "PrepareLogin");
+            var employee = (Employee)Reflect.Call(form, Reflect.Get<bool>(form, "mConnected") ? "LoginOnline" : "LoginOffline", user, password);
+            if (employee != null) Reflect.Call(form, "SetLoggedIn", employee, user, password);
             return employee;
         }
 
