@@ -3,10 +3,15 @@
 # web store (stubs/StoreServer on 127.0.0.1:8089), then the program under Mono.
 set -euo pipefail
 cd "$(dirname "$0")"
-if ! command -v mono >/dev/null || ! command -v pg_ctlcluster >/dev/null; then
-    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel postgresql xvfb xauth >/dev/null
+if ! command -v mono >/dev/null || ! command -v pg_ctlcluster >/dev/null || [ ! -e /usr/share/ppd/cups-pdf ]; then
+    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel postgresql xvfb xauth cups printer-driver-cups-pdf >/dev/null
 fi
 pg_ctlcluster 15 main start 2>/dev/null || true
+# a PDF printer for the reports' Print and Print Preview: CUPS with cups-pdf, files written to ~/PDF
+pgrep -x cupsd >/dev/null || cupsd
+until lpstat -r | grep -qx "scheduler is running"; do sleep 0.2; done
+lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+lpadmin -d PDF
 su postgres -c "psql -qc \"DO \\\$\\\$ BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'weborder') THEN CREATE ROLE weborder LOGIN SUPERUSER PASSWORD 'weborder'; END IF; END \\\$\\\$;\""
 export PGPASSWORD=weborder
 if ! psql -h 127.0.0.1 -U weborder -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = 'weborder'" | grep -q 1; then

@@ -180,7 +180,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return base.Text; }
-            set { if (decimal.TryParse(value, out decimal d)) Value = d; else base.Text = value; }
+            set { if (decimal.TryParse(value, out decimal d) && d != Value) Value = d; else base.Text = value; }
         }
         protected override void OnValueChanged(EventArgs e)
         {
@@ -216,6 +216,19 @@ namespace DevExpress.XtraEditors
                 if (i >= 0) SelectedIndex = i;
                 else if (DropDownStyle != ComboBoxStyle.DropDownList) base.Text = value;
             }
+        }
+        /// <summary>Mono raises no TextChanged when a DropDownList's selection changes; a changed text raises it once.</summary>
+        private string raisedText;
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            OnTextChanged(e);
+        }
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (Text == raisedText) return;
+            raisedText = Text;
+            base.OnTextChanged(e);
         }
         private void ApplyProperties()
         {

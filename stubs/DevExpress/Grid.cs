@@ -423,7 +423,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellValuePushed += OnCellValuePushed;
             grid.CellBeginEdit += OnCellBeginEdit;
             grid.CellEndEdit += OnCellEndEdit;
-            grid.EditingControlShowing += (s, e) => ShownEditor?.Invoke(this, EventArgs.Empty);
+            grid.EditingControlShowing += (s, e) =>
+            {
+                // Mono's combo editor comes up on its first item: it starts on the cell's own text instead.
+                if (e.Control is ComboBox combo) combo.SelectedIndex = combo.FindStringExact(Convert.ToString(grid.CurrentCell.Value));
+                ShownEditor?.Invoke(this, EventArgs.Empty);
+            };
             grid.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !grid[e.ColumnIndex, e.RowIndex].ReadOnly) grid.BeginEdit(true); };
             grid.CellMouseClick += OnCellMouseClick;
             grid.RowValidated += OnRowValidated;
@@ -509,8 +514,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.MultiSelect = OptionsSelection.MultiSelect;
                 int count = grid.ColumnCount == 0 ? 0 : rows.Count + (HasNewItemRow ? 1 : 0);
                 if (grid.RowCount != count) grid.RowCount = count;
+                grid.ClearSelection();
                 if (current >= 0 && current < count && col < grid.ColumnCount && grid.CurrentCell?.RowIndex != current)
                     grid.CurrentCell = grid[col, current];
+                if (current >= 0 && current < count) grid.Rows[current].Selected = true;
                 grid.Invalidate();
             }
             finally { busy = false; }
@@ -629,6 +636,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var entry = rows[e.RowIndex];
             if (entry.ListIndex < 0 || entry.ListIndex >= list.Count) return;
             e.Value = Value(column, list[entry.ListIndex]);
+            if (column.ColumnEdit is RepositoryItemLookUpEdit lookup) e.Value = LookUp(lookup, e.Value, lookup.ValueMember, lookup.DisplayMember);
         }
 
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -667,7 +675,24 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             int handle = e.RowIndex >= rows.Count ? GridControl.NewItemRowHandle : rows[e.RowIndex].Handle;
-            PushValue(handle, shownColumns[e.ColumnIndex], e.Value);
+            var column = shownColumns[e.ColumnIndex];
+            var lookup = column.ColumnEdit as RepositoryItemLookUpEdit;
+            PushValue(handle, column, lookup == null ? e.Value : LookUp(lookup, e.Value, lookup.DisplayMember, lookup.ValueMember));
+        }
+
+        /// <summary>
+        /// Mono's combo cell shows and hands on its value as text, so a lookup column's cell holds the DisplayMember text of
+        /// the row whose ValueMember is the value: <paramref name="value"/> is found under one member and read under the other.
+        /// </summary>
+        private static object LookUp(RepositoryItemLookUpEdit lookup, object value, string from, string to)
+        {
+            if (string.IsNullOrEmpty(lookup.ValueMember) || string.IsNullOrEmpty(lookup.DisplayMember)) return value;
+            foreach (object item in ListBindingHelper.GetList(lookup.DataSource) as IList ?? new object[0])
+            {
+                var properties = TypeDescriptor.GetProperties(item);
+                if (Convert.ToString(properties.Find(from, true)?.GetValue(item)) == Convert.ToString(value)) return properties.Find(to, true)?.GetValue(item);
+            }
+            return value;
         }
 
         /// <summary>Validates, writes and reports an edited value. The new-item row keeps its values until the handlers have run.</summary>

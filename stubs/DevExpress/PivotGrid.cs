@@ -494,7 +494,7 @@ namespace DevExpress.XtraPivotGrid
                 {
                     var check = dc.DataField.FieldEdit as RepositoryItemCheckEdit;
                     DataGridViewColumn column = check != null && !dc.GrandTotal
-                        ? new DataGridViewCheckBoxColumn { TrueValue = check.ValueChecked, FalseValue = check.ValueUnchecked, ReadOnly = true }
+                        ? new DataGridViewCheckBoxColumn { ReadOnly = true }
                         : (DataGridViewColumn)new DataGridViewTextBoxColumn { ReadOnly = true };
                     column.HeaderText = HeaderText(dc);
                     column.Width = dc.DataField.Width;
@@ -520,10 +520,10 @@ namespace DevExpress.XtraPivotGrid
 
         private string HeaderText(DataColumn dc)
         {
-            if (dc.GrandTotal) return "Grand Total" + (dataFields.Count > 1 ? "\n" + dc.DataField.Caption : "");
+            if (dc.GrandTotal) return "Grand Total" + (dataFields.Count > 1 ? " " + dc.DataField.Caption : "");
             var parts = dc.ColumnKey.Texts.ToList();
             if (dataFields.Count > 1 || parts.Count == 0) parts.Add(dc.DataField.Caption);
-            return string.Join("\n", parts);
+            return string.Join(" ", parts);
         }
 
         /// <summary>
@@ -550,7 +550,8 @@ namespace DevExpress.XtraPivotGrid
             {
                 object value = Summary(CellAt(row, dc), tr.Summary ?? dc.DataField.SummaryType);
                 bool editable = dc.DataField.FieldEdit is RepositoryItemCheckEdit && !dc.GrandTotal && rk != null && tr.Level == rowFields.Count;
-                values.Add(editable ? value : (object)dc.DataField.CellFormat.Format(value));
+                // Mono paints a check cell only from a bool, so the cell holds whether the value is ValueChecked.
+                values.Add(editable ? Equals(value, ((RepositoryItemCheckEdit)dc.DataField.FieldEdit).ValueChecked) : (object)dc.DataField.CellFormat.Format(value));
             }
             return values.ToArray();
         }
@@ -582,19 +583,21 @@ namespace DevExpress.XtraPivotGrid
             e.Handled = args.Handled;
         }
 
-        /// <summary>Toggles an editable check cell (its DataGridView column is read-only) between ValueChecked and ValueUnchecked.</summary>
+        /// <summary>Toggles an editable check cell (its DataGridView column is read-only).</summary>
         private void OnGridCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left || e.RowIndex < 0 || !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn column) || grid.Rows[e.RowIndex].ReadOnly) return;
+            if (e.Button != MouseButtons.Left || e.RowIndex < 0 || !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) || grid.Rows[e.RowIndex].ReadOnly) return;
             var cell = grid[e.ColumnIndex, e.RowIndex];
-            cell.Value = Equals(cell.Value, column.TrueValue) ? column.FalseValue : column.TrueValue;
+            cell.Value = !(cell.Value is true);
         }
 
         private void OnGridCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             int dataColumn = e.ColumnIndex - rowFields.Count;
             if (filling || e.RowIndex < 0 || dataColumn < 0 || dataColumn >= columns.Count) return;
-            var editor = new EditorValue { EditValue = grid[e.ColumnIndex, e.RowIndex].Value };
+            object value = grid[e.ColumnIndex, e.RowIndex].Value;
+            var check = columns[dataColumn].DataField.FieldEdit as RepositoryItemCheckEdit;
+            var editor = new EditorValue { EditValue = check == null ? value : value is true ? check.ValueChecked : check.ValueUnchecked };
             EditValueChanged?.Invoke(this, new EditValueChangedEventArgs(columns[dataColumn].DataField, editor, DrillDown(e.RowIndex, dataColumn)));
         }
 
@@ -620,7 +623,7 @@ namespace DevExpress.XtraPivotGrid
         List<string[]> ITableSource.GetTable()
         {
             EnsureComputed();
-            var table = new List<string[]> { grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText.Replace("\n", " ")).ToArray() };
+            var table = new List<string[]> { grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray() };
             foreach (DataGridViewRow row in grid.Rows)
                 table.Add(row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray());
             return table;

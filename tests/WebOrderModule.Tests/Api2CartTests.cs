@@ -162,9 +162,17 @@ namespace WebOrderModule.Tests {
 
         [Fact]
         public void WebInventorySetupKeepsStoreToSiteChoices() {
-            using (var form = new xWebInvSetup2(pm)) {
-                Reflect.Click(form, "xWebInvSetup2_Load");
-                Reflect.Get<List<a2cStoreData>>(form, "mStoreData").Single(r => r.InvGroupId == 2 && r.storeKey == south).isEnabled = false;
+            using (var form = new xWebInvSetup2(pm) { ShowInTaskbar = false }) {
+                form.Show();
+                Application.DoEvents();
+                // The check cell of store 2 under South Shop shows ticked, and the user's click clears it.
+                var grid = Reflect.Get<DevExpress.XtraPivotGrid.PivotGridControl>(form, "mStoreDataPG").Controls.OfType<DataGridView>().Single();
+                string store = TestDb.Sql("select displayname from invgroup where invgroupid = 2");
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[0].Value, store)).Index;
+                int column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "South Shop").Index;
+                Assert.Equal(true, grid[column, row].Value);
+                Reflect.Call(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(column, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal(false, grid[column, row].Value);
                 Reflect.Click(form, "buttonSave_Click");
             }
             using (var form = new xWebInvSetup2(TestDb.LoggedIn())) {
@@ -172,6 +180,27 @@ namespace WebOrderModule.Tests {
                 var rows = Reflect.Get<List<a2cStoreData>>(form, "mStoreData").Where(r => r.storeKey == north || r.storeKey == south);
                 Assert.Equal(new[] { "1 North Shop True", "1 South Shop True", "2 North Shop True", "2 South Shop False" },
                     rows.Select(r => r.InvGroupId + " " + r.SiteName + " " + r.isEnabled).OrderBy(r => r));
+            }
+        }
+
+        [Fact]
+        public void CartTypeChosenInTheSitesGridIsStoredAsItsValue() {
+            using (var setup = new xWebApiSetup(pm) { ShowInTaskbar = false }) {
+                setup.Show();
+                var grid = Reflect.Get<DevExpress.XtraGrid.GridControl>(setup, "mApiCredGC").Controls.OfType<DataGridView>().Single();
+                var north = Reflect.Get<EntityList<Api2CartCred>>(setup, "mApiCred").Single(c => c.Name == "North Shop");
+                north.CartType = "Magento1212";
+                grid.CurrentCell = grid[Reflect.Get<DevExpress.XtraGrid.Columns.GridColumn>(setup, "colCartType").VisibleIndex,
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[0].Value, "North Shop")).Index];
+                grid.BeginEdit(true);   // opening the editor and leaving it keeps the cart type
+                grid.EndEdit();
+                Assert.Equal("Magento1212", north.CartType);
+                grid.BeginEdit(true);
+                var editor = (ComboBox)grid.EditingControl;
+                editor.SelectedIndex = editor.FindStringExact("Bigcommerce");
+                grid.EndEdit();
+                Assert.Equal("BigcommerceApi", north.CartType);
+                Reflect.Click(setup, "mCancelButton_Click");
             }
         }
 

@@ -103,17 +103,46 @@ namespace WebOrderModule.Tests {
         [Fact]
         public void PresetLayoutsPlaceTheirFieldsInTheirAreas() {
             var report = Report(out var pivot);
+            Reflect.Call(report, "buttonRefreshData_Click", null, EventArgs.Empty);
             var presets = new[] {
                 new[] { PresetLayouts.Default.SalesReport, "R:fieldOrderYear R:fieldOrderMonth D:fieldQuantity D:fieldExtPrice D:fieldExtCost D:fieldMargin" },
-                new[] { PresetLayouts.Default.CustomerSales, "R:fieldCustomerIDName C:fieldOrderYear D:fieldQuantity D:fieldExtPrice" },
                 new[] { PresetLayouts.Default.VendorSales, "R:fieldVendorName C:fieldOrderYear D:fieldQuantity D:fieldExtPrice D:fieldMargin" },
-                new[] { PresetLayouts.Default.TimeToShip, "R:fieldShipYear R:fieldShipMonth D:fieldHoursTillShip D:fieldOrderNumber" } };
+                new[] { PresetLayouts.Default.TimeToShip, "R:fieldShipYear R:fieldShipMonth D:fieldHoursTillShip D:fieldOrderNumber" },
+                new[] { PresetLayouts.Default.CustomerSales, "R:fieldCustomerIDName C:fieldOrderYear D:fieldQuantity D:fieldExtPrice" } };
             foreach (var preset in presets) {
                 // mRestoreLayoutButton_Click with a preset answer: all fields hidden, then the built-in layout.
                 report.ClearLayout();
                 pivot.RestoreLayoutFromStream((MemoryStream)Reflect.Call(report, "LoadFactoryReportStream", preset[0]));
                 Assert.Equal(preset[1], Shown(pivot));
             }
+            // Each year's column header names its data field on the one line the grid shows.
+            var headers = pivot.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText);
+            Assert.Contains(DateTime.Today.Year + " Quantity", headers);
+        }
+
+        [Fact]
+        public void PrintWritesTheReportToThePdfPrinter() {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            var before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            var report = Report(out var pivot);
+            Reflect.Call(report, "buttonRefreshData_Click", null, EventArgs.Empty);
+            // The print dialog, modal, is answered OK once it shows with the installed printer chosen.
+            var answer = new Timer { Interval = 300 };
+            answer.Tick += (s, e) => {
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.AcceptButton != null);
+                if (dialog == null) return;
+                answer.Stop();
+                dialog.AcceptButton.PerformClick();
+            };
+            answer.Start();
+            Reflect.Call(report, "mPrintButton_Click", null, EventArgs.Empty);
+            answer.Dispose();
+            string[] written = new string[0];
+            for (int i = 0; i < 100 && written.Length == 0; i++) {
+                System.Threading.Thread.Sleep(200);
+                if (Directory.Exists(folder)) written = Directory.GetFiles(folder).Except(before).ToArray();
+            }
+            Assert.Single(written);
         }
     }
 }

@@ -1,12 +1,13 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
 using WebOrderModule.Settings;
 using WebOrderModule.Technician;
 using Xunit;
 
 namespace WebOrderModule.Tests {
-    /// <summary>Setup dialogs that keep terminal settings: Terminal Setup and Printer Setup (shown modelessly).</summary>
+    /// <summary>Setup dialogs that keep terminal settings: WSI Setup, Terminal Setup and Printer Setup (shown modelessly).</summary>
     public class SetupTests {
         static T Shown<T>(T form) where T : Form { form.ShowInTaskbar = false; form.Show(); return form; }
 
@@ -19,6 +20,7 @@ namespace WebOrderModule.Tests {
             int batch = settings.PushPricesBatchSize;
             try {
                 var form = Shown(new xTermSetup());
+                Assert.Equal(batch.ToString(), Reflect.Get<SpinEdit>(form, "spinPushPricesBatchSize").Text);
                 var matchOnAssign = Reflect.Get<CheckEdit>(form, "checkMatchOnAssign");
                 Assert.Equal(match, matchOnAssign.Checked);
                 matchOnAssign.Checked = !match;
@@ -40,6 +42,36 @@ namespace WebOrderModule.Tests {
                 settings.Save();
                 DebugSettings.Default.ShipOrder = ship;
                 DebugSettings.Default.Save();
+            }
+        }
+
+        [Fact]
+        public void WsiSetupOpensOnTheStoredServicesPageWithItsTimerAndSaveKeepsIt() {
+            var pm = WebOrderTests.Session();
+            string api = ProgramSettings.Default.WebApiName;
+            long timer = WsiSettings.Default.AsyncTimer;
+            try {
+                WsiSettings.Default.AsyncTimer = 4200;   // 7 minutes
+                foreach (var page in new[] { new[] { "AspDotNetStorefront", "tabAspDotNetStorefront", "mAsyncTimer_SE" }, new[] { "Api2Cart", "tabApi2Cart", "mAsyncTimer_SE2" } }) {
+                    ProgramSettings.Default.WebApiName = page[0];
+                    using (var form = Shown(new xWebApiSetup(pm))) {
+                        var tabs = Reflect.Get<XtraTabControl>(form, "xtraTabControl1");
+                        Assert.Same(Reflect.Get<XtraTabPage>(form, page[1]), tabs.SelectedTabPage);
+                        Assert.Equal(7m, decimal.Parse(Reflect.Get<SpinEdit>(form, page[2]).Text));
+                        Click(form, "mSaveButton_Click");
+                        Assert.Equal(4200, WsiSettings.Default.AsyncTimer);
+                    }
+                }
+                using (var form = Shown(new xWebApiSetup(pm))) {   // the user picks another service
+                    Reflect.Get<ComboBoxEdit>(form, "comboWebService").SelectedIndex = 0;
+                    Assert.Same(Reflect.Get<XtraTabPage>(form, "tabNone"), Reflect.Get<XtraTabControl>(form, "xtraTabControl1").SelectedTabPage);
+                    Click(form, "mCancelButton_Click");
+                }
+            } finally {
+                ProgramSettings.Default.WebApiName = api;
+                ProgramSettings.Default.Save();
+                WsiSettings.Default.AsyncTimer = timer;
+                WsiSettings.Default.Save();
             }
         }
 

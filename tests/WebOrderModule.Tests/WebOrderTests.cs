@@ -87,8 +87,11 @@ namespace WebOrderModule.Tests {
             Assert.Equal(cWebOrderHelper.CancelledOrder, TestDb.Sql("select shippedvia from weborderheader where id = " + cancelled));
 
             var showCancelled = Reflect.Get<CheckEdit>(tab, "checkShowCancelled");
+            var view = Reflect.Get<DevExpress.XtraGrid.Views.Grid.GridView>(tab, "gridView1");
+            Reflect.Get<GridControl>(tab, "gridControl1").Controls.OfType<DataGridView>().Single().SelectAll();   // the user highlights every order
             tab.LoadData();
             Assert.Equal(new[] { "F-OPEN" }, Ours(tab, "F-"));
+            Assert.Equal(new[] { view.FocusedRowHandle }, view.GetSelectedRows());   // the reload leaves only the focused order highlighted
             showCancelled.Checked = true;
             Assert.Equal(new[] { "F-CANCEL" }, Ours(tab, "F-"));
             showCancelled.Checked = false;
