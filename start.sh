@@ -37,7 +37,7 @@ if [ ! -e "$cfg/user.config" ]; then
     </sectionGroup>
   </configSections>
   <userSettings>
-    <WebOrderModule.Settings.ProgramSettings><setting name="PingHost" serializeAs="String"><value>127.0.0.1</value></setting></WebOrderModule.Settings.ProgramSettings>
+    <WebOrderModule.Settings.ProgramSettings><setting name="PingHost" serializeAs="String"><value>127.0.0.1</value></setting><setting name="CurrentStoreNum" serializeAs="String"><value>1</value></setting></WebOrderModule.Settings.ProgramSettings>
     <WebOrderModule.Settings.WelvoliaSettings><setting name="Api2CartUrl" serializeAs="String"><value>http://127.0.0.1:8089/v1.0/</value></setting></WebOrderModule.Settings.WelvoliaSettings>
   </userSettings>
 </configuration>

@@ -665,9 +665,7 @@ namespace WebOrderModule
             if (timerApiOrder == null)
             {
                 timerApiOrder = new Timer();
-                // Convert.ToInt16 throws an OverflowException for settings above 32767, so the
-                // setting has to stay in the Int16 range.
-                Int32 rInterval = Convert.ToInt16(Settings.WsiSettings.Default.AsyncTimer) * 100;
+                Int32 rInterval = Convert.ToInt32(Settings.WsiSettings.Default.AsyncTimer) * 100;
                 // The configured value times 100 is never allowed below five minutes (300000 ms);
                 // for example, a setting of 1200 gives 120000 ms, which is raised to 300000.
                 if (rInterval < 5 * 60 * 1000) rInterval = 5 * 60 * 1000;

@@ -129,6 +129,7 @@ namespace WebOrderModule
                 if (aRow.Match == null) continue;
                 aRow.WebField.ItemNum = aRow.Match.ItemNum;
                 aRow.Match.InvWebFieldId = aRow.WebField.Id;
+                aRow.Match.IsWebItem = true;
                 aChanged.Add(aRow.WebField);
                 aChanged.Add(aRow.Match);
                 aMatched++;

@@ -20,9 +20,6 @@ namespace WebOrderModule
         private static long                    storeID           = -1;
         private List<cWebOrderAssigned>        listItemData      = null;
         private List<cLineItem>                listRequiredData  = null;
-        private int count = 0;
-        private int index = 0;
-        private int colCounts = 0;
         #endregion
 
         #region Constructor
@@ -31,8 +28,6 @@ namespace WebOrderModule
             InitializeComponent();
             listItemData     = pData;
             listRequiredData = pRequired;
-            // Required lines are expected in the same order as the grid's rows.
-            count            = listRequiredData.Count;
         }
         #endregion
 
@@ -42,9 +37,6 @@ namespace WebOrderModule
         {
             this.Text                              = "Item Availability";
             this.mStoreItemBS.DataSource           = listItemData;
-            // Index of the last data column, read once at load. Line 94 uses it to detect the end
-            // of a row.
-            this.colCounts                         = pivotGridControl1.Cells.ColumnCount - 1;
             storeID                                = -1;
         }
         #endregion
@@ -73,12 +65,14 @@ namespace WebOrderModule
             // An empty cell has a null value, which converts to 0. A store without the item
             // therefore shows red whenever the required quantity is above zero.
             long count = Convert.ToInt64(e.Value);
-            
-            // Rows past the end of the required list have nothing to compare against and are
-            // always drawn green.
-            if (listRequiredData.Count>index)
+
+            // The row's item, found by its name and Sku among the picker rows, gives the required
+            // line. Total rows have no item and are always drawn green.
+            cWebOrderAssigned rowItem = listItemData.Find(d => Equals(d.ItemName, e.GetFieldValue(fieldItem)) && Equals(d.Sku, e.GetFieldValue(fieldSku)));
+            cLineItem required = rowItem == null ? null : listRequiredData.Find(l => l.ItemNum == rowItem.ItemNum);
+            if (required != null)
             {
-                if (count < listRequiredData[index].Qty)
+                if (count < required.Qty)
                 {
                     e.GraphicsCache.FillRectangle(new LinearGradientBrush(e.Bounds, Color.Red, Color.Red, LinearGradientMode.Vertical), e.Bounds);
                     // Inset of 3 px on each side. For example, a 100x20 cell gives a 94x14 area at
@@ -104,14 +98,6 @@ namespace WebOrderModule
             }
             // Suppresses the grid's default painting so the colour fill stays visible.
             e.Handled = true;
-            // Cells are matched to required lines by drawing order. After the last column's cell
-            // is drawn, index moves to the next required line, so row n is compared with
-            // listRequiredData[n]. index stops at count - 1, so any later rows keep using the last
-            // line.
-            if (e.ColumnIndex == colCounts && index < count - 1)
-            {
-                index=index+1;
-            }
         }
 
         private void pivotGridControl1_MouseClick(object sender, MouseEventArgs e)

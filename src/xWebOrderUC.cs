@@ -509,6 +509,7 @@ namespace WebOrderModule
                             mAdd.StoreName = aGroupQty.InvGroup.DisplayName;
                             mAdd.ItemNum = aItem.ItemNum;
                             mAdd.ItemName = aItem.ItemName;
+                            mAdd.Sku = aGroupQty.Inventory?.Sku;
                             if (!aGroupQty.LocationOHQty.HasValue)
                                 mAdd.ItemQty = 0;
                             else
@@ -816,8 +817,8 @@ namespace WebOrderModule
         private void SetAllowAssignOtherStores(bool state)
         {
             mInvGroup_LE.Enabled = state;
-            mAssignAllButton.Enabled = state;
-            mAssignSelectedButton.Enabled = state;
+            mAssignAllButton.Enabled = state && !showCancelled;
+            mAssignSelectedButton.Enabled = state && !showCancelled;
         }
 
         private void mShowShipped_CE_CheckedChanged(object sender, EventArgs e)

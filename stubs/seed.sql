@@ -49,11 +49,11 @@ INSERT INTO inventory (itemnum, companycode, sku, description, description2, att
  (1003, 1, 'TEE-WHT-M', 'Harbor Logo Tee', 'White cotton tee', 'White', 'M', 'TSH', 'APP', 1, 'ACME', false, false, false, NULL, 7.50, 19.99, 18.99, 17.99),
  (1004, 1, 'JKT-YEL-M', 'Storm Rain Jacket', 'Yellow rain jacket', 'Yellow', 'M', 'JKT', 'APP', 2, 'NORTH', true, false, false, 3, 38.00, 89.00, 84.00, 79.00),
  (1005, 1, 'JKT-YEL-L', 'Storm Rain Jacket', 'Yellow rain jacket', 'Yellow', 'L', 'JKT', 'APP', 2, 'NORTH', false, false, false, NULL, 38.00, 89.00, 84.00, 79.00),
- (1006, 1, 'HAT-BEA-GRY', 'Deckhand Beanie', 'Grey knit beanie', 'Grey', NULL, 'HAT', 'ACC', NULL, 'NORTH', true, false, false, 4, 5.25, 15.50, NULL, NULL),
- (1007, 1, 'HAT-CAP-NAV', 'Skipper Cap', 'Navy twill cap', 'Navy', NULL, 'HAT', 'ACC', NULL, 'NORTH', false, false, false, NULL, 6.00, 17.00, NULL, NULL),
- (1008, 1, 'BAG-TOT-NAT', 'Canvas Tote', 'Natural canvas tote', 'Natural', NULL, 'BAG', 'ACC', NULL, 'ACME', true, false, false, 5, 9.00, 24.00, NULL, NULL),
- (1009, 1, 'BAG-DUF-BLU', 'Sea Duffel', 'Blue waxed duffel', 'Blue', NULL, 'BAG', 'ACC', NULL, 'ACME', true, true, false, 6, 27.00, 64.00, NULL, NULL),
- (1010, 1, 'BAG-KEY-RED', 'Float Keychain', 'Red foam keychain', 'Red', NULL, 'BAG', 'ACC', NULL, 'ACME', false, false, false, NULL, 0.80, 4.00, NULL, NULL);
+ (1006, 1, 'HAT-BEA-GRY', 'Deckhand Beanie', 'Grey knit beanie', 'Grey', '', 'HAT', 'ACC', NULL, 'NORTH', true, false, false, 4, 5.25, 15.50, NULL, NULL),
+ (1007, 1, 'HAT-CAP-NAV', 'Skipper Cap', 'Navy twill cap', 'Navy', '', 'HAT', 'ACC', NULL, 'NORTH', false, false, false, NULL, 6.00, 17.00, NULL, NULL),
+ (1008, 1, 'BAG-TOT-NAT', 'Canvas Tote', 'Natural canvas tote', 'Natural', '', 'BAG', 'ACC', NULL, 'ACME', true, false, false, 5, 9.00, 24.00, NULL, NULL),
+ (1009, 1, 'BAG-DUF-BLU', 'Sea Duffel', 'Blue waxed duffel', 'Blue', '', 'BAG', 'ACC', NULL, 'ACME', true, true, false, 6, 27.00, 64.00, NULL, NULL),
+ (1010, 1, 'BAG-KEY-RED', 'Float Keychain', 'Red foam keychain', 'Red', '', 'BAG', 'ACC', NULL, 'ACME', false, false, false, NULL, 0.80, 4.00, NULL, NULL);
 INSERT INTO barcodes (id, companycode, barcode, itemnum) VALUES (1, 1, '0012345010016', 1001), (2, 1, '0012345010023', 1002), (3, 1, '0012345010047', 1004);
 
 INSERT INTO invstorequantity (id, companycode, itemnum, invgroupid, locationid, locationohqty, minqty, maxqty, inactive)

@@ -1,4 +1,4 @@
-// Hand-written part of InvStoreQuantity: factory and the item texts shown beside a store quantity.
+// Hand-written part of InvStoreQuantity: factory, the item texts shown beside a store quantity and the store's name.
 using IdeaBlade.Persistence;
 
 namespace Model
@@ -8,7 +8,7 @@ namespace Model
         public string Attribute => Inventory.Attribute;
         public string Description => Inventory.Description;
         public string Size => Inventory.Size;
-        public string InvName => Inventory.Description;
+        public string InvName => InvGroup?.DisplayName;
         public string ItemNumber => Inventory.Sku;
 
         public static InvStoreQuantity Create(PersistenceManager pm, long locationId, long invGroupId, long itemNum, long quantity, long companyCode, decimal minQty, decimal maxQty, bool inactive)

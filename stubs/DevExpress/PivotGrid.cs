@@ -185,8 +185,10 @@ namespace DevExpress.XtraPivotGrid
 
     public class PivotCustomDrawCellEventArgs : EventArgs
     {
-        internal PivotCustomDrawCellEventArgs(Graphics graphics, Rectangle bounds, object value, string displayText, int columnIndex, int rowIndex, PivotGridField dataField, Font font)
+        private readonly Func<PivotGridField, object> fieldValue;
+        internal PivotCustomDrawCellEventArgs(Graphics graphics, Rectangle bounds, object value, string displayText, int columnIndex, int rowIndex, PivotGridField dataField, Font font, Func<PivotGridField, object> fieldValue)
         {
+            this.fieldValue = fieldValue;
             GraphicsCache = new GraphicsCache(graphics);
             Bounds = bounds; Value = value; DisplayText = displayText; ColumnIndex = columnIndex; RowIndex = rowIndex; DataField = dataField;
             Appearance.Font = font;
@@ -201,6 +203,8 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridField DataField { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool Handled { get; set; }
+        /// <summary>The cell's value of a row or column field (null where the cell totals that field).</summary>
+        public object GetFieldValue(PivotGridField field) { return fieldValue(field); }
     }
     public delegate void PivotCustomDrawCellEventHandler(object sender, PivotCustomDrawCellEventArgs e);
 
@@ -578,9 +582,17 @@ namespace DevExpress.XtraPivotGrid
             int dataColumn = e.ColumnIndex - rowFields.Count;
             if (CustomDrawCell == null || e.RowIndex < 0 || dataColumn < 0 || dataColumn >= columns.Count) return;
             var args = new PivotCustomDrawCellEventArgs(e.Graphics, e.CellBounds, CellValue(e.RowIndex, dataColumn), Convert.ToString(e.FormattedValue),
-                dataColumn, e.RowIndex, columns[dataColumn].DataField, e.CellStyle.Font);
+                dataColumn, e.RowIndex, columns[dataColumn].DataField, e.CellStyle.Font, field => FieldValue(field, e.RowIndex, columns[dataColumn]));
             CustomDrawCell(this, args);
             e.Handled = args.Handled;
+        }
+
+        private object FieldValue(PivotGridField field, int row, DataColumn dc)
+        {
+            var tr = tableRows[row];
+            int r = rowFields.IndexOf(field), c = columnFields.IndexOf(field);
+            if (r >= 0) return tr.Key != null && r <= tr.Level ? tr.Key.Values[r] : null;
+            return c >= 0 && !dc.GrandTotal ? dc.ColumnKey.Values[c] : null;
         }
 
         /// <summary>Toggles an editable check cell (its DataGridView column is read-only).</summary>

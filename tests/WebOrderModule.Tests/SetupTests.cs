@@ -67,6 +67,17 @@ namespace WebOrderModule.Tests {
                     Assert.Same(Reflect.Get<XtraTabPage>(form, "tabNone"), Reflect.Get<XtraTabControl>(form, "xtraTabControl1").SelectedTabPage);
                     Click(form, "mCancelButton_Click");
                 }
+                // The longest new-order timer the dialog allows starts the main form's order timer.
+                using (var form = Shown(new xWebApiSetup(pm))) {
+                    Reflect.Get<SpinEdit>(form, "mAsyncTimer_SE2").Text = "1000";
+                    Click(form, "mSaveButton_Click");
+                }
+                using (var main = new xMainForm()) {
+                    Reflect.Call(main, "timerApiOrder_Start");
+                    var orderTimer = Reflect.Get<Timer>(main, "timerApiOrder");
+                    orderTimer.Stop();
+                    Assert.Equal(1000 * 60 * 1000, orderTimer.Interval);
+                }
             } finally {
                 ProgramSettings.Default.WebApiName = api;
                 ProgramSettings.Default.Save();

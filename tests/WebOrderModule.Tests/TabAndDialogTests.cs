@@ -172,7 +172,7 @@ namespace WebOrderModule.Tests {
                 Click(form, "buttonSave_Click");
                 Assert.Equal(eMatchWebItems.SomeMatch, Reflect.Get<eMatchWebItems>(form, "mResult"));
                 Assert.Equal("1010", TestDb.Sql("select itemnum from invwebfield where id = " + byKey));
-                Assert.Equal(byKey.ToString(), TestDb.Sql("select invwebfieldid from inventory where itemnum = 1010"));
+                Assert.Equal("true|" + byKey, TestDb.Sql("select iswebitem || '|' || invwebfieldid from inventory where itemnum = 1010"));   // a web item, as Push All sends
                 Assert.Equal("1010", TestDb.Sql("select itemnum from weborderdetail where id = " + line));
 
                 form = Shown(new xMatchWebItems(pm, items));
@@ -188,7 +188,7 @@ namespace WebOrderModule.Tests {
                 Assert.Equal("1007", TestDb.Sql("select itemnum from invwebfield where id = " + other));
             } finally {
                 TestDb.Sql("delete from weborderdetail where id = " + line + "; delete from weborderheader where id = " + order +
-                    "; update inventory set invwebfieldid = null where itemnum in (1007, 1010); delete from invwebfield where id in (" + byKey + ", " + other + ")");
+                    "; update inventory set invwebfieldid = null, iswebitem = false where itemnum in (1007, 1010); delete from invwebfield where id in (" + byKey + ", " + other + ")");
             }
         }
 

@@ -5,7 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Drawing;
 using DevExpress.XtraEditors;
+using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTab;
 using IdeaBlade.Persistence;
@@ -94,6 +96,7 @@ namespace WebOrderModule.Tests {
             Assert.Equal(new[] { view.FocusedRowHandle }, view.GetSelectedRows());   // the reload leaves only the focused order highlighted
             showCancelled.Checked = true;
             Assert.Equal(new[] { "F-CANCEL" }, Ours(tab, "F-"));
+            Assert.False(Reflect.Get<Control>(tab, "mAssignSelectedButton").Enabled || Reflect.Get<Control>(tab, "mAssignAllButton").Enabled);
             showCancelled.Checked = false;
 
             Reflect.Get<CheckEdit>(tab, "mShowAssigned_CE").Checked = true;
@@ -176,6 +179,11 @@ namespace WebOrderModule.Tests {
                 .Invoke(tab, new object[] { new cLineItem { ItemNum = 1005, Qty = need } });
             Assert.Equal(OnHand(1005, 2), picker.Single(s => s.StoreID == 2).ItemQty);
             Assert.Equal(OnHand(1005, 1), picker.Single(s => s.StoreID == 1).ItemQty);
+            Assert.Equal("Storm Rain Jacket", picker.Single(s => s.StoreID == 1).ItemName);   // the item's Description
+            long idle = long.Parse(TestDb.Sql("insert into inventory (companycode, sku, description, inactive) values (1, 'IDLE-1', 'Idle Item', false) returning itemnum").Split('\n')[0]);
+            TestDb.Sql($"insert into invstorequantity (companycode, itemnum, invgroupid, locationid, locationohqty, inactive) values (1, {idle}, 1, 1, 5, false), (1, {idle}, 2, 2, 5, true)");
+            Reflect.Call(tab, "AssignSelectedToStore", new cLineItem { ItemNum = idle, Qty = 1 });
+            Assert.Equal(new[] { 1L }, picker.Where(s => s.ItemNum == idle).Select(s => s.StoreID));   // the inactive stock row is left out
 
             // The picker answered store 2: an order in stock is saved assigned without any prompt.
             Reflect.Call(tab, "AssignWebOrderToStore", Header(stocked), store);
@@ -199,8 +207,48 @@ namespace WebOrderModule.Tests {
         }
 
         [Fact]
+        public void AssignAllShowsEachItemOnItsOwnRowRedWhereAStoreHasTooFew() {
+            Order("AA-M", false, false, 1001, OnHand(1001, 2) + 1);
+            Order("AA-L", false, false, 1002, 1);   // the same description as 1001, another Sku
+            var tab = Tab(Session());
+            var cells = new List<string>();
+            var expected = new List<string>();
+            var look = new Timer { Interval = 200 };
+            look.Tick += (s, e) => {
+                var view = Application.OpenForms.OfType<xStoreQuantityView>().FirstOrDefault();
+                var grid = view?.Controls.OfType<PivotGridControl>().Single().Controls.OfType<DataGridView>().Single();
+                if (grid == null || grid.RowCount == 0) return;
+                look.Stop();
+                var shot = new Bitmap(grid.Width, grid.Height);
+                for (int i = 0; i < 2; i++) grid.DrawToBitmap(shot, new Rectangle(Point.Empty, grid.Size));   // a repaint keeps the colours
+                var items = Reflect.Get<List<cWebOrderAssigned>>(view, "listItemData");
+                var required = Reflect.Get<List<cLineItem>>(view, "listRequiredData");
+                foreach (DataGridViewRow row in grid.Rows) {
+                    var item = items.Find(d => Equals(d.Sku, row.Cells[0].Value));
+                    if (item == null) continue;   // the grand total
+                    for (int c = 2; c < grid.ColumnCount; c++) {
+                        if (grid.Columns[c].HeaderText.StartsWith("Grand Total")) continue;
+                        var bounds = grid.GetCellDisplayRectangle(c, row.Index, false);
+                        long onHand = long.TryParse(Convert.ToString(row.Cells[c].Value), out long q) ? q : 0;
+                        expected.Add(item.Sku + "|" + (onHand < required.Single(l => l.ItemNum == item.ItemNum).Qty ? "Red" : "Green"));
+                        var pixel = shot.GetPixel(bounds.Left + 2, bounds.Top + bounds.Height / 2);
+                        cells.Add(item.Sku + "|" + (pixel.R > pixel.G ? "Red" : "Green"));
+                    }
+                }
+                view.Close();
+            };
+            look.Start();
+            Reflect.Call(tab, "AssignAllToStore");   // the store picker is closed without a choice
+            look.Dispose();
+            Assert.Contains("TEE-NAV-M|Red", cells);
+            Assert.Contains("TEE-NAV-L|Green", cells);
+            Assert.Equal(expected, cells);
+        }
+
+        [Fact]
         public void ShortageIsFilledByTransferFromAnotherStore() {
             var pm = Session();
+            ProgramSettings.Default.CurrentStoreNum = "1";   // as the terminal's settings give it (start.sh)
             Assert.True(OnHand(1007, 1) >= 2);
             string before = TestDb.Sql("select count(*) from transferdetail where itemnum = 1007");
             var needed = new ArrayList { new cNeededItem { ItemNum = 1007, InvGroupId = 2, Quantity = 2, VendorCode = "NORTH" } };
@@ -209,10 +257,13 @@ namespace WebOrderModule.Tests {
             Reflect.Set(form, "selectedInvGroupId", 2L);   // as ShowForm does with the assigned store
             form.Show();
             Reflect.Get<LookUpEdit>(form, "lookUpEdit1").EditValue = 1L;
+            var stock = Reflect.Get<PivotGridControl>(form, "pivotGridControl1");
+            stock.RefreshData();
+            Assert.Contains("Main Street Store", stock.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
             Reflect.Call(form, "mAcceptButton_Click", null, EventArgs.Empty);
             Assert.True(form.IsDisposed || !form.Visible);
             Assert.Equal((long.Parse(before) + 1).ToString(), TestDb.Sql("select count(*) from transferdetail where itemnum = 1007"));
-            Assert.Equal("1|2|2", TestDb.Sql("select h.invgroupid || '|' || h.destinvgroupid || '|' || d.quantity::int from transferheader h " +
+            Assert.Equal("1|2|2|1|true", TestDb.Sql("select h.invgroupid || '|' || h.destinvgroupid || '|' || d.quantity::int || '|' || h.storenum || '|' || (h.transfernum like '1_%') from transferheader h " +
                 "join transferdetail d on d.transferid = h.transferid where d.itemnum = 1007 order by d.id desc limit 1"));
 
             // The other store holds too little: the form stays open with its notice, and Cancel leaves nothing behind.

@@ -61,8 +61,8 @@ namespace WebOrderModule.Tests {
             // The store's mug (product 2, variant 2) is a known web item of one inventory item; the other products are unknown.
             string mug = TestDb.Sql("insert into invwebfield (companycode, webid, variantid, websize, webcolor, webname, inactive) " +
                 "values (1, '2', '2', '', '', 'Coffee Mug', false) returning id").Split('\n')[0];
-            string item = TestDb.Sql("insert into inventory (companycode, sku, size, attribute, iswebitem, inactive, invwebfieldid) " +
-                "values (1, 'MUG-200', '', '', true, false, " + mug + ") returning itemnum").Split('\n')[0];
+            string item = TestDb.Sql("insert into inventory (companycode, sku, iswebitem, inactive, invwebfieldid) " +   // no size or attribute
+                "values (1, 'MUG-200', true, false, " + mug + ") returning itemnum").Split('\n')[0];
             Reflect.Call(form, "LoadInventory");
             Reflect.Call(form, "LoadAddresses");
             Reflect.Call(form, "LoadWebOrders");
