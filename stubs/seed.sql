@@ -1,4 +1,6 @@
 -- Stand-in start data: one company (two stores, an admin login, inventory, web items, open web orders) for a new WebOrderModule database.
+-- Its web items are the products of the stand-in web stores (stubs/StoreServer): the same WebId and variant in the
+-- AspDotNetStorefront store, the same SKU (and product ids, kept per site) in the two Api2Cart sites.
 -- Load after Model/schema.sql. Logins: admin / admin (user); maintenance / MAINTENANCE_PASSWORD (service account the program uses for the model update).
 -- Employee.password holds the lower-case hex SHA-256 of the password.
 
@@ -33,19 +35,21 @@ INSERT INTO addresses (addressid, companycode, address1, address2, zipid) VALUES
  (1, 1, '5 Anchor Way', NULL, 3), (2, 1, '40 Beacon Street', 'Apt 2', 2), (3, 1, '9 Pine Road', NULL, 1), (4, 1, '77 Wharf Street', NULL, 1);
 INSERT INTO vendor (vendorcode, companycode, name, addressid) VALUES ('ACME', 1, 'Acme Apparel Supply', 4), ('NORTH', 1, 'Northline Goods', NULL);
 
-INSERT INTO invwebfield (id, companycode, itemnum, webid, webguid, webname, websku, webdescription, webprice, webqty, webcolor, websize,
-                         isfeatured, ispublished, isshipseparately, requiresregistration, webistaxable, inactive) VALUES
- (1, 1, 1001, '101', 'a1f0c6e2-0001-4c1e-9d01-000000000101', 'Harbor Logo Tee Navy M', 'TEE-NAV-M', 'Cotton tee with the harbor logo', 19.99, 14, 'Navy', 'M', true, true, false, false, true, false),
- (2, 1, 1002, '102', 'a1f0c6e2-0002-4c1e-9d01-000000000102', 'Harbor Logo Tee Navy L', 'TEE-NAV-L', 'Cotton tee with the harbor logo', 19.99, 10, 'Navy', 'L', false, true, false, false, true, false),
- (3, 1, 1004, '104', 'a1f0c6e2-0004-4c1e-9d01-000000000104', 'Storm Rain Jacket Yellow M', 'JKT-YEL-M', 'Waterproof rain jacket', 89.00, 5, 'Yellow', 'M', true, true, true, false, true, false),
- (4, 1, 1006, '106', 'a1f0c6e2-0006-4c1e-9d01-000000000106', 'Deckhand Beanie Grey', 'HAT-BEA-GRY', 'Knit beanie', 15.50, 20, 'Grey', NULL, false, true, false, false, true, false),
- (5, 1, 1008, '108', 'a1f0c6e2-0008-4c1e-9d01-000000000108', 'Canvas Tote Natural', 'BAG-TOT-NAT', 'Heavy canvas tote bag', 24.00, 8, 'Natural', NULL, false, true, false, false, true, false),
- (6, 1, 1009, '109', 'a1f0c6e2-0009-4c1e-9d01-000000000109', 'Sea Duffel Blue', 'BAG-DUF-BLU', 'Waxed canvas duffel', 64.00, 3, 'Blue', NULL, false, true, true, false, true, false);
+INSERT INTO api2cartcred (id, companycode, name, apikey, storekey, carttype, inactive) VALUES
+ (1, 1, 'North Shop', 'A2C-TEST-API-KEY-0001', 'A2C-STORE-NORTH-1111', 'Magento1212', false),
+ (2, 1, 'South Shop', 'A2C-TEST-API-KEY-0001', 'A2C-STORE-SOUTH-2222', 'Magento1212', false);
+INSERT INTO invwebfield (id, companycode, itemnum, webid, variantid, webguid, webname, websku, webdescription, webprice, webqty, webcolor, websize,
+                         isfeatured, ispublished, isshipseparately, requiresregistration, webistaxable, inactive, api2cartprodids) VALUES
+ (1, 1, 1001, '101', '101', 'a1f0c6e2-0001-4c1e-9d01-000000000101', 'Harbor Logo Tee', 'TEE-NAV', 'Cotton tee with the harbor logo', 19.99, 14, 'Navy', 'M, L', true, true, false, false, true, false, '1,True,North Shop,101,False;2,True,South Shop,201,False'),
+ (3, 1, 1004, '104', '104', 'a1f0c6e2-0004-4c1e-9d01-000000000104', 'Storm Rain Jacket', 'JKT-YEL-M', 'Waterproof rain jacket', 89.00, 5, 'Yellow', 'M', true, true, true, false, true, false, '1,True,North Shop,104,False;2,True,South Shop,204,False'),
+ (4, 1, 1006, '106', '106', 'a1f0c6e2-0006-4c1e-9d01-000000000106', 'Deckhand Beanie', 'HAT-BEA-GRY', 'Knit beanie', 15.50, 20, 'Grey', '', false, true, false, false, true, false, '1,True,North Shop,106,False;2,True,South Shop,206,False'),
+ (5, 1, 1008, '108', '108', 'a1f0c6e2-0008-4c1e-9d01-000000000108', 'Canvas Tote', 'BAG-TOT-NAT', 'Heavy canvas tote bag', 24.00, 8, 'Natural', '', false, true, false, false, true, false, '1,True,North Shop,108,False;2,True,South Shop,208,False'),
+ (6, 1, 1009, '109', '109', 'a1f0c6e2-0009-4c1e-9d01-000000000109', 'Sea Duffel', 'BAG-DUF-BLU', 'Waxed canvas duffel', 64.00, 3, 'Blue', '', false, true, true, false, true, false, '1,True,North Shop,109,False;2,True,South Shop,209,False');
 
 INSERT INTO inventory (itemnum, companycode, sku, description, description2, attribute, size, categorycode, departmentcode, subcategoryid, vendorcode,
                        iswebitem, iswebonly, inactive, invwebfieldid, cost, price, pricelevel1, pricelevel2) VALUES
  (1001, 1, 'TEE-NAV-M', 'Harbor Logo Tee', 'Navy cotton tee', 'Navy', 'M', 'TSH', 'APP', 1, 'ACME', true, false, false, 1, 7.50, 19.99, 18.99, 17.99),
- (1002, 1, 'TEE-NAV-L', 'Harbor Logo Tee', 'Navy cotton tee', 'Navy', 'L', 'TSH', 'APP', 1, 'ACME', true, false, false, 2, 7.50, 19.99, 18.99, 17.99),
+ (1002, 1, 'TEE-NAV-L', 'Harbor Logo Tee', 'Navy cotton tee', 'Navy', 'L', 'TSH', 'APP', 1, 'ACME', true, false, false, 1, 7.50, 19.99, 18.99, 17.99),
  (1003, 1, 'TEE-WHT-M', 'Harbor Logo Tee', 'White cotton tee', 'White', 'M', 'TSH', 'APP', 1, 'ACME', false, false, false, NULL, 7.50, 19.99, 18.99, 17.99),
  (1004, 1, 'JKT-YEL-M', 'Storm Rain Jacket', 'Yellow rain jacket', 'Yellow', 'M', 'JKT', 'APP', 2, 'NORTH', true, false, false, 3, 38.00, 89.00, 84.00, 79.00),
  (1005, 1, 'JKT-YEL-L', 'Storm Rain Jacket', 'Yellow rain jacket', 'Yellow', 'L', 'JKT', 'APP', 2, 'NORTH', false, false, false, NULL, 38.00, 89.00, 84.00, 79.00),
@@ -79,7 +83,7 @@ UPDATE weborderheader SET shippedvia = '' WHERE shippedvia IS NULL;
 INSERT INTO weborderdetail (id, companycode, weborderheaderid, itemnum, invwebfieldid, productid, productsku, webname, description,
     chosencolor, chosensize, price, quantity, shippedqty, extprice) VALUES
  (1, 1, 1, 1001, 1, '101', 'TEE-NAV-M', 'Harbor Logo Tee Navy M', 'Harbor Logo Tee', 'Navy', 'M', 19.99, 2, 0, 39.98),
- (2, 1, 1, 1002, 2, '102', 'TEE-NAV-L', 'Harbor Logo Tee Navy L', 'Harbor Logo Tee', 'Navy', 'L', 19.99, 1, 0, 19.99),
+ (2, 1, 1, 1002, 1, '101', 'TEE-NAV-L', 'Harbor Logo Tee Navy L', 'Harbor Logo Tee', 'Navy', 'L', 19.99, 1, 0, 19.99),
  (3, 1, 2, 1004, 3, '104', 'JKT-YEL-M', 'Storm Rain Jacket Yellow M', 'Storm Rain Jacket', 'Yellow', 'M', 89.00, 1, 0, 89.00),
  (4, 1, 2, 1009, 6, '109', 'BAG-DUF-BLU', 'Sea Duffel Blue', 'Sea Duffel', 'Blue', NULL, 64.00, 1, 0, 64.00),
  (5, 1, 3, 1006, 4, '106', 'HAT-BEA-GRY', 'Deckhand Beanie Grey', 'Deckhand Beanie', 'Grey', NULL, 15.50, 1, 0, 15.50),

@@ -13,18 +13,16 @@ using Xunit;
 
 namespace WebOrderModule.Tests {
     /// <summary>
-    /// The Api2Cart jobs against the stand-in store's two sites (North Shop, South Shop, inserted as Api2CartCred rows),
-    /// with web items for its Canvas Tote, Ceramic Mug and Wool Beanie products (3 on hand in each store).
-    /// Effects are read back from the sites through the program's a2c* classes, or from the database.
+    /// The Api2Cart jobs against the stand-in store's two sites (North Shop and South Shop, Api2CartCred 1 and 2 of the start data),
+    /// whose products are the start data's web items. Effects are read back from the sites through the program's a2c* classes, or from the database.
     /// </summary>
     public class Api2CartTests : IDisposable {
-        static readonly object sync = new object();
-        static string north, south;   // the sites' Api2CartCred ids
+        const string north = "1", south = "2";   // the sites' Api2CartCred ids
         readonly string apiName = ProgramSettings.Default.WebApiName;
         readonly PersistenceManager pm;
 
         public Api2CartTests() {
-            lock (sync) if (north == null) AddSitesAndItems();
+            TestStore.Start();
             pm = TestDb.LoggedIn();
             var q = new RdbQuery(typeof(Employee));
             q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, "admin");
@@ -39,33 +37,6 @@ namespace WebOrderModule.Tests {
         public void Dispose() {
             ProgramSettings.Default.WebApiName = apiName;
             a2cInterface.siteList = null;
-        }
-
-        static void AddSitesAndItems() {
-            TestDb.Make();
-            TestStore.Start();
-            TestDb.Sql("insert into api2cartcred (companycode, name, apikey, storekey, carttype, inactive) values " +
-                "(1, 'North Shop', '" + TestStore.ApiKey + "', '" + TestStore.NorthKey + "', 'Magento', false), " +
-                "(1, 'South Shop', '" + TestStore.ApiKey + "', '" + TestStore.SouthKey + "', 'Magento', false)");
-            string n = TestDb.Sql("select id from api2cartcred where name = 'North Shop'"), s = TestDb.Sql("select id from api2cartcred where name = 'South Shop'");
-            WebItem(n, s, "Canvas Tote", "TOTE-200", "102", "202", "TOTE-200");
-            WebItem(n, s, "Ceramic Mug", "MUG-300", "103", "203", "MUG-300");
-            WebItem(n, s, "Wool Beanie", "HAT-400", "104", "204", "HAT-400-GRY", "HAT-400-BLK");
-            south = s;
-            north = n;
-        }
-
-        // A web item with the site product ids stored per site, its inventory items (one per variant Sku) and their stock.
-        static void WebItem(string n, string s, string name, string webSku, string northProduct, string southProduct, params string[] skus) {
-            string ids = n + ",True,North Shop," + northProduct + ",False;" + s + ",True,South Shop," + southProduct + ",False";
-            string id = TestDb.Sql("insert into invwebfield (companycode, webid, webname, websku, webprice, inactive, api2cartprodids) values (1, '" +
-                northProduct + "', '" + name + "', '" + webSku + "', 10, false, '" + ids + "') returning id").Split('\n')[0];
-            foreach (string sku in skus) {
-                string item = TestDb.Sql("insert into inventory (companycode, sku, description, iswebitem, iswebonly, inactive, invwebfieldid, price) values (1, '" +
-                    sku + "', '" + name + "', true, false, false, " + id + ", 10) returning itemnum").Split('\n')[0];
-                TestDb.Sql("insert into invstorequantity (companycode, itemnum, invgroupid, locationid, locationohqty, minqty, maxqty, inactive) " +
-                    "select 1, " + item + ", invgroupid, invgroupid, 3, 0, 0, false from invgroup");
-            }
         }
 
         static a2cSimpleConnector Site(string storeKey) { return new a2cSimpleConnector(storeKey, TestStore.ApiKey); }
@@ -90,15 +61,17 @@ namespace WebOrderModule.Tests {
                 }
             }
             string lines = "select string_agg(d.productsku, ',' order by d.productsku) from weborderdetail d join weborderheader h on h.id = d.weborderheaderid ";
-            Assert.Equal("MUG-300,TEE-100-RED-M", TestDb.Sql(lines + "where h.orderguid = '5001' and h.locale = 'North Shop'"));
-            Assert.Equal("MUG-300,TEE-100-BLU-M", TestDb.Sql(lines + "where h.orderguid = '7001' and h.locale = 'South Shop'"));
+            Assert.Equal("BAG-TOT-NAT,TEE-NAV-M", TestDb.Sql(lines + "where h.orderguid = '5001' and h.locale = 'North Shop'"));
+            Assert.Equal("BAG-DUF-BLU,TEE-NAV-L", TestDb.Sql(lines + "where h.orderguid = '7001' and h.locale = 'South Shop'"));
+            // Each line is the start data's inventory item of its SKU.
+            Assert.Equal("1009,1002", TestDb.Sql("select string_agg(d.itemnum::text, ',' order by d.productsku) from weborderdetail d join weborderheader h on h.id = d.weborderheaderid where h.orderguid = '7001'"));
             Assert.Equal("Dana Whitfield", TestDb.Sql("select customername from weborderheader where orderguid = '5001'"));
             Assert.Equal("3", TestDb.Sql("select count(*) from weborderheader where locale in ('North Shop', 'South Shop')"));
         }
 
         [Fact]
         public void ChangedQuantityReachesTheSiteProduct() {
-            long item = long.Parse(TestDb.Sql("select itemnum from inventory where sku = 'MUG-300'"));
+            long item = long.Parse(TestDb.Sql("select itemnum from inventory where sku = 'BAG-TOT-NAT'"));
             TestDb.Sql("update invstorequantity set locationohqty = locationohqty + 5 where invgroupid = 1 and itemnum = " + item);
             var q = new RdbQuery(typeof(InvStoreQuantity));
             q.AddClause(InvStoreQuantityDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, item);
@@ -109,7 +82,7 @@ namespace WebOrderModule.Tests {
                 Reflect.Set(form, "mInvUpdateIdList", new List<long>());
                 Reflect.Call(form, "bgSendQtyUpdate_Api2Cart_DoWork", null, new DoWorkEventArgs(null));
             }
-            Assert.Equal(decimal.Parse(TestDb.Sql("select sum(locationohqty) from invstorequantity where itemnum = " + item)), Product(TestStore.NorthKey, "103").quantity);
+            Assert.Equal(decimal.Parse(TestDb.Sql("select sum(locationohqty) from invstorequantity where itemnum = " + item)), Product(TestStore.NorthKey, "108").quantity);
         }
 
         [Fact]
@@ -189,7 +162,6 @@ namespace WebOrderModule.Tests {
                 setup.Show();
                 var grid = Reflect.Get<DevExpress.XtraGrid.GridControl>(setup, "mApiCredGC").Controls.OfType<DataGridView>().Single();
                 var north = Reflect.Get<EntityList<Api2CartCred>>(setup, "mApiCred").Single(c => c.Name == "North Shop");
-                north.CartType = "Magento1212";
                 grid.CurrentCell = grid[Reflect.Get<DevExpress.XtraGrid.Columns.GridColumn>(setup, "colCartType").VisibleIndex,
                     grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[0].Value, "North Shop")).Index];
                 grid.BeginEdit(true);   // opening the editor and leaving it keeps the cart type
@@ -206,14 +178,14 @@ namespace WebOrderModule.Tests {
 
         [Fact]
         public void WebItemEditedInTheEditorReachesTheSiteProduct() {
-            var item = cInvWebField.getSingle(pm, long.Parse(TestDb.Sql("select id from invwebfield where websku = 'TOTE-200'")));
+            var item = cInvWebField.getSingle(pm, long.Parse(TestDb.Sql("select id from invwebfield where websku = 'BAG-TOT-NAT'")));
             using (var edit = new xWebItemEdit(pm, item)) {
                 Reflect.Click(edit, "xWebItemEdit_Load");
                 Reflect.Get<Control>(edit, "mWebName_TE").Text = "Harbor Canvas Tote";
                 Reflect.Get<Control>(edit, "mWebPrice_TE").Text = "26.5";
                 Reflect.Click(edit, "buttonSave_Click");
             }
-            var product = Product(TestStore.NorthKey, "102");
+            var product = Product(TestStore.NorthKey, "108");
             Assert.Equal("Harbor Canvas Tote", product.name);
             Assert.Equal(26.5m, product.price);
             Assert.Equal("Harbor Canvas Tote", TestDb.Sql("select webname from invwebfield where id = " + item.Id));
@@ -233,9 +205,11 @@ namespace WebOrderModule.Tests {
                 items.LoadData();
                 Reflect.Call(items, "SetSiteFlags", sites);   // what the Multi Site button does with the dialog's list
             }
-            Assert.Contains(south + ",False,South Shop,204", TestDb.Sql("select api2cartprodids from invwebfield where websku = 'HAT-400'"));
-            Assert.All(Product(TestStore.SouthKey, "204").product_variants, v => Assert.Equal(0m, v.quantity));
-            Assert.All(Product(TestStore.NorthKey, "104").product_variants, v => Assert.Equal(6m, v.quantity));
+            Assert.Contains(south + ",False,South Shop,201", TestDb.Sql("select api2cartprodids from invwebfield where websku = 'TEE-NAV'"));
+            Assert.All(Product(TestStore.SouthKey, "201").product_variants, v => Assert.Equal(0m, v.quantity));
+            // Each North variant gets its item's stock summed over the stores.
+            Assert.Equal(TestDb.Sql("select string_agg(s::text, ',') from (select sum(locationohqty) s from invstorequantity where itemnum in (1001, 1002) group by itemnum order by itemnum) q"),
+                string.Join(",", Product(TestStore.NorthKey, "101").product_variants.Select(v => v.quantity)));
         }
     }
 }

@@ -49,8 +49,8 @@ namespace WebOrderModule.Tests {
             TestStore.Start();
             var pm = Session();
             string api = ProgramSettings.Default.WebApiName;
-            long id = Insert("insert into invwebfield (companycode, webid, webguid, variantid, webname, websku, inactive) values " +
-                "(1, '3', 'BFCDB04E-8F9A-4C75-B932-1547E4FE0C3B', '3', 'Canvas Tote', 'TOTE-300', false) returning id");
+            const long id = 5;   // the start data's Canvas Tote, product 108 of the store
+            string before = TestDb.Sql("select webname from invwebfield where id = " + id);
             try {
                 var page = new cWebItemsUCTabPage(pm);
                 page.LoadData();
@@ -71,11 +71,11 @@ namespace WebOrderModule.Tests {
                 Click(tab, "timerUpdate_Tick");
                 Assert.False(xWebItemsUC._timerUpdateDictionary.ContainsKey(id));
                 string reply = cWsi.DoItUsernamePwd(new WSI.AspDotNetStorefrontImportWebService(), TestStore.WsiUser, TestStore.WsiPassword,
-                    new cWsiXmlBuilder().BuildGetProductNewWebItemXml("3"));
+                    new cWsiXmlBuilder().BuildGetProductNewWebItemXml("108"));
                 Assert.Contains("<Name>" + name + "</Name>", reply);
             } finally {
                 ProgramSettings.Default.WebApiName = api;
-                TestDb.Sql("delete from invwebfield where id = " + id);
+                TestDb.Sql("update invwebfield set webname = '" + before + "' where id = " + id);
             }
         }
 
@@ -302,12 +302,12 @@ namespace WebOrderModule.Tests {
         public void WebItemEditOpensExistingItemFilledAndNewItemEmpty() {
             var pm = Session();
             var edit = Shown(new xWebItemEdit(pm, cInvWebField.getSingle(pm, 1)));
-            Assert.Equal("Harbor Logo Tee Navy M", Reflect.Get<TextEdit>(edit, "mWebName_TE").Text);
-            Assert.Equal("TEE-NAV-M", Reflect.Get<TextEdit>(edit, "mWebSku_TE").Text);
+            Assert.Equal("Harbor Logo Tee", Reflect.Get<TextEdit>(edit, "mWebName_TE").Text);
+            Assert.Equal("TEE-NAV", Reflect.Get<TextEdit>(edit, "mWebSku_TE").Text);
             Assert.Equal(19.99m, decimal.Parse(Reflect.Get<TextEdit>(edit, "mWebPrice_TE").Text));
             Assert.True(Reflect.Get<CheckEdit>(edit, "mIsFeatured_CE").Checked);
             Assert.Contains("Cotton tee with the harbor logo", Reflect.Get<DevExpress.XtraRichEdit.RichEditControl>(edit, "mWebDescription_RTE").HtmlText);
-            Assert.Equal(new long[] { 1001 }, Reflect.Get<EntityList<Inventory>>(edit, "mInventory").Select(i => i.ItemNum));
+            Assert.Equal(new long[] { 1001, 1002 }, Reflect.Get<EntityList<Inventory>>(edit, "mInventory").Select(i => i.ItemNum).OrderBy(n => n));
             edit.Close();
 
             var created = Shown(new xWebItemEdit(pm, null));

@@ -58,11 +58,6 @@ namespace WebOrderModule.Tests {
         public void NewStoreOrdersBecomeWebOrdersWithAddressesAndNewWebItems() {
             var form = Form();
             WsiSettings.Default.EnableNewOrderQuery = true;
-            // The store's mug (product 2, variant 2) is a known web item of one inventory item; the other products are unknown.
-            string mug = TestDb.Sql("insert into invwebfield (companycode, webid, variantid, websize, webcolor, webname, inactive) " +
-                "values (1, '2', '2', '', '', 'Coffee Mug', false) returning id").Split('\n')[0];
-            string item = TestDb.Sql("insert into inventory (companycode, sku, iswebitem, inactive, invwebfieldid) " +   // no size or attribute
-                "values (1, 'MUG-200', true, false, " + mug + ") returning itemnum").Split('\n')[0];
             Reflect.Call(form, "LoadInventory");
             Reflect.Call(form, "LoadAddresses");
             Reflect.Call(form, "LoadWebOrders");
@@ -74,15 +69,17 @@ namespace WebOrderModule.Tests {
 
             const string guid = "D67E3921-67C8-42F9-B3DC-5783E9E712A0";
             string id = TestDb.Sql("select id from weborderheader where orderguid = '" + guid + "'");
-            Assert.Equal("1001|Jane Doe|59.89", TestDb.Sql("select ordernumber, customername, total::numeric(10,2) from weborderheader where id = " + id));
+            Assert.Equal("1001|Jane Doe|75.41", TestDb.Sql("select ordernumber, customername, total::numeric(10,2) from weborderheader where id = " + id));
             Assert.Equal("12 Elm Street|Apt 4|62701|Springfield", TestDb.Sql("select a.address1, a.address2, z.zip, z.city from weborderheader h " +
                 "join addresses a on a.addressid = h.shippingaddressid join zipcodes z on z.id = a.zipid where h.id = " + id));
-            // The tee is unknown and gets a new web item; the mug line is the mug's inventory item.
-            Assert.Equal("1|M|Red||1\n2|||" + item + "|2", TestDb.Sql("select d.productid, d.chosensize, d.chosencolor, d.itemnum, w.webid from weborderdetail d " +
-                "join invwebfield w on w.id = d.invwebfieldid where d.weborderheaderid = " + id + " order by d.productid"));
-            // A kit line becomes its matched components (order 1002's gift kit holds the mug).
-            Assert.Equal("Gift Kit|Mug|" + item, TestDb.Sql("select d.kitproductname, d.kitgroupname, d.itemnum from weborderdetail d join weborderheader h " +
-                "on h.id = d.weborderheaderid where h.orderguid = '2E4077A0-192A-475B-B872-A37A454202A3' and d.kitproductname is not null"));
+            // Each line is the inventory item of its web item with the chosen size and colour; the tote has no size.
+            string lines = "select d.productid, d.chosensize, d.chosencolor, d.itemnum from weborderdetail d join weborderheader h on h.id = d.weborderheaderid where h.orderguid = ";
+            Assert.Equal("101|M|Navy|1001\n108||Natural|1008", TestDb.Sql(lines + "'" + guid + "' order by d.productid"));
+            // The cap of order 1004 is not a web item yet: its line has no item, and it waits under New Items!!.
+            Assert.Equal("101|L|Navy|1002\n111||Navy|", TestDb.Sql(lines + "'74A32D7C-2DAD-4A25-AAAB-891C03C95AB1' order by d.productid"));
+            // A kit line becomes its matched components (order 1002's gift kit holds a tee and a beanie).
+            Assert.Equal("Beanie|1006,Tee|1002", TestDb.Sql("select string_agg(d.kitgroupname || '|' || d.itemnum, ',' order by d.kitgroupname) from weborderdetail d join weborderheader h " +
+                "on h.id = d.weborderheaderid where h.orderguid = '2E4077A0-192A-475B-B872-A37A454202A3' and d.kitproductname = 'Gift Kit'"));
 
             // Orders taken in are no longer new in the store.
             Assert.DoesNotContain(guid, cWsi.DoItUsernamePwd(new WSI.AspDotNetStorefrontImportWebService(), TestStore.WsiUser, TestStore.WsiPassword, cWsiRequest.NewOrdersXmlString()));
@@ -117,18 +114,18 @@ namespace WebOrderModule.Tests {
             var form = Form();
             WsiSettings.Default.EnableUpdateQtyQuery = true;
             Reflect.Set(form, "WsiUpdateQtyAll", false);
-            string before3 = StoreQty("3");
+            Reflect.Call(form, "LoadInventory");   // the start data's web items
+            string before = StoreQty("108");
             var fields = Reflect.Get<EntityList<InvWebField>>(form, "mInvWebFields");
-            var changed = InvWebField.Create(pm, null);
-            changed.WebId = "2"; changed.VariantId = "2"; changed.WebQty = 77; changed.WebQtyOld = 40;
-            var same = InvWebField.Create(pm, null);
-            same.WebId = "3"; same.VariantId = "3"; same.WebQty = 99; same.WebQtyOld = 99;
-            fields.Add(changed);
-            fields.Add(same);
+            foreach (var field in fields) field.WebQtyOld = field.WebQty;
+            var changed = fields.Single(f => f.WebId == "104");
+            changed.WebQty = 77;
+            var same = fields.Single(f => f.WebId == "108");
+            same.WebQty = same.WebQtyOld = 99;
 
             Reflect.Call(form, "SendWebQtyUpdate");
-            Assert.Equal("77", StoreQty("2"));
-            Assert.Equal(before3, StoreQty("3"));
+            Assert.Equal("77", StoreQty("104"));
+            Assert.Equal(before, StoreQty("108"));
             Assert.Equal(77, changed.WebQtyOld);
         }
 
@@ -136,31 +133,31 @@ namespace WebOrderModule.Tests {
         public void PushToStoreSendsOnHandSummedOverTheWebItemsItemsAndStores() {
             var main = Form();
             WsiSettings.Default.EnableUpdateQtyQuery = true;
-            string web = TestDb.Sql("insert into invwebfield (companycode, webid, variantid, webname, inactive) values (1, '5', '5', 'Water Bottle', false) returning id").Split('\n')[0];
-            TestDb.Sql("insert into inventory (companycode, sku, size, attribute, iswebitem, inactive, invwebfieldid) values (1, 'BOT-500-A', '', '', true, false, " + web + "), (1, 'BOT-500-B', '', '', true, false, " + web + ");" +
-                "insert into invstorequantity (companycode, itemnum, invgroupid, locationid, locationohqty, inactive) select 1, itemnum, g, g, " +
-                "case when sku = 'BOT-500-A' then 3 + g else 2 end, false from inventory, (values (1), (2)) v(g) where invwebfieldid = " + web);
             Reflect.Call(main, "LoadInventory");
             Reflect.Call(main, "LoadCompany");
 
             var push = new xWebInvQtyUpdate(pm);
             Reflect.Click(push, "xWebInvQtyUpdate_Load");
             Reflect.Click(push, "mContinueButton_Click");
-            Assert.Equal("13", StoreQty("5"));
+            // Every web item of the start data is a store product, which gets the stock of its items (the tee: TEE-NAV-M and
+            // TEE-NAV-L) summed over the web-inventory stores.
+            Assert.Equal(TestDb.Sql("select string_agg(w.webid || '=' || (select sum(q.locationohqty) from inventory i join invstorequantity q on q.itemnum = i.itemnum " +
+                "join invgroup g on g.invgroupid = q.invgroupid and g.iswebinventory where i.invwebfieldid = w.id and i.iswebitem), ',' order by w.webid) from invwebfield w where w.id <= 6"),
+                string.Join(",", new[] { "101", "104", "106", "108", "109" }.Select(id => id + "=" + StoreQty(id))));
         }
 
         [Fact]
         public void ReadyOrderReachesStoreAsShipped() {
             var form = Form();
             WsiSettings.Default.EnableOrderUpdateQuery = true;
-            const string guid = "74A32D7C-2DAD-4A25-AAAB-891C03C95AB1";
+            const string guid = "1D08B85E-9B90-4F47-A89F-BF3A2D1F07E2";   // order 1003, taken in before (not new)
             string id = TestDb.Sql("insert into weborderheader (companycode, ordernumber, orderguid, readytoship, isshipped, shippedvia, shippingtrackingnumber) " +
-                "values (1, '1004', '" + guid + "', true, false, 'UPS', '1Z-TEST-1004') returning id").Split('\n')[0];
+                "values (1, '1003', '" + guid + "', true, false, 'UPS', '1Z-TEST-1003') returning id").Split('\n')[0];
             Reflect.Call(form, "LoadWebOrders");
             Reflect.Call(form, "ProcessReadyToShipOrders");
             Assert.Equal("t", TestDb.Sql("select isshipped from weborderheader where id = " + id));
             var shipped = Ask(cWsiRequest.OrderShippedOn(DateTime.Today)).Get[0].Order.Single(o => o.OrderGUID == guid);
-            Assert.Equal("1Z-TEST-1004", shipped.ShippingTrackingNumber);
+            Assert.Equal("1Z-TEST-1003", shipped.ShippingTrackingNumber);
             Assert.Equal("UPS", shipped.ShippedVIA);
         }
     }
