@@ -567,7 +567,7 @@ namespace WebOrderModule
 
                 if (orders != null)
                 {
-                    var rows = Api2Cart.a2cInterface.ConvertToWebOrder(mPersMgr, orders);
+                    var rows = Api2Cart.a2cInterface.ConvertToWebOrder(mPersMgr, orders, WsiFindMatchingAddressId, WsiFindMatchingAddressIdBilling);
                     if (rows.Count > 0) cPersistenceHelper.SaveAllChanges_General(mPersMgr, LogMeOutOnNotLoggedIn);
                 }
             }

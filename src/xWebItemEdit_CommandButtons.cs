@@ -47,7 +47,7 @@ namespace WebOrderModule {
                         if (mWebItem.SummaryChanged) pRow.short_description = summaryHtml;
                         // manufacturerIdOld is set only by the Api2Cart branch of
                         // WebFieldCheckChanges, and only when the manufacturer text differed.
-                        if (mWebItem.ManufacturerId != manufacturerIdOld) pRow.manufacturer = textManufacturer.Text;
+                        if ((mWebItem.ManufacturerId ?? "") != manufacturerIdOld) pRow.manufacturer = textManufacturer.Text;
                         // This branch runs only for an active item, so a changed inactive state
                         // here means the item was reactivated.
                         if (mWebItem.InactiveChanged) pRow.inactive = false;
@@ -221,7 +221,7 @@ namespace WebOrderModule {
                     // Api2Cart compares the manufacturer as plain text and does not set
                     // ManufacturerChanged. The previous value is kept in manufacturerIdOld for the
                     // comparison in UpdateWebFields.
-                    if (wField.ManufacturerId != textManufacturer.Text) {
+                    if ((wField.ManufacturerId ?? "") != textManufacturer.Text) {
                         manufacturerIdOld = wField.ManufacturerId;
                         wField.ManufacturerId = (string)textManufacturer.Text;
                         changedData = true;

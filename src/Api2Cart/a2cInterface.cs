@@ -11,6 +11,7 @@ using Newtonsoft.Json;
 
 using WebOrderModule.Helper_Classes;
 using WebOrderModule.Settings;
+using Selteza.ShipWorks.Stores.WebServices.AspDotNetStorefront;
 
 namespace WebOrderModule.Api2Cart
 {
@@ -173,9 +174,11 @@ namespace WebOrderModule.Api2Cart
         /// <summary>
         /// Makes a WebOrderHeader with its WebOrderDetail lines for each order not imported yet (same OrderGUID
         /// and site). Locale holds the site's name. The site's LastTimeStamp moves to the newest order read.
+        /// The shipping and billing addresses are found or made by the caller's address matching.
         /// Returns the new headers; the caller saves.
         /// </summary>
-        public static List<Model.WebOrderHeader> ConvertToWebOrder(PersistenceManager pPersMgr, List<Json.Order> orders)
+        public static List<Model.WebOrderHeader> ConvertToWebOrder(PersistenceManager pPersMgr, List<Json.Order> orders,
+            Func<AspDotNetStorefrontImportResultGetOrder, long?> findShipping, Func<AspDotNetStorefrontImportResultGetOrder, long?> findBilling)
         {
             List<Model.WebOrderHeader> created = new List<Model.WebOrderHeader>();
             QueryStrategy strategy = cCompany.StrategyVar(pPersMgr);
@@ -191,7 +194,7 @@ namespace WebOrderModule.Api2Cart
                 if (!pPersMgr.GetEntity<Model.WebOrderHeader>(query, strategy).IsNullEntity) continue;
                 if (created.Any(h => h.OrderGUID == order.id && h.Locale == order.apiStoreName)) continue;
 
-                created.Add(CreateHeader(pPersMgr, order, strategy));
+                created.Add(CreateHeader(pPersMgr, order, strategy, findShipping, findBilling));
             }
             return created;
         }
@@ -207,7 +210,8 @@ namespace WebOrderModule.Api2Cart
             if (!cred.IsNullEntity && (!cred.LastTimeStamp.HasValue || cred.LastTimeStamp < stamp)) cred.LastTimeStamp = stamp;
         }
 
-        private static Model.WebOrderHeader CreateHeader(PersistenceManager pPersMgr, Json.Order order, QueryStrategy strategy)
+        private static Model.WebOrderHeader CreateHeader(PersistenceManager pPersMgr, Json.Order order, QueryStrategy strategy,
+            Func<AspDotNetStorefrontImportResultGetOrder, long?> findShipping, Func<AspDotNetStorefrontImportResultGetOrder, long?> findBilling)
         {
             Json.Customer customer = order.customer ?? new Json.Customer();
             Json.Address billing = order.billing_address ?? new Json.Address();
@@ -232,6 +236,11 @@ namespace WebOrderModule.Api2Cart
             header.CustomerState = shipping.state;
             header.CustomerZip = shipping.postcode;
             header.CustomerCountry = shipping.country;
+            AspDotNetStorefrontImportResultGetOrder addresses = new AspDotNetStorefrontImportResultGetOrder {
+                ShippingAddress1 = shipping.address1, ShippingAddress2 = shipping.address2, ShippingCity = shipping.city, ShippingState = shipping.state, ShippingZip = shipping.postcode,
+                BillingAddress1 = billing.address1, BillingAddress2 = billing.address2, BillingCity = billing.city, BillingState = billing.state, BillingZip = billing.postcode };
+            header.ShippingAddressId = findShipping(addresses);
+            header.BillingAddressId = findBilling(addresses);
             header.PaymentMethod = order.payment_method;
             header.ShippingMethod = order.shipping_method;
             header.OrderNotes = order.notes;

@@ -37,8 +37,8 @@ namespace WebOrderModule.Api2Cart
 				var w = "Complete";  //magento 1
 				switch (cartCred.CartType)
 				{
-					case "BigCommerce":
-					case "WooCommerce":
+					case "BigcommerceApi":
+					case "Woocommerce":
 						w = "Completed";
 						break;
 					case "Prestashop":
@@ -110,8 +110,8 @@ namespace WebOrderModule.Api2Cart
 				var w = "Complete";  //magento 1
 				switch (cartCred.CartType)
 				{
-					case "BigCommerce":
-					case "WooCommerce":
+					case "BigcommerceApi":
+					case "Woocommerce":
 						w = "Completed";
 						break;
 					case "Prestashop":
@@ -188,8 +188,8 @@ namespace WebOrderModule.Api2Cart
 				var w = "Complete";  //magento 1
 				switch (cartCred.CartType)
 				{
-					case "BigCommerce":
-					case "WooCommerce":
+					case "BigcommerceApi":
+					case "Woocommerce":
 						w = "Completed";
 						break;
 					case "Prestashop":

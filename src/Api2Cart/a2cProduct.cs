@@ -99,7 +99,7 @@ namespace WebOrderModule.Api2Cart
 
             // Only WooCommerce gets an explicit product type of "configurable". Other carts send
             // no type and take the service default.
-            if (siteCred.CartType == "WooCommerce")
+            if (siteCred.CartType == "Woocommerce")
                 @params["type"] = "configurable";
 
             String resultStream = api.initRequest("product.add", @params).ToString();

@@ -54,6 +54,8 @@ namespace WebOrderModule.Tests {
         [Fact]
         public void NewOrdersOfEachSiteBecomeWebOrdersOnce() {
             using (var form = MainForm()) {
+                Reflect.Call(form, "ConfigureBindingSources");
+                Reflect.Call(form, "LoadAddresses");
                 for (int run = 0; run < 2; run++) {
                     var work = new DoWorkEventArgs(null);
                     Reflect.Call(form, "bgApi2Cart_DoWork", null, work);
@@ -67,6 +69,22 @@ namespace WebOrderModule.Tests {
             Assert.Equal("1009,1002", TestDb.Sql("select string_agg(d.itemnum::text, ',' order by d.productsku) from weborderdetail d join weborderheader h on h.id = d.weborderheaderid where h.orderguid = '7001'"));
             Assert.Equal("Dana Whitfield", TestDb.Sql("select customername from weborderheader where orderguid = '5001'"));
             Assert.Equal("3", TestDb.Sql("select count(*) from weborderheader where locale in ('North Shop', 'South Shop')"));
+            // Ship To is the start data's address 2; Bill To is made with its zip code.
+            Assert.Equal("2|12 Elm Street|62704|Springfield", TestDb.Sql("select h.shippingaddressid || '|' || a.address1 || '|' || z.zip || '|' || z.city from weborderheader h " +
+                "join addresses a on a.addressid = h.billingaddressid join zipcodes z on z.id = a.zipid where h.orderguid = '5001'"));
+        }
+
+        [Fact]
+        public void ShippedOnlyAsksAWooCommerceSiteForCompletedOrders() {
+            var site = cApi2CartCred.getList(pm).Single(c => c.Name == "North Shop");
+            site.CartType = "Woocommerce";
+            bool shippedOnly = WsiSettings.Default.a2cShippedOnly;
+            WsiSettings.Default.a2cShippedOnly = true;
+            try {
+                Assert.Equal("5002", a2cOrder.list_json(Site(TestStore.NorthKey), 100, "2000-01-01 00:00:00", site).Single().id);
+            } finally {
+                WsiSettings.Default.a2cShippedOnly = shippedOnly;
+            }
         }
 
         [Fact]
@@ -188,6 +206,7 @@ namespace WebOrderModule.Tests {
             var product = Product(TestStore.NorthKey, "108");
             Assert.Equal("Harbor Canvas Tote", product.name);
             Assert.Equal(26.5m, product.price);
+            Assert.Equal("Acme Apparel Supply", product.manufacturer);   // the item has no manufacturer, so none is sent
             Assert.Equal("Harbor Canvas Tote", TestDb.Sql("select webname from invwebfield where id = " + item.Id));
         }
 
