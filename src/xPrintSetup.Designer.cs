@@ -19,12 +19,9 @@ namespace WebOrderModule
         {
             this.labelReportPrinter = new DevExpress.XtraEditors.LabelControl();
             this.comboReportPrinter = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.labelReceiptPrinter = new DevExpress.XtraEditors.LabelControl();
-            this.comboReceiptPrinter = new DevExpress.XtraEditors.ComboBoxEdit();
             this.buttonSave = new DevExpress.XtraEditors.SimpleButton();
             this.buttonClose = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.comboReportPrinter.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.comboReceiptPrinter.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // labelReportPrinter
@@ -43,25 +40,9 @@ namespace WebOrderModule
             this.comboReportPrinter.Size = new System.Drawing.Size(260, 20);
             this.comboReportPrinter.TabIndex = 1;
             // 
-            // labelReceiptPrinter
-            // 
-            this.labelReceiptPrinter.Location = new System.Drawing.Point(12, 41);
-            this.labelReceiptPrinter.Name = "labelReceiptPrinter";
-            this.labelReceiptPrinter.Size = new System.Drawing.Size(76, 13);
-            this.labelReceiptPrinter.TabIndex = 2;
-            this.labelReceiptPrinter.Text = "Receipt Printer";
-            // 
-            // comboReceiptPrinter
-            // 
-            this.comboReceiptPrinter.Location = new System.Drawing.Point(100, 38);
-            this.comboReceiptPrinter.Name = "comboReceiptPrinter";
-            this.comboReceiptPrinter.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.comboReceiptPrinter.Size = new System.Drawing.Size(260, 20);
-            this.comboReceiptPrinter.TabIndex = 3;
-            // 
             // buttonSave
             // 
-            this.buttonSave.Location = new System.Drawing.Point(204, 72);
+            this.buttonSave.Location = new System.Drawing.Point(204, 46);
             this.buttonSave.Name = "buttonSave";
             this.buttonSave.Size = new System.Drawing.Size(75, 23);
             this.buttonSave.TabIndex = 4;
@@ -70,7 +51,7 @@ namespace WebOrderModule
             // 
             // buttonClose
             // 
-            this.buttonClose.Location = new System.Drawing.Point(285, 72);
+            this.buttonClose.Location = new System.Drawing.Point(285, 46);
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.Size = new System.Drawing.Size(75, 23);
             this.buttonClose.TabIndex = 5;
@@ -81,11 +62,9 @@ namespace WebOrderModule
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(372, 107);
+            this.ClientSize = new System.Drawing.Size(372, 81);
             this.Controls.Add(this.buttonClose);
             this.Controls.Add(this.buttonSave);
-            this.Controls.Add(this.comboReceiptPrinter);
-            this.Controls.Add(this.labelReceiptPrinter);
             this.Controls.Add(this.comboReportPrinter);
             this.Controls.Add(this.labelReportPrinter);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -97,7 +76,6 @@ namespace WebOrderModule
             this.Text = "xPrintSetup";
             this.Load += new System.EventHandler(this.xPrintSetup_Load);
             ((System.ComponentModel.ISupportInitialize)(this.comboReportPrinter.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.comboReceiptPrinter.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -107,8 +85,6 @@ namespace WebOrderModule
 
         private DevExpress.XtraEditors.LabelControl labelReportPrinter;
         private DevExpress.XtraEditors.ComboBoxEdit comboReportPrinter;
-        private DevExpress.XtraEditors.LabelControl labelReceiptPrinter;
-        private DevExpress.XtraEditors.ComboBoxEdit comboReceiptPrinter;
         private DevExpress.XtraEditors.SimpleButton buttonSave;
         private DevExpress.XtraEditors.SimpleButton buttonClose;
     }

@@ -6,8 +6,8 @@ using WebOrderModule.Settings;
 namespace WebOrderModule
 {
     /// <summary>
-    /// Chooses the printers the program prints to (reports, receipts) and keeps them in the
-    /// terminal's settings. "(Default Printer)" stores "" and means the system's default printer.
+    /// Chooses the printer the reports print to and keeps it in the terminal's settings.
+    /// "(Default Printer)" stores "" and means the system's default printer.
     /// </summary>
     public partial class xPrintSetup : XtraForm
     {
@@ -29,7 +29,6 @@ namespace WebOrderModule
         private void xPrintSetup_Load(object sender, EventArgs e)
         {
             FillPrinters(comboReportPrinter, ProgramSettings.Default.ReportPrinter);
-            FillPrinters(comboReceiptPrinter, ProgramSettings.Default.ReceiptPrinter);
         }
 
         private static void FillPrinters(ComboBoxEdit pCombo, string pCurrent)
@@ -57,7 +56,6 @@ namespace WebOrderModule
         private void buttonSave_Click(object sender, EventArgs e)
         {
             ProgramSettings.Default.ReportPrinter = SelectedPrinter(comboReportPrinter);
-            ProgramSettings.Default.ReceiptPrinter = SelectedPrinter(comboReceiptPrinter);
             ProgramSettings.Default.Save();
             this.Close();
         }

@@ -325,6 +325,7 @@ namespace WebOrderModule
         {
             // The document is rebuilt on every click so the preview reflects the grid's current
             // layout and data.
+            printingSystem1.PageSettings.PrinterName = Settings.ProgramSettings.Default.ReportPrinter;
             printableComponentLink1.CreateDocument();
             printableComponentLink1.ShowRibbonPreviewDialog(LookAndFeel);
         }
@@ -332,6 +333,7 @@ namespace WebOrderModule
         private void mPrintButton_Click(object sender, EventArgs e)
         {
             // Rebuilt before printing for the same reason as the preview.
+            printingSystem1.PageSettings.PrinterName = Settings.ProgramSettings.Default.ReportPrinter;
             printableComponentLink1.CreateDocument();
             printableComponentLink1.PrintDlg();
         }

@@ -53,9 +53,6 @@ namespace WebOrderModule.Settings {
         /// <summary>Printer for reports; "" is the system's default printer.</summary>
         [UserScopedSetting][DefaultSettingValue("")]
         public string ReportPrinter { get { return (string)this["ReportPrinter"]; } set { this["ReportPrinter"] = value; } }
-        /// <summary>Printer for receipts; "" is the system's default printer.</summary>
-        [UserScopedSetting][DefaultSettingValue("")]
-        public string ReceiptPrinter { get { return (string)this["ReceiptPrinter"]; } set { this["ReceiptPrinter"] = value; } }
         /// <summary>Host pinged before the first connect.</summary>
         [UserScopedSetting][DefaultSettingValue("rt1.status-host.example")]
         public string PingHost { get { return (string)this["PingHost"]; } set { this["PingHost"] = value; } }

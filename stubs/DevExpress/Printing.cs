@@ -8,6 +8,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Security;
 using System.Text;
 using System.Windows.Forms;
@@ -133,8 +134,15 @@ namespace DevExpress.XtraPrinting
     {
         public PrintingSystem(IContainer container) { container?.Add(this); }
         public ArrayList Links { get; } = new ArrayList();
+        public XtraPageSettings PageSettings { get; } = new XtraPageSettings();
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    public class XtraPageSettings
+    {
+        /// <summary>The printer to print on; empty is the system's default printer.</summary>
+        public string PrinterName { get; set; } = "";
     }
 
     /// <summary>Prints the table shown by its Component (a PivotGridControl or grid) in a monospaced font, page after page.</summary>
@@ -157,19 +165,29 @@ namespace DevExpress.XtraPrinting
         {
             var document = CreatePrintDocument();
             using (var dialog = new PrintDialog { Document = document, UseEXDialog = true })
+            {
+                // Mono's dialog starts on the system's default printer: start it on the document's.
+                var printers = typeof(PrintDialog).GetField("printer_combo", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) as ComboBox;
+                if (printers != null && printers.Items.Contains(document.PrinterSettings.PrinterName)) printers.SelectedItem = document.PrinterSettings.PrinterName;
                 if (dialog.ShowDialog() == DialogResult.OK) document.Print();
+            }
         }
 
         public void ShowRibbonPreviewDialog(UserLookAndFeel lookAndFeel)
         {
             using (var dialog = new PrintPreviewDialog { Document = CreatePrintDocument(), Width = 900, Height = 700 })
+            {
+                // Mono's preview gives its Print button (tag 0) no action: it opens the print dialog.
+                foreach (var bar in dialog.Controls.OfType<ToolBar>()) bar.ButtonClick += (s, e) => { if (Equals(e.Button.Tag, 0)) PrintDlg(); };
                 dialog.ShowDialog();
+            }
         }
 
         private PrintDocument CreatePrintDocument()
         {
             if (lines.Count == 0) CreateDocument();
             var document = new PrintDocument();
+            if (!string.IsNullOrEmpty(PrintingSystemBase?.PageSettings.PrinterName)) document.PrinterSettings.PrinterName = PrintingSystemBase.PageSettings.PrinterName;
             document.DefaultPageSettings.Landscape = Landscape;
             document.BeginPrint += (s, e) => nextLine = 0;
             document.PrintPage += (s, e) =>

@@ -120,29 +120,52 @@ namespace WebOrderModule.Tests {
             Assert.Contains(DateTime.Today.Year + " Quantity", headers);
         }
 
+        static string Run(string command, string arguments) {
+            using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(command, arguments) { UseShellExecute = false, RedirectStandardOutput = true })) {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
         [Fact]
-        public void PrintWritesTheReportToThePdfPrinter() {
+        public void PrintWritesTheReportToThePrinterOfPrinterSetup() {
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             var before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
-            var report = Report(out var pivot);
-            Reflect.Call(report, "buttonRefreshData_Click", null, EventArgs.Empty);
-            // The print dialog, modal, is answered OK once it shows with the installed printer chosen.
-            var answer = new Timer { Interval = 300 };
-            answer.Tick += (s, e) => {
-                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.AcceptButton != null);
-                if (dialog == null) return;
-                answer.Stop();
-                dialog.AcceptButton.PerformClick();
-            };
-            answer.Start();
-            Reflect.Call(report, "mPrintButton_Click", null, EventArgs.Empty);
-            answer.Dispose();
-            string[] written = new string[0];
-            for (int i = 0; i < 100 && written.Length == 0; i++) {
-                System.Threading.Thread.Sleep(200);
-                if (Directory.Exists(folder)) written = Directory.GetFiles(folder).Except(before).ToArray();
+            // A second PDF queue beside the default one, chosen in Printer Setup.
+            Run("lpadmin", "-p ReportPDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd");
+            string kept = ProgramSettings.Default.ReportPrinter;
+            try {
+                using (var setup = new xPrintSetup()) {
+                    Reflect.Click(setup, "xPrintSetup_Load");
+                    Reflect.Get<DevExpress.XtraEditors.ComboBoxEdit>(setup, "comboReportPrinter").EditValue = "ReportPDF";
+                    Reflect.Click(setup, "buttonSave_Click");
+                }
+                var report = Report(out var pivot);
+                Reflect.Call(report, "buttonRefreshData_Click", null, EventArgs.Empty);
+                // The print dialog, modal, is answered OK once it shows.
+                var answer = new Timer { Interval = 300 };
+                answer.Tick += (s, e) => {
+                    var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.AcceptButton != null);
+                    if (dialog == null) return;
+                    answer.Stop();
+                    dialog.AcceptButton.PerformClick();
+                };
+                answer.Start();
+                Reflect.Call(report, "mPrintButton_Click", null, EventArgs.Empty);
+                answer.Dispose();
+                string done = "";
+                for (int i = 0; i < 100 && !done.Contains("ReportPDF-"); i++) {
+                    System.Threading.Thread.Sleep(200);
+                    done = Run("lpstat", "-W completed -o ReportPDF");
+                }
+                Assert.Contains("ReportPDF-", done);
+                Assert.Single(Directory.GetFiles(folder).Except(before));
+            } finally {
+                ProgramSettings.Default.ReportPrinter = kept;
+                ProgramSettings.Default.Save();
+                Run("lpadmin", "-x ReportPDF");
             }
-            Assert.Single(written);
         }
     }
 }

@@ -87,26 +87,21 @@ namespace WebOrderModule.Tests {
         }
 
         [Fact]
-        public void PrinterSetupKeepsPrintersAndOneNoLongerInstalled() {
+        public void PrinterSetupKeepsAReportPrinterNoLongerInstalled() {
             var settings = ProgramSettings.Default;
-            string report = settings.ReportPrinter, receipt = settings.ReceiptPrinter;
+            string report = settings.ReportPrinter;
             try {
                 settings.ReportPrinter = "Removed Laser";
-                settings.ReceiptPrinter = "Old Receipt";
                 var form = Shown(new xPrintSetup());
                 var reportCombo = Reflect.Get<ComboBoxEdit>(form, "comboReportPrinter");
-                var receiptCombo = Reflect.Get<ComboBoxEdit>(form, "comboReceiptPrinter");
                 Assert.True(reportCombo.Properties.Items.Contains("Removed Laser"));
                 Assert.Equal("Removed Laser", reportCombo.EditValue);
 
-                receiptCombo.EditValue = "(Default Printer)";
                 Click(form, "buttonSave_Click");
                 var saved = new ProgramSettings();   // read back from the saved file
                 Assert.Equal("Removed Laser", saved.ReportPrinter);
-                Assert.Equal("", saved.ReceiptPrinter);
             } finally {
                 settings.ReportPrinter = report;
-                settings.ReceiptPrinter = receipt;
                 settings.Save();
             }
         }
