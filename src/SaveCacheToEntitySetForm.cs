@@ -1,6 +1,3 @@
-using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using IdeaBlade.Persistence;
 
 namespace WebOrderModule
@@ -10,25 +7,13 @@ namespace WebOrderModule
     /// closes (the next start reads it back, and works from it offline), showing a "saving" window
     /// meanwhile.
     /// </summary>
-    public class SaveCacheToEntitySetForm : XtraForm
+    public class SaveCacheToEntitySetForm : SplashScreen.xLoginWait
     {
         private readonly PersistenceManager mPersMgr;
 
-        public SaveCacheToEntitySetForm(PersistenceManager pPersMgr)
+        public SaveCacheToEntitySetForm(PersistenceManager pPersMgr) : base("Saving local data, please wait...")
         {
             mPersMgr = pPersMgr;
-
-            LabelControl aLabel = new LabelControl();
-            aLabel.Text = "Saving local data, please wait...";
-            aLabel.Location = new Point(20, 24);
-            Controls.Add(aLabel);
-
-            Text = Settings.ProgramSettings.Default.ProgramName;
-            ClientSize = new Size(260, 64);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            ControlBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterScreen;
         }
 
         /// <summary>

@@ -29,11 +29,11 @@ namespace WebOrderModule
         public void LoadData()
         {
             RdbQuery q = new RdbQuery(typeof(Categories));
-            q.AddClause("CompanyCode", EntityQueryOp.EQ, CommonUser.CurrentUser.CompanyCode);
+            q.AddClause(Helper_Classes.cPersistenceHelper.CompanyCodeClause);
             mCategories.ReplaceRange(mPersMgr.GetEntities<Categories>(q));
 
             RdbQuery qs = new RdbQuery(typeof(SubCategory));
-            qs.AddClause("CompanyCode", EntityQueryOp.EQ, CommonUser.CurrentUser.CompanyCode);
+            qs.AddClause(Helper_Classes.cPersistenceHelper.CompanyCodeClause);
             mSubCategories.ReplaceRange(mPersMgr.GetEntities<SubCategory>(qs));
             gridView1.RefreshData();
             gridView2.RefreshData();

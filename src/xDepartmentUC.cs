@@ -24,7 +24,7 @@ namespace WebOrderModule
         public void LoadData()
         {
             RdbQuery q = new RdbQuery(typeof(Departments));
-            q.AddClause("CompanyCode", EntityQueryOp.EQ, CommonUser.CurrentUser.CompanyCode);
+            q.AddClause(Helper_Classes.cPersistenceHelper.CompanyCodeClause);
             mDepartments.ReplaceRange(mPersMgr.GetEntities<Departments>(q));
             gridView1.RefreshData();
         }

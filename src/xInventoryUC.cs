@@ -33,7 +33,7 @@ namespace WebOrderModule
         public void LoadData()
         {
             RdbQuery q = new RdbQuery(typeof(Inventory));
-            q.AddClause("CompanyCode", EntityQueryOp.EQ, CommonUser.CurrentUser.CompanyCode);
+            q.AddClause(cPersistenceHelper.CompanyCodeClause);
             mInventory.ReplaceRange(mPersMgr.GetEntities<Inventory>(q));
             gridView1.RefreshData();
         }

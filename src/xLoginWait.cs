@@ -12,10 +12,10 @@ namespace SplashScreen
     {
         private static xLoginWait mForm;
 
-        public xLoginWait()
+        public xLoginWait(string pText = "Loading data, please wait...")
         {
             LabelControl aLabel = new LabelControl();
-            aLabel.Text = "Loading data, please wait...";
+            aLabel.Text = pText;
             aLabel.Location = new Point(20, 24);
             Controls.Add(aLabel);
 

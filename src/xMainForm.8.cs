@@ -177,11 +177,7 @@ namespace WebOrderModule
         {
             Employee aUser = FindEmployee(mPersMgr.GetEntities<Employee>(QueryStrategy.CacheOnly), pUserName);
             if (aUser == null || aUser.Inactive == true) return null;
-
-            string aHash;
-            using (SHA256 aSha = SHA256.Create())
-                aHash = BitConverter.ToString(aSha.ComputeHash(Encoding.UTF8.GetBytes(pPassword ?? ""))).Replace("-", "").ToLowerInvariant();
-            return aUser.Password == aHash ? aUser : null;
+            return aUser.Password == LoginClientCore.Hash(pPassword) ? aUser : null;
         }
 
         private static Employee FindEmployee(IEnumerable<Employee> pEmployees, string pUserName)

@@ -24,7 +24,7 @@ namespace WebOrderModule
         public void LoadData()
         {
             RdbQuery q = new RdbQuery(typeof(Vendor));
-            q.AddClause("CompanyCode", EntityQueryOp.EQ, CommonUser.CurrentUser.CompanyCode);
+            q.AddClause(Helper_Classes.cPersistenceHelper.CompanyCodeClause);
             mVendors.ReplaceRange(mPersMgr.GetEntities<Vendor>(q));
             gridView1.RefreshData();
         }

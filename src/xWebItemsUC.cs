@@ -41,7 +41,7 @@ namespace WebOrderModule
         public void LoadData()
         {
             RdbQuery q = new RdbQuery(typeof(InvWebField));
-            q.AddClause("CompanyCode", EntityQueryOp.EQ, CommonUser.CurrentUser.CompanyCode);
+            q.AddClause(cPersistenceHelper.CompanyCodeClause);
             mInvWebFields.ReplaceRange(mPersMgr.GetEntities<InvWebField>(q));
 
             string apiName = cProgramSetting.WebApiName;

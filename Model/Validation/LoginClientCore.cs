@@ -26,7 +26,7 @@ namespace Model.Validation
         }
 
         /// <summary>Employee.Password holds the lower-case hex SHA-256 of the UTF-8 password.</summary>
-        internal static string Hash(string password)
+        public static string Hash(string password)
         {
             using (SHA256 sha = SHA256.Create())
             {

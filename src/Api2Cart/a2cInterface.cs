@@ -510,27 +510,12 @@ namespace WebOrderModule.Api2Cart
             List<Model.InvGroup> groups = cInvGroup.getList(pPersMgr).Where(g => g.IsWebInventory == true).ToList();
             List<long> feeding = groups.Where(g => FeedsSite(g)).Select(g => g.InvGroupId).ToList();
             Dictionary<long, long> result = new Dictionary<long, long>();
-            if (webQtys != null && feeding.Count == groups.Count)
+            if (feeding.Count == 0) return result;
+            Dictionary<long, long> all = webQtys != null && feeding.Count == groups.Count ? webQtys : cInventory.get_WebQty_all(pPersMgr, feeding);
+            foreach (Model.Inventory inventory in inventories)
             {
-                foreach (Model.Inventory inventory in inventories)
-                {
-                    long qty;
-                    if (webQtys.TryGetValue(inventory.ItemNum, out qty)) result[inventory.ItemNum] = qty;
-                }
-                return result;
-            }
-            if (feeding.Count == 0 || inventories.Count == 0) return result;
-
-            RdbQuery query = new RdbQuery(typeof(Model.InvStoreQuantity));
-            query.AddClause(cPersistenceHelper.CompanyCodeClause);
-            query.AddClause(Model.InvStoreQuantity.ItemNumEntityColumn, EntityQueryOp.In, inventories.Select(i => i.ItemNum).ToList());
-            query.AddClause(Model.InvStoreQuantity.InvGroupIdEntityColumn, EntityQueryOp.In, feeding);
-            foreach (Model.InvStoreQuantity row in pPersMgr.GetEntities<Model.InvStoreQuantity>(query, cCompany.StrategyVar(pPersMgr)))
-            {
-                if (row.Inactive == true) continue;
                 long qty;
-                result.TryGetValue(row.ItemNum, out qty);
-                result[row.ItemNum] = qty + (row.LocationOHQty ?? 0);
+                if (all.TryGetValue(inventory.ItemNum, out qty)) result[inventory.ItemNum] = qty;
             }
             return result;
         }
@@ -538,12 +523,9 @@ namespace WebOrderModule.Api2Cart
         /// <summary>The store's Api2CartData entry for this site ("storeKey,isEnabled,storeName"; none = enabled).</summary>
         private bool FeedsSite(Model.InvGroup group)
         {
-            foreach (string entry in (group.Api2CartData ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                string[] parts = entry.Split(',');
-                if (parts[0] == apiPk) return parts.Length > 1 && cConvert.ToBool(parts[1]);
-            }
-            return true;
+            a2cProductId3 entry = (group.Api2CartData ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(e => new a2cProductId3(e.Split(','))).FirstOrDefault(e => e.storeKey == apiPk);
+            return entry == null || entry.isEnabled;
         }
 
         #endregion

@@ -9,7 +9,6 @@ namespace WebOrderModule.Helper_Classes {
     /// store import needs (extension, base64 text, MD5 hash to notice a changed file).
     /// </summary>
     public class cImageName {
-        public string FileName { get; private set; }
         public Image Image { get; private set; }
         public byte[] ImageBytes { get; private set; }
         /// <summary>File extension without the dot, lower case ("jpg").</summary>
@@ -21,7 +20,6 @@ namespace WebOrderModule.Helper_Classes {
         public bool ImageChanged { get; set; }
 
         public cImageName(string pFileName, Image pImage, byte[] pBytes) {
-            FileName = pFileName;
             Image = pImage;
             ImageBytes = pBytes;
             ImageExt = Path.GetExtension(pFileName ?? "").TrimStart('.').ToLowerInvariant();

@@ -28,9 +28,9 @@ namespace WebOrderModule.Helper_Classes
 
         /// <summary>
         /// The quantity the web stores may sell, per ItemNum: the on-hand quantities of the
-        /// company's active store rows in web inventory groups, summed.
+        /// company's active store rows in web inventory groups (or in the given groups), summed.
         /// </summary>
-        public static Dictionary<long, long> get_WebQty_all(PersistenceManager pPersMgr)
+        public static Dictionary<long, long> get_WebQty_all(PersistenceManager pPersMgr, List<long> pGroupIds = null)
         {
             Dictionary<long, long> result = new Dictionary<long, long>();
             QueryStrategy strategy = cCompany.StrategyVar(pPersMgr);
@@ -38,8 +38,8 @@ namespace WebOrderModule.Helper_Classes
             RdbQuery groupQuery = new RdbQuery(typeof(InvGroup));
             groupQuery.AddClause(cPersistenceHelper.CompanyCodeClause);
             groupQuery.AddClause(InvGroupDataRow.IsWebInventoryEntityColumn, EntityQueryOp.EQ, true);
-            List<long> groupIds = new List<long>();
-            foreach (InvGroup group in pPersMgr.GetEntities<InvGroup>(groupQuery, strategy)) groupIds.Add(group.InvGroupId);
+            List<long> groupIds = pGroupIds ?? new List<long>();
+            if (pGroupIds == null) foreach (InvGroup group in pPersMgr.GetEntities<InvGroup>(groupQuery, strategy)) groupIds.Add(group.InvGroupId);
             if (groupIds.Count == 0) return result;
 
             RdbQuery qtyQuery = new RdbQuery(typeof(InvStoreQuantity));

@@ -17,8 +17,7 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; }
+        public ItemClickEventArgs(BarItem item) { }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 

@@ -56,7 +56,7 @@ namespace DevExpress.Utils
         {
             if (value == null || value is DBNull) return "";
             if (FormatType != FormatType.None && FormatString.Length > 0 && value is IFormattable f)
-                return FormatString.Contains("{") ? string.Format(FormatString, value) : f.ToString(FormatString, null);
+                return f.ToString(FormatString, null);
             return Convert.ToString(value);
         }
     }

@@ -14,7 +14,7 @@ namespace DevExpress.XtraEditors
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum DropDownArrowStyle { Default, Show, SplitButton, Hide }
 
-    /// <summary>An editor whose value is read and written as an object (implemented by every stand-in editor).</summary>
+    /// <summary>An editor whose value is read and written as an object.</summary>
     public interface IEditValueEditor
     {
         object EditValue { get; set; }
@@ -101,7 +101,7 @@ namespace DevExpress.XtraEditors
         public PictureEdit() { SizeMode = PictureBoxSizeMode.Zoom; }
     }
 
-    public class TextEdit : TextBox, IEditValueEditor
+    public class TextEdit : TextBox
     {
         public TextEdit()
         {
@@ -124,7 +124,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A check box; with CheckStyle Radio it unchecks the sibling CheckEdits of the same RadioGroupIndex.</summary>
-    public class CheckEdit : CheckBox, IEditValueEditor
+    public class CheckEdit : CheckBox
     {
         public CheckEdit()
         {
@@ -161,7 +161,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A spin box over decimals; without MinValue/MaxValue (both 0) it has no limit.</summary>
-    public class SpinEdit : NumericUpDown, IEditValueEditor
+    public class SpinEdit : NumericUpDown
     {
         public SpinEdit()
         {
@@ -199,7 +199,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ComboBoxEdit : ComboBox, IEditValueEditor
+    public class ComboBoxEdit : ComboBox
     {
         public ComboBoxEdit()
         {
@@ -240,7 +240,7 @@ namespace DevExpress.XtraEditors
     /// A drop-down list of the rows of Properties.DataSource (kept in step with its ListChanged, without moving its position).
     /// EditValue is the ValueMember value of the chosen row (the row itself without a ValueMember), null when nothing is chosen.
     /// </summary>
-    public class LookUpEdit : ComboBox, IEditValueEditor
+    public class LookUpEdit : ComboBox
     {
         private object editValue;
         private bool syncing;
@@ -316,7 +316,7 @@ namespace DevExpress.XtraEditors
         private void ApplyProperties()
         {
             object source = Properties.DataSource;
-            var list = source is IListSource ls ? ls.GetList() : source as System.Collections.IList;
+            var list = ListBindingHelper.GetList(source) as System.Collections.IList;
             if (list != rows)
             {
                 if (boundRows != null) boundRows.ListChanged -= OnRowsChanged;
@@ -336,7 +336,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A date picker whose EditValue may be null (then it shows blank until a date is picked).</summary>
-    public class DateEdit : DateTimePicker, IEditValueEditor
+    public class DateEdit : DateTimePicker
     {
         private bool isNull;
         private bool syncing;
@@ -386,8 +386,7 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButton
     {
         public EditorButton() { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : System.Collections.ObjectModel.Collection<EditorButton>

@@ -354,7 +354,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return i >= 0 && i < list.Count ? list[i] : null;
         }
 
-        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
@@ -363,8 +362,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             object row = GetRow(rowHandle);
             return row == null ? null : Value(column, row);
         }
-
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value) { PushValue(rowHandle, column, value); }
 
         public int FocusedRowHandle
         {
@@ -462,7 +459,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (boundList != null) boundList.ListChanged -= OnListChanged;
             object source = GridControl?.DataSource;
-            list = source is IListSource ls ? ls.GetList() : source as IList;
+            list = ListBindingHelper.GetList(source) as IList;
             boundList = list as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
             SetProperties(list == null ? new PropertyDescriptorCollection(null) : ListBindingHelper.GetListItemProperties(list));
@@ -566,19 +563,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         private object GroupKey(GridColumn column, object row)
         {
             object value = Value(column, row);
-            if (value is DateTime d)
-            {
-                if (column.GroupInterval == ColumnGroupInterval.DateMonth) return new DateTime(d.Year, d.Month, 1);
-                if (column.GroupInterval == ColumnGroupInterval.DateYear) return new DateTime(d.Year, 1, 1);
-                if (column.GroupInterval == ColumnGroupInterval.Date) return d.Date;
-            }
-            return value;
+            return value is DateTime d && column.GroupInterval == ColumnGroupInterval.DateMonth ? new DateTime(d.Year, d.Month, 1) : value;
         }
 
         private string GroupText(GridColumn column, object key)
         {
-            string text = key is DateTime d && column.GroupInterval == ColumnGroupInterval.DateMonth ? d.ToString("MMMM yyyy")
-                : key is DateTime y && column.GroupInterval == ColumnGroupInterval.DateYear ? y.Year.ToString() : column.DisplayFormat.Format(key);
+            string text = key is DateTime d && column.GroupInterval == ColumnGroupInterval.DateMonth ? d.ToString("MMMM yyyy") : column.DisplayFormat.Format(key);
             return column.Caption + ": " + text;
         }
 
@@ -817,9 +807,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public override void ExportToXlsx(string filePath)
         {
-            var header = VisibleColumns.Select(c => c.Caption).ToList();
-            var data = dataRows.Select(i => VisibleColumns.Select(c => c.DisplayFormat.Format(Value(c, list[i]))).ToList()).ToList();
-            XtraPrinting.TableExport.WriteXlsx(filePath, header, data);
+            var columns = VisibleColumns;
+            var table = new List<string[]> { columns.Select(c => c.Caption).ToArray() };
+            table.AddRange(dataRows.Select(i => columns.Select(c => c.DisplayFormat.Format(Value(c, list[i]))).ToArray()));
+            XtraPrinting.TableExport.WriteXlsx(filePath, table);
         }
     }
 }

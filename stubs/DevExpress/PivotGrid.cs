@@ -134,13 +134,6 @@ namespace DevExpress.XtraPivotGrid
         public bool StoreAppearance { get; set; }
     }
 
-    public class PivotGridCells
-    {
-        private readonly PivotGridControl owner;
-        internal PivotGridCells(PivotGridControl owner) { this.owner = owner; }
-        public int ColumnCount { get { owner.EnsureComputed(); return owner.DataColumnCount; } }
-    }
-
     public class PivotGridValueInfo
     {
         internal PivotGridValueInfo(PivotGridField field, object value) { Field = field; Value = value; }
@@ -186,11 +179,11 @@ namespace DevExpress.XtraPivotGrid
     public class PivotCustomDrawCellEventArgs : EventArgs
     {
         private readonly Func<PivotGridField, object> fieldValue;
-        internal PivotCustomDrawCellEventArgs(Graphics graphics, Rectangle bounds, object value, string displayText, int columnIndex, int rowIndex, PivotGridField dataField, Font font, Func<PivotGridField, object> fieldValue)
+        internal PivotCustomDrawCellEventArgs(Graphics graphics, Rectangle bounds, object value, string displayText, Font font, Func<PivotGridField, object> fieldValue)
         {
             this.fieldValue = fieldValue;
             GraphicsCache = new GraphicsCache(graphics);
-            Bounds = bounds; Value = value; DisplayText = displayText; ColumnIndex = columnIndex; RowIndex = rowIndex; DataField = dataField;
+            Bounds = bounds; Value = value; DisplayText = displayText;
             Appearance.Font = font;
             Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         }
@@ -198,9 +191,6 @@ namespace DevExpress.XtraPivotGrid
         public Rectangle Bounds { get; }
         public object Value { get; }
         public string DisplayText { get; }
-        public int ColumnIndex { get; }
-        public int RowIndex { get; }
-        public PivotGridField DataField { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool Handled { get; set; }
         /// <summary>The cell's value of a row or column field (null where the cell totals that field).</summary>
@@ -263,7 +253,6 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridControl()
         {
             Fields = new PivotGridFieldCollection(this);
-            Cells = new PivotGridCells(this);
             grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AllowUserToResizeRows = false,
                 RowHeadersVisible = false, BackgroundColor = SystemColors.Window, SelectionMode = DataGridViewSelectionMode.CellSelect,
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize };
@@ -277,7 +266,6 @@ namespace DevExpress.XtraPivotGrid
         }
 
         public PivotGridFieldCollection Fields { get; }
-        public PivotGridCells Cells { get; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public PivotGridFormatConditionCollection FormatConditions { get; } = new PivotGridFormatConditionCollection();
         public PivotGridOptionsView OptionsView { get; } = new PivotGridOptionsView();
@@ -286,8 +274,6 @@ namespace DevExpress.XtraPivotGrid
         public event PivotCustomDrawCellEventHandler CustomDrawCell;
         public event EditValueChangedEventHandler EditValueChanged;
 
-        internal int DataColumnCount { get { return columns.Count; } }
-
         public object DataSource
         {
             get { return dataSource; }
@@ -295,7 +281,7 @@ namespace DevExpress.XtraPivotGrid
             {
                 if (boundList != null) boundList.ListChanged -= OnListChanged;
                 dataSource = value;
-                list = value is IListSource ls ? ls.GetList() : value as System.Collections.IList;
+                list = ListBindingHelper.GetList(value) as System.Collections.IList;
                 boundList = list as System.ComponentModel.IBindingList;
                 if (boundList != null) boundList.ListChanged += OnListChanged;
                 ScheduleRefresh();
@@ -582,7 +568,7 @@ namespace DevExpress.XtraPivotGrid
             int dataColumn = e.ColumnIndex - rowFields.Count;
             if (CustomDrawCell == null || e.RowIndex < 0 || dataColumn < 0 || dataColumn >= columns.Count) return;
             var args = new PivotCustomDrawCellEventArgs(e.Graphics, e.CellBounds, CellValue(e.RowIndex, dataColumn), Convert.ToString(e.FormattedValue),
-                dataColumn, e.RowIndex, columns[dataColumn].DataField, e.CellStyle.Font, field => FieldValue(field, e.RowIndex, columns[dataColumn]));
+                e.CellStyle.Font, field => FieldValue(field, e.RowIndex, columns[dataColumn]));
             CustomDrawCell(this, args);
             e.Handled = args.Handled;
         }

@@ -36,13 +36,6 @@ namespace DevExpress.XtraPrinting
             File.WriteAllText(path, sb.Append("</table></body></html>").ToString(), Encoding.UTF8);
         }
 
-        public static void WriteXlsx(string path, List<string> header, List<List<string>> rows)
-        {
-            var table = new List<string[]> { header.ToArray() };
-            table.AddRange(rows.Select(r => r.ToArray()));
-            WriteXlsx(path, table);
-        }
-
         public static void WriteXlsx(string path, List<string[]> table)
         {
             var sheet = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
@@ -185,7 +178,6 @@ namespace DevExpress.XtraPrinting
 
         private PrintDocument CreatePrintDocument()
         {
-            if (lines.Count == 0) CreateDocument();
             var document = new PrintDocument();
             if (!string.IsNullOrEmpty(PrintingSystemBase?.PageSettings.PrinterName)) document.PrinterSettings.PrinterName = PrintingSystemBase.PageSettings.PrinterName;
             document.DefaultPageSettings.Landscape = Landscape;

@@ -66,7 +66,7 @@ namespace IdeaBlade.Persistence
             if (!cancelled && err == null)
                 try {
                     lock (SyncRoot) list.ReplaceRange(f == null ? QuerySql.Evaluate(this, op.Query)
-                        : MergeFetched(f, op.Strategy.MergeStrategy).Where(e => e.RowState != System.Data.DataRowState.Deleted && e.RowState != System.Data.DataRowState.Detached));
+                        : MergeFetched(f, op.Strategy.MergeStrategy).Where(EntityTable.IsLive));
                 } catch (Exception e) { err = e; }
             var args = new GetEntitiesCompletedEventArgs(list, err, cancelled, op.Token);
             args.TimerInterval = op.Period;

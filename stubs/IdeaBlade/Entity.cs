@@ -20,12 +20,7 @@ namespace IdeaBlade.Persistence
         public void AddToManager()
         {
             var t = (EntityTable)Table;
-            lock (t.Manager.SyncRoot) {
-                var meta = EntityMeta.For(GetType());
-                if (meta.Keys.Length == 1 && this[meta.Keys[0].ColumnName] == DBNull.Value && meta.Keys[0].DataType != typeof(string))
-                    t.Manager.GenerateId(this, meta.Keys[0]);
-                t.Rows.Add(this);
-            }
+            lock (t.Manager.SyncRoot) t.Rows.Add(this);
         }
 
         // Current value, or the original one for a deleted row.
@@ -52,7 +47,7 @@ namespace IdeaBlade.Persistence
             var pm = PersistenceManager;
             var vals = relation.ChildColumns.Select(c => Value(c.ColumnName)).ToArray();
             if (isNull || vals.Any(v => v == DBNull.Value)) return pm.GetNullEntity<T>();
-            return (T)pm.FindRelated(relation, relation.ParentEntityType, relation.ParentColumns, vals).FirstOrDefault() ?? pm.GetNullEntity<T>();
+            return (T)pm.FindRelated(relation.ParentEntityType, relation.ParentColumns, vals).FirstOrDefault() ?? pm.GetNullEntity<T>();
         }
 
         protected void SetParent(EntityRelation relation, Entity parent)
@@ -67,7 +62,7 @@ namespace IdeaBlade.Persistence
             if (isNull) return list;
             var vals = relation.ParentColumns.Select(c => Value(c.ColumnName)).ToArray();
             if (vals.Any(v => v == DBNull.Value)) return list;
-            list.ReplaceRange(PersistenceManager.FindRelated(relation, relation.ChildEntityType, relation.ChildColumns, vals).Cast<T>());
+            list.ReplaceRange(PersistenceManager.FindRelated(relation.ChildEntityType, relation.ChildColumns, vals).Cast<T>());
             return list;
         }
     }
@@ -210,7 +205,8 @@ namespace IdeaBlade.Persistence
         }
 
         // Current rows (not deleted or detached) in table order.
-        internal IEnumerable<Entity> Live() => Rows.Cast<Entity>().Where(r => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached);
+        internal IEnumerable<Entity> Live() => Rows.Cast<Entity>().Where(IsLive);
+        internal static bool IsLive(Entity r) => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached;
 
         internal Entity FindKey(object[] key, bool withDeleted)
         {

@@ -147,7 +147,7 @@ namespace IdeaBlade.Persistence
                 var prim = MergeFetched(f, s.MergeStrategy);
                 if (p == null) return QuerySql.Evaluate(this, q);
                 p.IsLastPage = f.Rows.Count < p.PageSize;
-                return prim.Where(e => e.RowState != DataRowState.Deleted && e.RowState != DataRowState.Detached).ToList();
+                return prim.Where(EntityTable.IsLive).ToList();
             }
         }
 
@@ -157,7 +157,7 @@ namespace IdeaBlade.Persistence
         internal Fetched Fetch(EntityQuery q)
         {
             var sql = new QuerySql();
-            string main = sql.Select(q, q is PagedRdbQuery);
+            string main = sql.Select(q);
             using (var cn = OpenConnection()) {
                 var f = new Fetched { Type = q.EntityType, Rows = Read(cn, main, sql.Params, q.EntityType) };
                 foreach (var rel in q.Spans) {
@@ -221,7 +221,7 @@ namespace IdeaBlade.Persistence
         }
 
         /// <summary>Rows of type whose columns equal vals: the cache, and once per key the data source when the default strategy reads it.</summary>
-        internal IEnumerable<Entity> FindRelated(EntityRelation rel, Type type, EntityColumn[] cols, object[] vals)
+        internal IEnumerable<Entity> FindRelated(Type type, EntityColumn[] cols, object[] vals)
         {
             var meta = EntityMeta.For(type);
             bool byKey = meta.Keys.Length == cols.Length && cols.All(c => meta.Keys.Any(k => k.ColumnName == c.ColumnName));
@@ -248,7 +248,6 @@ namespace IdeaBlade.Persistence
             lock (DynamicEntityTypeBuilder.Schemas) DynamicEntityTypeBuilder.Schemas.TryGetValue(query.EntityType, out schema);
             using (var cn = OpenConnection())
             using (var cmd = new NpgsqlCommand(query.Sql, cn)) {
-                for (int i = 0; i < query.ParameterValues.Length; i++) cmd.Parameters.AddWithValue("p" + i, query.ParameterValues[i] ?? DBNull.Value);
                 using (var rd = cmd.ExecuteReader()) {
                     if (schema == null) {
                         schema = new DataTable();
@@ -329,8 +328,6 @@ namespace IdeaBlade.Persistence
             if (r.RowState == DataRowState.Deleted) r.AcceptChanges(); else r.Table.Rows.Remove(r);
             r.ItemArray = vals;
         }
-
-        public void RemoveEntity(Entity entity) => RemoveEntities(new[] { entity });
 
         // ---------------- changes and checkpoints ----------------
 

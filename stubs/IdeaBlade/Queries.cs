@@ -9,7 +9,7 @@ using System.Text;
 
 namespace IdeaBlade.Persistence
 {
-    public enum EntityQueryOp { EQ, NE, GT, GE, LT, LE, Contains, StartsWith, In, Between }
+    public enum EntityQueryOp { EQ, NE, GT, GE, Contains, StartsWith, In, Between }
     public enum FetchStrategy { CacheOnly, DataSourceThenCache, BackgroundOperation }
     public enum MergeStrategy { PreserveChanges, OverwriteChanges, OverwriteChangedWithCacheAndCancel }
     public enum RestoreStrategy { Normal }
@@ -76,17 +76,15 @@ namespace IdeaBlade.Persistence.Rdb
         public bool PagesShouldOverlap { get; set; }
         public bool IsLastPage { get; internal set; }
         internal int Offset;
-        public void NextPage() { Offset += PagesShouldOverlap ? Math.Max(1, PageSize - 1) : PageSize; }
+        public void NextPage() { Offset += PageSize; }
     }
 
-    /// <summary>Pass-through SQL; rows become DynamicEntity (or the given DynamicEntityTypeBuilder type). Optional values bind to @p0, @p1...</summary>
+    /// <summary>Pass-through SQL; rows become entities of the given DynamicEntity type.</summary>
     public class PassthruRdbQuery
     {
-        public PassthruRdbQuery(string sql, params object[] parameterValues) : this(typeof(DynamicEntity), sql, parameterValues) { }
-        public PassthruRdbQuery(Type entityType, string sql, params object[] parameterValues) { EntityType = entityType; Sql = sql; ParameterValues = parameterValues ?? new object[0]; }
+        public PassthruRdbQuery(Type entityType, string sql) { EntityType = entityType; Sql = sql; }
         public Type EntityType { get; }
         public string Sql { get; }
-        public object[] ParameterValues { get; }
     }
 }
 
@@ -102,7 +100,7 @@ namespace IdeaBlade.Persistence
 
         public static string Cols(EntityMeta m, string a) => string.Join(", ", m.Columns.Select(c => a + "." + c.ColumnName.ToLowerInvariant()));
 
-        public string Select(EntityQuery q, bool paged)
+        public string Select(EntityQuery q)
         {
             var m = EntityMeta.For(q.EntityType);
             string a = "t" + alias++;
@@ -110,9 +108,9 @@ namespace IdeaBlade.Persistence
             string where = Where(q, a);
             if (where.Length > 0) sb.Append(" WHERE " + where);
             var order = q.OrderBys.Select(o => a + "." + o.Key.ColumnName.ToLowerInvariant() + (o.Value == ListSortDirection.Ascending ? " ASC NULLS FIRST" : " DESC NULLS LAST")).ToList();
-            if (paged || order.Count > 0) order.AddRange(m.Keys.Select(k => a + "." + k.ColumnName.ToLowerInvariant()));
+            if (q is PagedRdbQuery || order.Count > 0) order.AddRange(m.Keys.Select(k => a + "." + k.ColumnName.ToLowerInvariant()));
             if (order.Count > 0) sb.Append(" ORDER BY " + string.Join(", ", order));
-            if (paged && q is PagedRdbQuery p) sb.Append(" LIMIT " + p.PageSize + " OFFSET " + p.Offset);
+            if (q is PagedRdbQuery p) sb.Append(" LIMIT " + p.PageSize + " OFFSET " + p.Offset);
             return sb.ToString();
         }
 
@@ -156,7 +154,7 @@ namespace IdeaBlade.Persistence
                     var b = ((IEnumerable)v).Cast<object>().ToArray();
                     return x + " BETWEEN " + P(Util.ConvertTo(b[0], col.DataType)) + " AND " + P(Util.ConvertTo(b[1], col.DataType));
             }
-            string op = c.Op == EntityQueryOp.EQ ? "=" : c.Op == EntityQueryOp.NE ? "<>" : c.Op == EntityQueryOp.GT ? ">" : c.Op == EntityQueryOp.GE ? ">=" : c.Op == EntityQueryOp.LT ? "<" : "<=";
+            string op = c.Op == EntityQueryOp.EQ ? "=" : c.Op == EntityQueryOp.NE ? "<>" : c.Op == EntityQueryOp.GT ? ">" : ">=";
             return str ? "lower(" + x + ") " + op + " lower(" + P(v.ToString()) + ")" : x + " " + op + " " + P(Util.ConvertTo(v, col.DataType));
         }
 
@@ -206,8 +204,6 @@ namespace IdeaBlade.Persistence
                 case EntityQueryOp.NE: return Util.Compare(x, v) != 0;
                 case EntityQueryOp.GT: return Util.Compare(x, v) > 0;
                 case EntityQueryOp.GE: return Util.Compare(x, v) >= 0;
-                case EntityQueryOp.LT: return Util.Compare(x, v) < 0;
-                case EntityQueryOp.LE: return Util.Compare(x, v) <= 0;
                 case EntityQueryOp.Contains: return x.ToString().IndexOf(v.ToString(), StringComparison.OrdinalIgnoreCase) >= 0;
                 case EntityQueryOp.StartsWith: return x.ToString().StartsWith(v.ToString(), StringComparison.OrdinalIgnoreCase);
                 case EntityQueryOp.Between:

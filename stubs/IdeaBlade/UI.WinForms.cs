@@ -10,9 +10,8 @@ namespace IdeaBlade.UI.WinForms
 
     public class ControlBindingDescriptor : IControlBindingDescriptor
     {
-        public ControlBindingDescriptor(Control control, Type boundType, string propertyPath) { Control = control; BoundType = boundType; PropertyPath = propertyPath; }
+        public ControlBindingDescriptor(Control control, Type boundType, string propertyPath) { Control = control; PropertyPath = propertyPath; }
         public Control Control { get; }
-        public Type BoundType { get; }
         public string PropertyPath { get; }
     }
 
@@ -25,7 +24,7 @@ namespace IdeaBlade.UI.WinForms
         public ControlBindingManager(IContainer container) { container?.Add(this); }
 
         public List<IControlBindingDescriptor> Descriptors { get; } = new List<IControlBindingDescriptor>();
-        public Type BoundType { get; set; }
+        public Type BoundType { set { } } // accepted for the designer code; the bound type is not needed
 
         public BindingSource BindingSource
         {

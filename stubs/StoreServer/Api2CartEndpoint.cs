@@ -12,7 +12,6 @@ using Newtonsoft.Json.Linq;
 namespace StoreServer {
     public class Api2CartEndpoint {
         readonly JObject data;
-        readonly object gate = new object();
         int nextId = 9001;
 
         public Api2CartEndpoint(string dataFilePath) {
@@ -31,17 +30,14 @@ namespace StoreServer {
 
         // Returns the reply text of one call: {return_code, return_message, result[, pagination]}.
         public string Handle(string methodWithDotJson, NameValueCollection q) {
-            lock (gate) {
-                if (!methodWithDotJson.EndsWith(".json")) return Reply(9, "Only the json format is served", null);
-                string method = methodWithDotJson.Substring(0, methodWithDotJson.Length - 5).ToLowerInvariant();
-                if (q["api_key"] != (string)data["api_key"]) return Reply(1, "Incorrect API Key", null);
-                var store = data["stores"].Children<JObject>().FirstOrDefault(s => (string)s["store_key"] == q["store_key"]);
-                if (store == null) return Reply(2, "Incorrect Store Key", null);
-                try {
-                    return Call(method, store, q);
-                } catch (ApiError e) {
-                    return Reply(e.Code, e.Message, null);
-                }
+            string method = methodWithDotJson.Substring(0, methodWithDotJson.Length - 5).ToLowerInvariant();
+            if (q["api_key"] != (string)data["api_key"]) return Reply(1, "Incorrect API Key", null);
+            var store = data["stores"].Children<JObject>().FirstOrDefault(s => (string)s["store_key"] == q["store_key"]);
+            if (store == null) return Reply(2, "Incorrect Store Key", null);
+            try {
+                return Call(method, store, q);
+            } catch (ApiError e) {
+                return Reply(e.Code, e.Message, null);
             }
         }
 
@@ -208,21 +204,17 @@ namespace StoreServer {
         }
 
         // Copies the call's parameters onto a product or variant: model/sku go to u_model/u_sku, quantities and
-        // prices stay numbers, increase_/reduce_quantity change quantity, anything else is kept as sent.
+        // prices stay numbers, anything else is kept as sent.
         static void SetFields(JObject item, NameValueCollection q, params string[] skip) {
             foreach (string key in q.AllKeys) {
-                if (key == null || key == "api_key" || key == "store_key" || key == "params" || skip.Contains(key)) continue;
+                if (key == null || key == "api_key" || key == "store_key" || skip.Contains(key)) continue;
                 string value = q[key];
                 decimal d;
                 bool isNum = decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d);
-                if (key == "increase_quantity" || key == "reduce_quantity") {
-                    if (isNum) item["quantity"] = Num(((decimal?)item["quantity"] ?? 0) + (key == "increase_quantity" ? d : -d));
-                } else {
-                    string name = key == "model" ? "u_model" : key == "sku" ? "u_sku" : key;
-                    var old = item[name];
-                    if (isNum && (old == null || old.Type == JTokenType.Integer || old.Type == JTokenType.Float)) item[name] = Num(d);
-                    else item[name] = value;
-                }
+                string name = key == "model" ? "u_model" : key == "sku" ? "u_sku" : key;
+                var old = item[name];
+                if (isNum && (old == null || old.Type == JTokenType.Integer || old.Type == JTokenType.Float)) item[name] = Num(d);
+                else item[name] = value;
             }
         }
 

@@ -1,27 +1,25 @@
 // Stand-in for the AspDotNetStorefront WSI import web service (ipx.asmx, SOAP operation DoItUsernamePwd), over wsi-data.xml.
 //
-// SOAP 1.1 or 1.2: <DoItUsernamePwd xmlns="http://www.aspdotnetstorefront.com/"> with AuthenticationEMail, AuthenticationPassword
+// SOAP 1.1: <DoItUsernamePwd xmlns="http://www.aspdotnetstorefront.com/"> with AuthenticationEMail, AuthenticationPassword
 // and XmlInputRequestString; the answer is <DoItUsernamePwdResponse><DoItUsernamePwdResult> holding the reply XML. A wrong email
 // or password, or an unreadable request, is a SOAP fault (HTTP 500); the wrong pair's faultstring starts "Authentication Failed".
 // Request XML: root <AspDotNetStorefrontImport Verbose="false">, its children handled in order; the reply root is
 // <AspDotNetStorefrontImportResult> (the program's reply classes). Accepted children:
-//  <Get Table="Orders|Manufacturer|ShippingMethod|Category|Section|CustomerLevel|Product|Attribute" Name="..."> [<Criteria Col="v" .../>]*
+//  <Get Table="Orders|Manufacturer|ShippingMethod|Category|Section|CustomerLevel" Name="..."> [<Criteria Col="v" .../>]*
 //     Every Criteria attribute must hold for a row: Col is an attribute or child element of the row (ProductID = a product's ID).
-//     v is compared for equality, or with a leading >=, <=, >, < or !=; as true/false (=1/0), number, date (ISO), else text.
+//     v is compared for equality, or with a leading >=; as true/false (=1/0), number, date (ISO), else text.
 //     New orders:     <Get Table="Orders" Name="newOrders"><Criteria IsNew="1"/></Get>
 //     Shipped orders: <Get Table="Orders" Name="shippedOrders"><Criteria ShippedOn="&gt;=2026-12-01T00:00:00"/></Get>
-//     -> <Get Table Name> with <Order>/<Manufacturer>/... rows; Table="Product" -> one root <GetProduct> per product instead.
+//     -> <Get Table Name> with <Order>/<Manufacturer>/... rows.
 //  <GetProduct ID="n" [IncludeVariants="true"]/>, or ForEntityType="x": the products with a mapping whose ID or EntityType is x
 //     (the program sends the item's category id; blank x = all products)
 //     -> <GetProduct ID GUID><Product ID GUID>Name.. Mappings/Entity, [Variants/Variant: Price, Inventory, Colors, Sizes]</Product>
 //  <Transaction> with <Product Action="Add|Update" [GUID] ID> (leaf elements set fields; Mappings [AutoCleanup]; Variants/Variant
 //     Action ID (empty ID = first variant): Price, Inventory, IsShipSeperately, Sizes, Colors, ExtendedPrices; Images are ignored),
-//     <Entity EntityType="Category|Section|ShippingMethod|Manufacturer|CustomerLevel" Action="Add|Update" GUID><Name/>[<ParentSectionID/>]</Entity>
-//     and <Set Table="Orders" ID="orderNumber"><IsNew>False</IsNew>|<ShippedOn/>|<ShippedVia/>|...</Set>
+//     and <Set Table="Orders" ID="orderNumber"><IsNew>False</IsNew></Set> (leaf elements set the order's fields)
 //     -> <Transaction><Item NodeType ActionTaken="Add|Update|Error" ID GUID/>..</Transaction> (a product's variants before the product)
 //  <OrderManagement OrderNumber Action="MarkAsShipped" TrackingNumber ShippedCarrier/> -> <OrderManagement OrderNumber Action Status/>
-//  <ProductFilter Action="Add|Update"><Attributes><Attribute><Name/><ParentAttributeName/><ProductID/></Attribute>..</Attributes></ProductFilter>
-//     -> <Transaction> with Items NodeType="Attribute";  <ResetCache Confirm="true"/> -> nothing.
+//  <ResetCache Confirm="true"/> -> nothing.
 // Changes stay in memory for the server's lifetime.
 using System;
 using System.Collections.Generic;
@@ -38,7 +36,6 @@ namespace StoreServer {
     public class WsiEndpoint {
         const string ServiceNs = "http://www.aspdotnetstorefront.com/";
         const string Soap11 = "http://schemas.xmlsoap.org/soap/envelope/";
-        const string Soap12 = "http://www.w3.org/2003/05/soap-envelope";
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         readonly XElement data;
 
@@ -46,10 +43,8 @@ namespace StoreServer {
 
         /// <summary>Answers one SOAP request; throws WsiFault (carrying the fault envelope) for a fault.</summary>
         public string Handle(string soapRequest) {
-            string soapNs = Soap11;
             try {
                 XElement env = XElement.Parse(soapRequest);
-                if (env.Name.NamespaceName == Soap12) soapNs = Soap12;
                 XElement call = env.Descendants().FirstOrDefault(e => e.Name.LocalName == "DoItUsernamePwd");
                 if (call == null) throw new InvalidOperationException("Unknown operation: only DoItUsernamePwd is served.");
                 string Arg(string n) => (string)call.Elements().FirstOrDefault(e => e.Name.LocalName == n) ?? "";
@@ -57,22 +52,19 @@ namespace StoreServer {
                                                   && (string)u.Attribute("Password") == Arg("AuthenticationPassword")))
                     throw new UnauthorizedAccessException("Authentication Failed: unknown email or wrong password.");
                 string reply = Import(XElement.Parse(Arg("XmlInputRequestString"))).ToString();
-                XNamespace s = soapNs, w = ServiceNs;
-                return new XElement(s + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", soapNs),
+                XNamespace s = Soap11, w = ServiceNs;
+                return new XElement(s + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap11),
                     new XElement(s + "Body", new XElement(w + "DoItUsernamePwdResponse", new XElement(w + "DoItUsernamePwdResult", reply)))).ToString();
-            } catch (Exception ex) when (!(ex is WsiFault)) {
+            } catch (Exception ex) {
                 bool client = ex is UnauthorizedAccessException || ex is FormatException || ex is System.Xml.XmlException || ex is InvalidOperationException;
-                throw new WsiFault(Fault(soapNs, client, ex.Message), ex.Message);
+                throw new WsiFault(Fault(client, ex.Message), ex.Message);
             }
         }
 
-        static string Fault(string soapNs, bool client, string message) {
-            XNamespace s = soapNs;
-            XElement fault = soapNs == Soap11
-                ? new XElement(s + "Fault", new XElement("faultcode", client ? "soap:Client" : "soap:Server"), new XElement("faultstring", message))
-                : new XElement(s + "Fault", new XElement(s + "Code", new XElement(s + "Value", client ? "soap:Sender" : "soap:Receiver")),
-                    new XElement(s + "Reason", new XElement(s + "Text", new XAttribute(XNamespace.Xml + "lang", "en"), message)));
-            return new XElement(s + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", soapNs), new XElement(s + "Body", fault)).ToString();
+        static string Fault(bool client, string message) {
+            XNamespace s = Soap11;
+            var fault = new XElement(s + "Fault", new XElement("faultcode", client ? "soap:Client" : "soap:Server"), new XElement("faultstring", message));
+            return new XElement(s + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap11), new XElement(s + "Body", fault)).ToString();
         }
 
         XElement Import(XElement request) {
@@ -84,7 +76,6 @@ namespace StoreServer {
                     case "GetProduct": GetProduct(node, result); break;
                     case "Transaction": result.Add(Transaction(node)); break;
                     case "OrderManagement": result.Add(OrderManagement(node)); break;
-                    case "ProductFilter": result.Add(ProductFilter(node)); break;
                     case "ResetCache": break;
                     default: throw new FormatException("Unknown request element: " + node.Name.LocalName);
                 }
@@ -95,7 +86,6 @@ namespace StoreServer {
         // ---- Get ----------------------------------------------------------------------------------------------------
         static string RowName(string table) {
             if (string.Equals(table, "Orders", StringComparison.OrdinalIgnoreCase)) return "Order";
-            if (string.Equals(table, "Products", StringComparison.OrdinalIgnoreCase)) return "Product";
             return table;
         }
 
@@ -103,10 +93,6 @@ namespace StoreServer {
             string rowName = RowName((string)get.Attribute("Table") ?? "");
             var criteria = get.Elements("Criteria").SelectMany(c => c.Attributes()).ToList();
             var rows = data.Elements(rowName).Where(r => criteria.All(c => Holds(Field(r, c.Name.LocalName), c.Value)));
-            if (rowName == "Product") {
-                foreach (XElement p in rows.ToList()) result.Add(new XElement("GetProduct", p.Attribute("ID"), p.Attribute("GUID"), ProductReply(p, true)));
-                return;
-            }
             result.Add(new XElement("Get", get.Attribute("Table"), get.Attribute("Name"), rows.Select(r => new XElement(r))));
         }
 
@@ -117,16 +103,9 @@ namespace StoreServer {
         static bool Same(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
 
         static bool Holds(string value, string test) {
-            string op = new[] { ">=", "<=", "!=", ">", "<" }.FirstOrDefault(test.StartsWith) ?? "=";
-            int c = Compare(value, op == "=" ? test : test.Substring(op.Length));
-            switch (op) {
-                case ">=": return c >= 0;
-                case "<=": return c <= 0;
-                case ">": return c > 0;
-                case "<": return c < 0;
-                case "!=": return c != 0;
-                default: return c == 0;
-            }
+            bool atLeast = test.StartsWith(">=");
+            int c = Compare(value, atLeast ? test.Substring(2) : test);
+            return atLeast ? c >= 0 : c == 0;
         }
 
         static int Compare(string a, string b) {
@@ -181,7 +160,6 @@ namespace StoreServer {
             foreach (XElement node in tx.Elements()) {
                 switch (node.Name.LocalName) {
                     case "Product": Product(node, items); break;
-                    case "Entity": items.Add(Entity(node)); break;
                     case "Set": items.Add(Set(node)); break;
                     default: items.Add(Item(node.Name.LocalName, "Error", "", "", "Unknown transaction element")); break;
                 }
@@ -295,45 +273,15 @@ namespace StoreServer {
             return decimal.Parse(s, NumberStyles.Number, CultureInfo.CurrentCulture);
         }
 
-        XElement Entity(XElement node) {
-            string type = (string)node.Attribute("EntityType") ?? "";
-            string guid = (string)node.Attribute("GUID") ?? "", id = (string)node.Attribute("ID") ?? "";
-            if (!new[] { "Category", "Section", "Manufacturer", "ShippingMethod", "CustomerLevel" }.Contains(type))
-                return Item("Entity", "Error", id, guid, "Unknown EntityType " + type);
-            XElement row;
-            string action;
-            if (Same((string)node.Attribute("Action") ?? "", "Add")) {
-                row = new XElement(type, new XElement(type + "ID", NextId(data.Elements(type), r => (string)r.Element(type + "ID"))),
-                    new XElement(type + "GUID", guid != "" ? guid : Guid.NewGuid().ToString().ToUpperInvariant()), new XElement("Name", ""));
-                if (type == "Section") row.Add(new XElement("ParentSectionID", "0"));
-                if (type == "Category" || type == "Section") row.Add(new XElement("Deleted", "0"));
-                data.Add(row);
-                action = "Add";
-            } else {
-                row = data.Elements(type).FirstOrDefault(r => guid != "" && Same((string)r.Element(type + "GUID"), guid)) ?? LookupRow(type, "ID", id);
-                if (row == null) return Item(type, "Error", id, guid, type + " not found");
-                action = "Update";
-            }
-            foreach (XElement child in node.Elements()) SetChild(row, child);
-            return Item(type, action, (string)row.Element(type + "ID"), (string)row.Element(type + "GUID"));
-        }
-
         XElement Set(XElement node) {
             string table = RowName((string)node.Attribute("Table") ?? ""), id = (string)node.Attribute("ID") ?? "";
             XElement order = table == "Order" ? data.Elements("Order").FirstOrDefault(o => (string)o.Element("OrderNumber") == id) : null;
             if (order == null) return Item(table, "Error", id, "", table == "Order" ? "Order not found" : "Only Table=\"Orders\" can be set");
-            foreach (XElement child in node.Elements()) {
-                string name = child.Name.LocalName, value = child.Value;
-                if ((name.EndsWith("On") || name.EndsWith("Date")) && ParseDateSent(value, out DateTime t)) value = t.ToString("s", Inv);
-                SetChild(order, new XElement(name, value));
-            }
+            foreach (XElement child in node.Elements()) SetChild(order, new XElement(child.Name.LocalName, child.Value));
             return Item("Order", "Update", id, (string)order.Element("OrderGUID"));
         }
 
-        static bool ParseDateSent(string s, out DateTime t) =>
-            DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out t) || DateTime.TryParse(s, Inv, DateTimeStyles.None, out t);
-
-        // ---- OrderManagement, ProductFilter -------------------------------------------------------------------------
+        // ---- OrderManagement ----------------------------------------------------------------------------------------
         XElement OrderManagement(XElement node) {
             string number = (string)node.Attribute("OrderNumber") ?? "", action = (string)node.Attribute("Action") ?? "";
             XElement order = data.Elements("Order").FirstOrDefault(o => (string)o.Element("OrderNumber") == number);
@@ -345,25 +293,6 @@ namespace StoreServer {
             }
             return new XElement("OrderManagement", new XAttribute("OrderNumber", number), new XAttribute("Action", action),
                 new XAttribute("Status", ok ? "Success" : order == null ? "Failed: order not found" : "Failed: unknown action"));
-        }
-
-        XElement ProductFilter(XElement node) {
-            bool add = Same((string)node.Attribute("Action") ?? "", "Add");
-            var items = new XElement("Transaction");
-            foreach (XElement a in node.Elements("Attributes").Elements("Attribute")) {
-                string name = (string)a.Element("Name") ?? "", productId = (string)a.Element("ProductID") ?? "";
-                XElement row = data.Elements("Attribute").FirstOrDefault(r => (string)r.Element("Name") == name && (string)r.Element("ProductID") == productId);
-                if (add && row == null) {
-                    data.Add(row = new XElement("Attribute", new XAttribute("ID", NextId(data.Elements("Attribute"), r => (string)r.Attribute("ID"))),
-                        new XElement("Name", name), new XElement("ParentAttributeName", ""), new XElement("ProductID", productId)));
-                } else if (row == null) {
-                    items.Add(Item("Attribute", "Error", "", "", "Attribute not found"));
-                    continue;
-                }
-                row.SetElementValue("ParentAttributeName", (string)a.Element("ParentAttributeName") ?? "");
-                items.Add(Item("Attribute", add ? "Add" : "Update", (string)row.Attribute("ID"), ""));
-            }
-            return items;
         }
     }
 }

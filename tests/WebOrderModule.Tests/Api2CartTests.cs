@@ -24,9 +24,7 @@ namespace WebOrderModule.Tests {
         public Api2CartTests() {
             TestStore.Start();
             pm = TestDb.LoggedIn();
-            var q = new RdbQuery(typeof(Employee));
-            q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, "admin");
-            CommonUser.CurrentUser = pm.GetEntity<Employee>(q, QueryStrategy.Normal);
+            TestDb.SignIn(pm);
             cQtyUpdate.createdInvStoreQty = new EntityList<InvStoreQuantity>();
             ProgramSettings.Default.WebApiName = "Api2Cart";
             a2cInterface.siteList = null;

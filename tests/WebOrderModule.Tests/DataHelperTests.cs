@@ -9,23 +9,17 @@ namespace WebOrderModule.Tests {
     public class DataHelperTests {
         static PersistenceManager Session() {
             var pm = TestDb.LoggedIn();
-            var q = new RdbQuery(typeof(Employee));
-            q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, "admin");
-            CommonUser.CurrentUser = pm.GetEntity<Employee>(q, QueryStrategy.Normal);
+            TestDb.SignIn(pm);
             cQtyUpdate.createdInvStoreQty = new EntityList<InvStoreQuantity>();
             return pm;
-        }
-
-        static long OnHand(long itemNum, long group) {
-            return long.Parse(TestDb.Sql("select locationohqty from invstorequantity where itemnum = " + itemNum + " and invgroupid = " + group));
         }
 
         [Fact]
         public void QuantityChangeReachesStoreQuantityThroughServerMethod() {
             var pm = Session();
-            long before = OnHand(1003, 2);
+            long before = TestDb.OnHand(1003, 2);
             cQtyUpdate.UpdateQty(pm, 1003L, 2L, 3, "TEST-1", "test");
-            Assert.Equal(before + 3, OnHand(1003, 2));
+            Assert.Equal(before + 3, TestDb.OnHand(1003, 2));
         }
 
         [Fact]

@@ -3,8 +3,6 @@ using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -73,17 +71,12 @@ namespace WebOrderModule.Tests {
             return form;
         }
 
-        static void Tick(xMainForm form) { Reflect.Call(form, "timer1_Tick", null, EventArgs.Empty); }
+        static void Tick(xMainForm form) { Reflect.Click(form, "timer1_Tick"); }
 
         /// <summary>Cancels every background query of the form (its tokens), so no chain outlives the test.</summary>
         static void StopQueries(xMainForm form) {
             foreach (var f in typeof(xMainForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string) && f.Name.EndsWith("Token")))
                 xMainForm.mPersMgr.CancelAsync(f.GetValue(form));
-        }
-
-        static void WaitFor(Func<bool> done) {
-            for (var end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
-            Assert.True(done());
         }
 
         [Fact]
@@ -119,7 +112,7 @@ namespace WebOrderModule.Tests {
             var uc = Reflect.Get<xSwitchUserUC>(page, "mSwitchUser");
             Reflect.Get<TextEdit>(uc, "mUserName_TE").Text = "admin";
             Reflect.Get<TextEdit>(uc, "mPassword_TE").Text = "admin";
-            Reflect.Call(uc, "mLoginButton_Click", null, EventArgs.Empty);
+            Reflect.Click(uc, "mLoginButton_Click");
             Assert.Equal("admin", CommonUser.CurrentUser.UserName);
 
             Tick(form);
@@ -131,7 +124,7 @@ namespace WebOrderModule.Tests {
 
             // Cancel on the Logout tab ends the program.
             Reflect.Call(form, "barLargeButtonItem1_ItemClick_1", form, null);
-            Reflect.Call(uc, "mCancelButton_Click", null, EventArgs.Empty);
+            Reflect.Click(uc, "mCancelButton_Click");
             var unused = form.Handle;
             Tick(form);
             Assert.True(form.IsDisposed);
@@ -143,7 +136,7 @@ namespace WebOrderModule.Tests {
             var form = Online();
             int orders = Reflect.Get<EntityList<WebOrderHeader>>(form, "mWebOrderHeader").Count;
             var unused = form.Handle;   // as when shown: Close raises FormClosing, which writes the cache
-            Reflect.Call(form, "barExitButton_ItemClick", null, null);
+            Reflect.Click(form, "barExitButton_ItemClick");
             Assert.True(form.IsDisposed);
             Assert.True(File.Exists(CacheFile));
 
@@ -172,7 +165,7 @@ namespace WebOrderModule.Tests {
                 TestDb.Sql("update inventory set description = '" + text + "' where itemnum = 1002");
                 var q = new RdbQuery(typeof(Inventory));
                 q.AddClause(InventoryDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, 1002L);
-                WaitFor(() => xMainForm.mPersMgr.GetEntity<Inventory>(q, QueryStrategy.CacheOnly).Description == text);
+                Reflect.WaitFor(() => xMainForm.mPersMgr.GetEntity<Inventory>(q, QueryStrategy.CacheOnly).Description == text);
             } finally {
                 StopQueries(form);
             }

@@ -2,9 +2,12 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
 
 namespace WebOrderModule.Tests {
-    /// <summary>Reaches a form's private handlers and fields, as its own events and start would.</summary>
+    /// <summary>Reaches a form's private handlers and fields, as its own events and start would; shows forms and waits on their message loop.</summary>
     public static class Reflect {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
@@ -34,5 +37,14 @@ namespace WebOrderModule.Tests {
         public static T Get<T>(object target, string field) { return (T)target.GetType().GetField(field, All).GetValue(target); }
 
         public static void Set(object target, string field, object value) { target.GetType().GetField(field, All).SetValue(target, value); }
+
+        /// <summary>Shows the form modelessly (not in the taskbar) and returns it.</summary>
+        public static T Shown<T>(T form) where T : Form { form.ShowInTaskbar = false; form.Show(); return form; }
+
+        /// <summary>Runs the message loop until the condition holds (at most 20 s), then asserts it.</summary>
+        public static void WaitFor(Func<bool> done) {
+            for (var end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
+            Assert.True(done());
+        }
     }
 }

@@ -58,7 +58,7 @@ namespace WebOrderModule.Tests {
             long old = WebOrderTests.Order("R-OLD", false, false, 9101, 7);   // before the report's start date (two months back)
             TestDb.Sql("update weborderheader set orderdate = now() - interval '3 months' where id = " + old);
             var report = Report(out var pivot);
-            Reflect.Call(report, "buttonRefreshData_Click", null, EventArgs.Empty);
+            Reflect.Click(report, "buttonRefreshData_Click");
             var table = Export(pivot);
             var total = table.Single(r => r[0] == "Report Test Total");   // ExtPrice and Quantity are the last two columns
             Assert.Equal(new[] { "50.00", "5" }, total.Skip(total.Length - 2));
@@ -78,11 +78,11 @@ namespace WebOrderModule.Tests {
             made.Add(save);
             save.Show();
             Reflect.Get<DevExpress.XtraEditors.TextEdit>(save, "mLayoutName_TE").Text = name;
-            Reflect.Call(save, "buttonSave_Click", null, EventArgs.Empty);
+            Reflect.Click(save, "buttonSave_Click");
             string path = Reflect.Get<string>(save, "mResult");
             try {
                 pivot.SaveLayoutToXml(path);   // what mSaveLayoutButton_Click does with the dialog's answer
-                Reflect.Call(report, "mClearLayoutButton_Click", null, EventArgs.Empty);
+                Reflect.Click(report, "mClearLayoutButton_Click");
                 Assert.Equal("", Shown(pivot));
 
                 var load = new xReportPivotLoadLayout { ShowInTaskbar = false };
@@ -90,7 +90,7 @@ namespace WebOrderModule.Tests {
                 load.Show();
                 var list = Reflect.Get<ListBox>(load, "listLayouts");
                 list.SelectedItem = name;
-                Reflect.Call(load, "buttonLoad_Click", null, EventArgs.Empty);
+                Reflect.Click(load, "buttonLoad_Click");
                 string chosen = Reflect.Get<string>(load, "mResult");
                 Assert.Equal(path, chosen);
                 pivot.RestoreLayoutFromXml(chosen);   // what mRestoreLayoutButton_Click does with a file answer
@@ -103,7 +103,7 @@ namespace WebOrderModule.Tests {
         [Fact]
         public void PresetLayoutsPlaceTheirFieldsInTheirAreas() {
             var report = Report(out var pivot);
-            Reflect.Call(report, "buttonRefreshData_Click", null, EventArgs.Empty);
+            Reflect.Click(report, "buttonRefreshData_Click");
             var presets = new[] {
                 new[] { PresetLayouts.Default.SalesReport, "R:fieldOrderYear R:fieldOrderMonth D:fieldQuantity D:fieldExtPrice D:fieldExtCost D:fieldMargin" },
                 new[] { PresetLayouts.Default.VendorSales, "R:fieldVendorName C:fieldOrderYear D:fieldQuantity D:fieldExtPrice D:fieldMargin" },
@@ -142,7 +142,7 @@ namespace WebOrderModule.Tests {
                     Reflect.Click(setup, "buttonSave_Click");
                 }
                 var report = Report(out var pivot);
-                Reflect.Call(report, "buttonRefreshData_Click", null, EventArgs.Empty);
+                Reflect.Click(report, "buttonRefreshData_Click");
                 // The print dialog, modal, is answered OK once it shows.
                 var answer = new Timer { Interval = 300 };
                 answer.Tick += (s, e) => {
@@ -152,7 +152,7 @@ namespace WebOrderModule.Tests {
                     dialog.AcceptButton.PerformClick();
                 };
                 answer.Start();
-                Reflect.Call(report, "mPrintButton_Click", null, EventArgs.Empty);
+                Reflect.Click(report, "mPrintButton_Click");
                 answer.Dispose();
                 string done = "";
                 for (int i = 0; i < 100 && !done.Contains("ReportPDF-"); i++) {

@@ -16,18 +16,9 @@ namespace WebOrderModule.Tests {
     public class TabAndDialogTests {
         static PersistenceManager Session(string user = "admin") {
             var pm = TestDb.LoggedIn();
-            var q = new RdbQuery(typeof(Employee));
-            q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, user);
-            CommonUser.CurrentUser = pm.GetEntity<Employee>(q, QueryStrategy.Normal);
+            TestDb.SignIn(pm, user);
             return pm;
         }
-
-        static long Insert(string sql) { return long.Parse(TestDb.Sql(sql).Split('\n')[0]); }
-
-        /// <summary>Calls a private handler (object sender, EventArgs e) as its control would.</summary>
-        static void Click(object target, string handler) { Reflect.Call(target, handler, null, EventArgs.Empty); }
-
-        static T Shown<T>(T form) where T : Form { form.ShowInTaskbar = false; form.Show(); return form; }
 
         /// <summary>Runs the action; a modal message box it opens is closed at once. Returns whether one opened.</summary>
         static bool ClosingMessageBoxes(Action action) {
@@ -61,17 +52,16 @@ namespace WebOrderModule.Tests {
                 // The editor's Save records the change (no store set: the editor itself sends nothing).
                 string name = "Canvas Tote " + DateTime.Now.Ticks;   // the store may outlive a run
                 ProgramSettings.Default.WebApiName = "---None";
-                var edit = Shown(new xWebItemEdit(pm, cInvWebField.getSingle(pm, id)));
+                var edit = Reflect.Shown(new xWebItemEdit(pm, cInvWebField.getSingle(pm, id)));
                 Reflect.Get<TextEdit>(edit, "mWebName_TE").Text = name;
-                Click(edit, "buttonSave_Click");
+                Reflect.Click(edit, "buttonSave_Click");
                 Assert.True(xWebItemsUC._timerUpdateDictionary.ContainsKey(id));
                 Assert.Equal(name, TestDb.Sql("select webname from invwebfield where id = " + id));
 
                 ProgramSettings.Default.WebApiName = "AspDotNetStorefront";
-                Click(tab, "timerUpdate_Tick");
+                Reflect.Click(tab, "timerUpdate_Tick");
                 Assert.False(xWebItemsUC._timerUpdateDictionary.ContainsKey(id));
-                string reply = cWsi.DoItUsernamePwd(new WSI.AspDotNetStorefrontImportWebService(), TestStore.WsiUser, TestStore.WsiPassword,
-                    new cWsiXmlBuilder().BuildGetProductNewWebItemXml("108"));
+                string reply = TestStore.WsiReply(new cWsiXmlBuilder().BuildGetProductNewWebItemXml("108"));
                 Assert.Contains("<Name>" + name + "</Name>", reply);
             } finally {
                 ProgramSettings.Default.WebApiName = api;
@@ -91,26 +81,26 @@ namespace WebOrderModule.Tests {
             TempSettings.Default.SwitchUserClosed = false;
             user.Text = "admin";
             password.Text = "wrong";
-            Assert.True(ClosingMessageBoxes(() => Click(tab, "mLoginButton_Click")));
+            Assert.True(ClosingMessageBoxes(() => Reflect.Click(tab, "mLoginButton_Click")));
             Assert.False(TempSettings.Default.SwitchUserClosed);
             Assert.Null(CommonUser.CurrentUser);
             Assert.Equal("", password.Text);
 
             password.Text = "admin";
-            Click(tab, "mLoginButton_Click");
+            Reflect.Click(tab, "mLoginButton_Click");
             Assert.Equal("admin", CommonUser.CurrentUser.UserName);
             Assert.True(TempSettings.Default.SwitchUserClosed);
             Assert.Equal(DialogResult.OK, TempSettings.Default.SwitchUserResult);
 
-            Click(tab, "mCancelButton_Click");   // the main form's timer then closes the program
+            Reflect.Click(tab, "mCancelButton_Click");   // the main form's timer then closes the program
             Assert.Equal(DialogResult.Cancel, TempSettings.Default.SwitchUserResult);
         }
 
         [Fact]
         public void InventoryTabListsItemsAndEnablesActionsByRights() {
-            long clerk = Insert("insert into employee (companycode, username, password, firstname, inactive) values " +
+            long clerk = TestDb.Insert("insert into employee (companycode, username, password, firstname, inactive) values " +
                 "(1, 'clerk', 'x', 'Counter', false) returning employeeid");
-            long role = Insert("insert into role (companycode, name) values (1, 'Barcodes only') returning id");
+            long role = TestDb.Insert("insert into role (companycode, name) values (1, 'Barcodes only') returning id");
             TestDb.Sql("insert into employeerole (employeeid, roleid) values (" + clerk + ", " + role + ");" +
                 "insert into rolerights (roleid, rightid) select " + role + ", id from securityrights where name = 'Inventory - General - Add Barcode'");
             try {
@@ -133,11 +123,11 @@ namespace WebOrderModule.Tests {
             var pm = Session();
             var page = new cCategoryTabPage(pm);
             page.LoadData();   // the edit form lists only the categories already loaded
-            var form = Shown(new xSubCategoryEditForm(pm, 1, null, true));
+            var form = Reflect.Shown(new xSubCategoryEditForm(pm, 1, null, true));
             Reflect.Get<TextEdit>(form, "mDescriptionTextEdit").Text = "Hooded";
             Reflect.Get<LookUpEdit>(form, "mCategoryLookUpEdit").EditValue =
                 Reflect.Get<EntityList<Categories>>(form, "mCategories").Single(c => c.Description == "Hats").CategoryCode;
-            Click(form, "mSaveButton_Click");
+            Reflect.Click(form, "mSaveButton_Click");
             Assert.Equal("HAT|1", TestDb.Sql("select categorycode, companycode from subcategory where description = 'Hooded'"));
             page.LoadData();
             Assert.Contains(Reflect.Get<EntityList<SubCategory>>(Reflect.Get<xCategoryUC>(page, "mCatUC"), "mSubCategories"), c => c.Description == "Hooded");
@@ -160,30 +150,30 @@ namespace WebOrderModule.Tests {
         [Fact]
         public void MatchWebItemsLinksItemsAndReportsHowManyMatched() {
             var pm = Session();
-            long byKey = Insert("insert into invwebfield (companycode, webid, webname, websku) values (1, '901', 'Float Keychain', 'bag-key-red ') returning id");
-            long other = Insert("insert into invwebfield (companycode, webid, webname, websku) values (1, '902', 'Skipper Cap', 'CAP-1') returning id");
-            long order = Insert("insert into weborderheader (companycode, ordernumber, shippedvia) values (1, 'MATCH-1', '') returning id");
-            long line = Insert("insert into weborderdetail (companycode, weborderheaderid, invwebfieldid, quantity) values (1, " + order + ", " + byKey + ", 1) returning id");
+            long byKey = TestDb.Insert("insert into invwebfield (companycode, webid, webname, websku) values (1, '901', 'Float Keychain', 'bag-key-red ') returning id");
+            long other = TestDb.Insert("insert into invwebfield (companycode, webid, webname, websku) values (1, '902', 'Skipper Cap', 'CAP-1') returning id");
+            long order = TestDb.Insert("insert into weborderheader (companycode, ordernumber, shippedvia) values (1, 'MATCH-1', '') returning id");
+            long line = TestDb.Insert("insert into weborderdetail (companycode, weborderheaderid, invwebfieldid, quantity) values (1, " + order + ", " + byKey + ", 1) returning id");
             try {
                 var items = new EntityList<InvWebField> { cInvWebField.getSingle(pm, byKey), cInvWebField.getSingle(pm, other) };
 
-                var form = Shown(new xMatchWebItems(pm, items));
-                Click(form, "buttonMatchSku_Click");
-                Click(form, "buttonSave_Click");
+                var form = Reflect.Shown(new xMatchWebItems(pm, items));
+                Reflect.Click(form, "buttonMatchSku_Click");
+                Reflect.Click(form, "buttonSave_Click");
                 Assert.Equal(eMatchWebItems.SomeMatch, Reflect.Get<eMatchWebItems>(form, "mResult"));
                 Assert.Equal("1010", TestDb.Sql("select itemnum from invwebfield where id = " + byKey));
                 Assert.Equal("true|" + byKey, TestDb.Sql("select iswebitem || '|' || invwebfieldid from inventory where itemnum = 1010"));   // a web item, as Push All sends
                 Assert.Equal("1010", TestDb.Sql("select itemnum from weborderdetail where id = " + line));
 
-                form = Shown(new xMatchWebItems(pm, items));
-                Click(form, "buttonCancel_Click");
+                form = Reflect.Shown(new xMatchWebItems(pm, items));
+                Reflect.Click(form, "buttonCancel_Click");
                 Assert.Equal(eMatchWebItems.NoneMatch, Reflect.Get<eMatchWebItems>(form, "mResult"));
 
-                form = Shown(new xMatchWebItems(pm, items));
+                form = Reflect.Shown(new xMatchWebItems(pm, items));
                 Reflect.Get<TextEdit>(form, "mFind_TE").Text = "Skipper";
-                Click(form, "buttonFind_Click");
-                Click(form, "buttonMatch_Click");
-                Click(form, "buttonSave_Click");
+                Reflect.Click(form, "buttonFind_Click");
+                Reflect.Click(form, "buttonMatch_Click");
+                Reflect.Click(form, "buttonSave_Click");
                 Assert.Equal(eMatchWebItems.AllMatch, Reflect.Get<eMatchWebItems>(form, "mResult"));
                 Assert.Equal("1007", TestDb.Sql("select itemnum from invwebfield where id = " + other));
             } finally {
@@ -196,9 +186,9 @@ namespace WebOrderModule.Tests {
         public void WebInvSetupKeepsWhichStoresCount() {
             var pm = Session();
             try {
-                var form = Shown(new xWebInvSetup(pm));
+                var form = Reflect.Shown(new xWebInvSetup(pm));
                 Reflect.Get<List<xWebInvSetup.cWebStore>>(form, "mStores").Single(s => s.DisplayName == "Harbor Mall Store").IsWebInventory = false;
-                Click(form, "buttonSave_Click");
+                Reflect.Click(form, "buttonSave_Click");
                 Assert.Equal("t|f", string.Join("|", TestDb.Sql("select iswebinventory from invgroup order by invgroupid").Split('\n')));
             } finally {
                 TestDb.Sql("update invgroup set iswebinventory = true");
@@ -208,12 +198,12 @@ namespace WebOrderModule.Tests {
         [Fact]
         public void SecurityGroupSavesRightGrantedToNewRole() {
             var pm = Session();
-            var form = Shown(new xSecurityGroupForm(pm));
+            var form = Reflect.Shown(new xSecurityGroupForm(pm));
             Reflect.Get<TextEdit>(form, "mRoleName_TE").Text = "Shipping Clerks";
-            Click(form, "buttonNewRole_Click");
+            Reflect.Click(form, "buttonNewRole_Click");
             Reflect.Get<List<xSecurityGroupForm.cRightRow>>(form, "mRightRows")
                 .Single(r => r.Name == "WebOrder - General - Assign Orders To Stores").Granted = true;
-            Click(form, "buttonSave_Click");
+            Reflect.Click(form, "buttonSave_Click");
             Assert.Equal("WebOrder - General - Assign Orders To Stores", TestDb.Sql(
                 "select s.name from role r join rolerights g on g.roleid = r.id join securityrights s on s.id = g.rightid where r.name = 'Shipping Clerks'"));
             TestDb.Sql("delete from rolerights where roleid in (select id from role where name = 'Shipping Clerks'); delete from role where name = 'Shipping Clerks'");
@@ -222,11 +212,11 @@ namespace WebOrderModule.Tests {
         [Fact]
         public void SecurityGroupClosedWithoutSaveLeavesNothingToSave() {
             var pm = Session();
-            var form = Shown(new xSecurityGroupForm(pm));
+            var form = Reflect.Shown(new xSecurityGroupForm(pm));
             Reflect.Get<TextEdit>(form, "mRoleName_TE").Text = "Dropped Role";
-            Click(form, "buttonNewRole_Click");
+            Reflect.Click(form, "buttonNewRole_Click");
             Reflect.Get<List<xSecurityGroupForm.cRightRow>>(form, "mRightRows")[0].Granted = true;
-            Click(form, "buttonClose_Click");
+            Reflect.Click(form, "buttonClose_Click");
             // A later save of the whole manager (as the main form does) must not write them.
             Assert.True(cPersistenceHelper.SaveAllChanges_General(pm, 5));
             Assert.Equal("0", TestDb.Sql("select count(*) from role where name = 'Dropped Role'"));
@@ -239,11 +229,11 @@ namespace WebOrderModule.Tests {
             try {
                 CustomSettings.Default.WebPriceLevels = null;
                 CustomSettings.Default.WsiCustLevels = new ArrayList { new cWebCustomerLevel { Name = "Wholesale" }, new cWebCustomerLevel { Name = "VIP" } };
-                var form = Shown(new xWebPriceLevelMass());
+                var form = Reflect.Shown(new xWebPriceLevelMass());
                 var row = Reflect.Get<List<xWebPriceLevelMass.cMassLevel>>(form, "mLevels").Single(l => l.Name == "Wholesale");
                 row.Use = true;
                 row.PriceLevel = 2;
-                Click(form, "buttonSave_Click");
+                Reflect.Click(form, "buttonSave_Click");
                 var saved = CustomSettings.Default.WebPriceLevels.Cast<cWebPriceLevel>().Single();
                 Assert.Equal("Wholesale", saved.Name);
                 Assert.Equal(2, saved.PriceLevel);
@@ -258,13 +248,13 @@ namespace WebOrderModule.Tests {
         [Fact]
         public void WebOrderDetailsSavesEditedShippingField() {
             var pm = Session();
-            long id = Insert("insert into weborderheader (companycode, ordernumber, shippingmethod, shippedvia) values (1, 'DET-1', 'UPS Ground', '') returning id");
+            long id = TestDb.Insert("insert into weborderheader (companycode, ordernumber, shippingmethod, shippedvia) values (1, 'DET-1', 'UPS Ground', '') returning id");
             var q = new RdbQuery(typeof(WebOrderHeader));
             q.AddClause(WebOrderHeaderDataRow.IdEntityColumn, EntityQueryOp.EQ, id);
-            var form = Shown(new xWebOrderDetails(pm, pm.GetEntity<WebOrderHeader>(q)));
+            var form = Reflect.Shown(new xWebOrderDetails(pm, pm.GetEntity<WebOrderHeader>(q)));
             Reflect.Get<TextEdit>(form, "mTrackingNumber_TE").Text = "1Z999AA10123456784";
             Reflect.Get<CheckEdit>(form, "mReadyToShip_CE").Checked = true;
-            Click(form, "buttonSave_Click");
+            Reflect.Click(form, "buttonSave_Click");
             // A ready order gets a ship date, which the shipping update to the store needs.
             Assert.Equal("1Z999AA10123456784|t|t", TestDb.Sql("select shippingtrackingnumber, readytoship, shippedon is not null from weborderheader where id = " + id));
             TestDb.Sql("delete from weborderheader where id = " + id);
@@ -272,19 +262,19 @@ namespace WebOrderModule.Tests {
 
         [Fact]
         public void PivotLayoutDialogsReturnPresetNameOrPath() {
-            var load = Shown(new xReportPivotLoadLayout());
+            var load = Reflect.Shown(new xReportPivotLoadLayout());
             Reflect.Get<ListBox>(load, "listLayouts").SelectedIndex = 1;
-            Click(load, "buttonLoad_Click");
+            Reflect.Click(load, "buttonLoad_Click");
             Assert.Equal(PresetLayouts.Default.CustomerSales, Reflect.Get<string>(load, "mResult"));
             Assert.StartsWith(PresetLayouts.Default.TagChar, PresetLayouts.Default.CustomerSales);
 
-            var save = Shown(new xReportPivotSaveLayout());
+            var save = Reflect.Shown(new xReportPivotSaveLayout());
             var name = Reflect.Get<TextEdit>(save, "mLayoutName_TE");
             name.Text = PresetLayouts.Default.TagChar + "Mine";
-            Assert.True(ClosingMessageBoxes(() => Click(save, "buttonSave_Click")));
+            Assert.True(ClosingMessageBoxes(() => Reflect.Click(save, "buttonSave_Click")));
             Assert.Equal("", Reflect.Get<string>(save, "mResult"));
             name.Text = "Weekly Sales";
-            Click(save, "buttonSave_Click");
+            Reflect.Click(save, "buttonSave_Click");
             Assert.Equal(xReportPivotSaveLayout.LayoutFolder + "Weekly Sales.xml", Reflect.Get<string>(save, "mResult"));
         }
 
@@ -301,7 +291,7 @@ namespace WebOrderModule.Tests {
         [Fact]
         public void WebItemEditOpensExistingItemFilledAndNewItemEmpty() {
             var pm = Session();
-            var edit = Shown(new xWebItemEdit(pm, cInvWebField.getSingle(pm, 1)));
+            var edit = Reflect.Shown(new xWebItemEdit(pm, cInvWebField.getSingle(pm, 1)));
             Assert.Equal("Harbor Logo Tee", Reflect.Get<TextEdit>(edit, "mWebName_TE").Text);
             Assert.Equal("TEE-NAV", Reflect.Get<TextEdit>(edit, "mWebSku_TE").Text);
             Assert.Equal(19.99m, decimal.Parse(Reflect.Get<TextEdit>(edit, "mWebPrice_TE").Text));
@@ -310,7 +300,7 @@ namespace WebOrderModule.Tests {
             Assert.Equal(new long[] { 1001, 1002 }, Reflect.Get<EntityList<Inventory>>(edit, "mInventory").Select(i => i.ItemNum).OrderBy(n => n));
             edit.Close();
 
-            var created = Shown(new xWebItemEdit(pm, null));
+            var created = Reflect.Shown(new xWebItemEdit(pm, null));
             Assert.Equal(System.Data.DataRowState.Added, Reflect.Get<InvWebField>(created, "mWebItem").RowState);
             Assert.Equal("", Reflect.Get<TextEdit>(created, "mWebName_TE").Text);
             created.Close();

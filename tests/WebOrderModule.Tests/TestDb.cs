@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using Model;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -36,12 +38,27 @@ namespace WebOrderModule.Tests {
             return Psql("weborder_test", "-tAc", sql).Trim();
         }
 
+        /// <summary>Runs an insert ... returning and gives the new row's id.</summary>
+        public static long Insert(string sql) { return long.Parse(Sql(sql).Split('\n')[0]); }
+
+        /// <summary>The stock on hand of an item in a store (invgroup).</summary>
+        public static long OnHand(long item, long store) {
+            return long.Parse(Sql($"select locationohqty::bigint from invstorequantity where itemnum = {item} and invgroupid = {store}"));
+        }
+
         public static PersistenceManager LoggedIn() {
             Make();
             var pm = new PersistenceManager(false);
             pm.Connect();
             Model.Validation.LoginClientCore.Instance.Login(pm, "admin", "admin", "0");
             return pm;
+        }
+
+        /// <summary>Makes the employee of that user name (the seed's admin unless told) the program's current user, read through the manager.</summary>
+        public static void SignIn(PersistenceManager pm, string user = "admin") {
+            var q = new RdbQuery(typeof(Employee));
+            q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, user);
+            CommonUser.CurrentUser = pm.GetEntity<Employee>(q, QueryStrategy.Normal);
         }
 
         static string Psql(string db, params string[] args) {

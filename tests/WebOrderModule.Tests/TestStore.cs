@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading;
+using WebOrderModule.Helper_Classes;
 using WebOrderModule.Settings;
 
 namespace WebOrderModule.Tests {
@@ -30,6 +31,11 @@ namespace WebOrderModule.Tests {
             WsiSettings.Default.Username = WsiUser;
             WsiSettings.Default.HashedPassword = WsiPassword;
             WelvoliaSettings.Default.Api2CartUrl = "http://127.0.0.1:" + Port + "/v1.0/";
+        }
+
+        /// <summary>Sends a request XML to the stand-in WSI store under the test login, as the program does; returns the reply XML.</summary>
+        public static string WsiReply(string request) {
+            return cWsi.DoItUsernamePwd(new WSI.AspDotNetStorefrontImportWebService(), WsiUser, WsiPassword, request);
         }
     }
 }

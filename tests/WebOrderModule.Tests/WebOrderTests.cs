@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraEditors;
@@ -11,7 +10,6 @@ using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTab;
 using IdeaBlade.Persistence;
-using IdeaBlade.Persistence.Rdb;
 using Model;
 using WebOrderModule.Helper_Classes;
 using WebOrderModule.Settings;
@@ -28,9 +26,7 @@ namespace WebOrderModule.Tests {
         /// <summary>A logged-in session whose cache holds what the start loads (orders, stores with stock, items): the tab reads the cache only.</summary>
         internal static PersistenceManager Session() {
             var pm = TestDb.LoggedIn();
-            var q = new RdbQuery(typeof(Employee));
-            q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, "admin");
-            CommonUser.CurrentUser = pm.GetEntity<Employee>(q, QueryStrategy.Normal);
+            TestDb.SignIn(pm);
             xMainForm.mPersMgr = pm;
             cQtyUpdate.createdInvStoreQty = new EntityList<InvStoreQuantity>();
             pm.GetEntities<WebOrderHeader>(QueryStrategy.Normal);
@@ -45,15 +41,11 @@ namespace WebOrderModule.Tests {
         /// <remarks>Each line costs 10.00 a piece.</remarks>
         internal static long Order(string number, bool assigned, bool shipped, long item, long qty) {
             TestDb.Make();
-            long id = long.Parse(TestDb.Sql("insert into weborderheader (companycode, ordernumber, orderdate, isassigned, isshipped, shippedvia, subtotal, tax) values " +
-                $"(1, '{number}', now(), {assigned}, {shipped}, '{(shipped ? "UPS" : "")}', {qty * 10}, 0) returning id").Split('\n')[0]);
+            long id = TestDb.Insert("insert into weborderheader (companycode, ordernumber, orderdate, isassigned, isshipped, shippedvia, subtotal, tax) values " +
+                $"(1, '{number}', now(), {assigned}, {shipped}, '{(shipped ? "UPS" : "")}', {qty * 10}, 0) returning id");
             TestDb.Sql("insert into weborderdetail (companycode, weborderheaderid, itemnum, productsku, quantity, price, extprice) values " +
                 $"(1, {id}, {item}, 'SKU-{item}', {qty}, 10, {qty * 10})");
             return id;
-        }
-
-        static long OnHand(long item, long store) {
-            return long.Parse(TestDb.Sql($"select locationohqty::bigint from invstorequantity where itemnum = {item} and invgroupid = {store}"));
         }
 
         xWebOrderUC Tab(PersistenceManager pm) {
@@ -117,7 +109,7 @@ namespace WebOrderModule.Tests {
         [Fact]
         public void Api2CartOrdersWithoutLocaleShowTheirSiteName() {
             string api = ProgramSettings.Default.WebApiName;
-            long site = long.Parse(TestDb.Sql("insert into api2cartcred (companycode, name, storekey) values (1, 'Lighthouse Shop', 'LH-KEY-1') returning id").Split('\n')[0]);
+            long site = TestDb.Insert("insert into api2cartcred (companycode, name, storekey) values (1, 'Lighthouse Shop', 'LH-KEY-1') returning id");
             long blank = Order("L-BLANK", false, false, 1001, 1), named = Order("L-NAMED", false, false, 1001, 1);
             TestDb.Sql($"update weborderheader set orderguid = 'LH-KEY-1', locale = case when id = {named} then 'en-US' else '' end where id in ({blank}, {named})");
             try {
@@ -134,7 +126,7 @@ namespace WebOrderModule.Tests {
         [Fact]
         public void ChoosingAStoreMarksTheOrdersItLacksStockFor() {
             long stocked = Order("S-STOCKED", false, false, 1007, 1);
-            long lacking = Order("S-LACKING", false, false, 1005, OnHand(1005, 2) + 1);
+            long lacking = Order("S-LACKING", false, false, 1005, TestDb.OnHand(1005, 2) + 1);
             var tab = Tab(Session());
             Reflect.Get<LookUpEdit>(tab, "mInvGroup_LE").EditValue = 2L;
             Assert.True(Listed(tab).Single(h => h.Id == stocked).EnoughStock);
@@ -165,7 +157,7 @@ namespace WebOrderModule.Tests {
         public void AssignedOrdersAreSavedToStoreAndAShortageBecomesAPurchaseOrder() {
             long stocked = Order("A-STOCKED", false, false, 1007, 1);
             long dropShip = Order("A-DROP", false, false, 1009, 50);   // a web-only item: no stock check
-            long need = OnHand(1005, 2) + 2;
+            long need = TestDb.OnHand(1005, 2) + 2;
             long shortOrder = Order("A-SHORT", false, false, 1005, need);
             var pm = Session();
             var tab = Tab(pm);
@@ -175,12 +167,11 @@ namespace WebOrderModule.Tests {
 
             // The store picker's data: each store's stock of an item.
             var picker = Reflect.Get<List<cWebOrderAssigned>>(tab, "selectedLineItem");
-            typeof(xWebOrderUC).GetMethod("AssignSelectedToStore", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(cLineItem) }, null)
-                .Invoke(tab, new object[] { new cLineItem { ItemNum = 1005, Qty = need } });
-            Assert.Equal(OnHand(1005, 2), picker.Single(s => s.StoreID == 2).ItemQty);
-            Assert.Equal(OnHand(1005, 1), picker.Single(s => s.StoreID == 1).ItemQty);
+            Reflect.Call(tab, "AssignSelectedToStore", new cLineItem { ItemNum = 1005, Qty = need });
+            Assert.Equal(TestDb.OnHand(1005, 2), picker.Single(s => s.StoreID == 2).ItemQty);
+            Assert.Equal(TestDb.OnHand(1005, 1), picker.Single(s => s.StoreID == 1).ItemQty);
             Assert.Equal("Storm Rain Jacket", picker.Single(s => s.StoreID == 1).ItemName);   // the item's Description
-            long idle = long.Parse(TestDb.Sql("insert into inventory (companycode, sku, description, inactive) values (1, 'IDLE-1', 'Idle Item', false) returning itemnum").Split('\n')[0]);
+            long idle = TestDb.Insert("insert into inventory (companycode, sku, description, inactive) values (1, 'IDLE-1', 'Idle Item', false) returning itemnum");
             TestDb.Sql($"insert into invstorequantity (companycode, itemnum, invgroupid, locationid, locationohqty, inactive) values (1, {idle}, 1, 1, 5, false), (1, {idle}, 2, 2, 5, true)");
             Reflect.Call(tab, "AssignSelectedToStore", new cLineItem { ItemNum = idle, Qty = 1 });
             Assert.Equal(new[] { 1L }, picker.Where(s => s.ItemNum == idle).Select(s => s.StoreID));   // the inactive stock row is left out
@@ -208,7 +199,7 @@ namespace WebOrderModule.Tests {
 
         [Fact]
         public void AssignAllShowsEachItemOnItsOwnRowRedWhereAStoreHasTooFew() {
-            Order("AA-M", false, false, 1001, OnHand(1001, 2) + 1);
+            Order("AA-M", false, false, 1001, TestDb.OnHand(1001, 2) + 1);
             Order("AA-L", false, false, 1002, 1);   // the same description as 1001, another Sku
             var tab = Tab(Session());
             var cells = new List<string>();
@@ -249,7 +240,7 @@ namespace WebOrderModule.Tests {
         public void ShortageIsFilledByTransferFromAnotherStore() {
             var pm = Session();
             ProgramSettings.Default.CurrentStoreNum = "1";   // as the terminal's settings give it (start.sh)
-            Assert.True(OnHand(1007, 1) >= 2);
+            Assert.True(TestDb.OnHand(1007, 1) >= 2);
             string before = TestDb.Sql("select count(*) from transferdetail where itemnum = 1007");
             var needed = new ArrayList { new cNeededItem { ItemNum = 1007, InvGroupId = 2, Quantity = 2, VendorCode = "NORTH" } };
             var form = new xWeb_TO(pm, needed, CommonUser.CurrentUser.CompanyInfo) { ShowInTaskbar = false };
@@ -260,23 +251,23 @@ namespace WebOrderModule.Tests {
             var stock = Reflect.Get<PivotGridControl>(form, "pivotGridControl1");
             stock.RefreshData();
             Assert.Contains("Main Street Store", stock.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
-            Reflect.Call(form, "mAcceptButton_Click", null, EventArgs.Empty);
+            Reflect.Click(form, "mAcceptButton_Click");
             Assert.True(form.IsDisposed || !form.Visible);
             Assert.Equal((long.Parse(before) + 1).ToString(), TestDb.Sql("select count(*) from transferdetail where itemnum = 1007"));
             Assert.Equal("1|2|2|1|true", TestDb.Sql("select h.invgroupid || '|' || h.destinvgroupid || '|' || d.quantity::int || '|' || h.storenum || '|' || (h.transfernum like '1_%') from transferheader h " +
                 "join transferdetail d on d.transferid = h.transferid where d.itemnum = 1007 order by d.id desc limit 1"));
 
             // The other store holds too little: the form stays open with its notice, and Cancel leaves nothing behind.
-            needed = new ArrayList { new cNeededItem { ItemNum = 1010, InvGroupId = 2, Quantity = OnHand(1010, 1) + 3 } };
+            needed = new ArrayList { new cNeededItem { ItemNum = 1010, InvGroupId = 2, Quantity = TestDb.OnHand(1010, 1) + 3 } };
             form = new xWeb_TO(pm, needed, CommonUser.CurrentUser.CompanyInfo) { ShowInTaskbar = false };
             made.Add(form);
             Reflect.Set(form, "selectedInvGroupId", 2L);
             form.Show();
             Reflect.Get<LookUpEdit>(form, "lookUpEdit1").EditValue = 1L;
-            Reflect.Call(form, "mAcceptButton_Click", null, EventArgs.Empty);
+            Reflect.Click(form, "mAcceptButton_Click");
             Assert.True(form.Visible);
             Assert.True(Reflect.Get<Control>(form, "mNoticeLabel").Visible);
-            Reflect.Call(form, "mCancelButton_Click", null, EventArgs.Empty);
+            Reflect.Click(form, "mCancelButton_Click");
             Assert.Empty(pm.GetEntities<TransferDetail>(System.Data.DataRowState.Added));
             Assert.True(cPersistenceHelper.SaveAllChanges_General(pm, 5));
             Assert.Equal("0", TestDb.Sql("select count(*) from transferdetail where itemnum = 1010"));
@@ -314,9 +305,7 @@ namespace WebOrderModule.Tests {
 
             // Without the right Save ships nothing.
             TestDb.Sql("insert into employee (companycode, username, password, firstname, inactive) select 1, 'packer', 'x', 'Pack', false where not exists (select 1 from employee where username = 'packer')");
-            var q = new RdbQuery(typeof(Employee));
-            q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, "packer");
-            CommonUser.CurrentUser = pm.GetEntity<Employee>(q, QueryStrategy.Normal);
+            TestDb.SignIn(pm, "packer");
             Listed(tab).Single(h => h.Id == other).isSelected = true;
             Reflect.Click(tab, "buttonAdminShipSave_Click");
             Assert.Equal("f", TestDb.Sql("select isshipped from weborderheader where id = " + other));

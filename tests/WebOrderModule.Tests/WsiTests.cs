@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using IdeaBlade.Persistence;
-using IdeaBlade.Persistence.Rdb;
 using Model;
 using WebOrderModule.Helper_Classes;
 using WebOrderModule.Settings;
@@ -24,16 +21,14 @@ namespace WebOrderModule.Tests {
             WsiSettings.Default.EnableNewOrderQuery = newOrders;
             WsiSettings.Default.EnableOrderUpdateQuery = orderUpdate;
             WsiSettings.Default.EnableUpdateQtyQuery = qtyUpdate;
-            TestStore.Start();
+            TestStore.Start();   // puts back the WSI address and login a test changed (WrongWsiPasswordShowsLoginError)
         }
 
         /// <summary>The main form as its start leaves it for the WSI jobs (not shown).</summary>
         xMainForm Form() {
             TestStore.Start();
             pm = TestDb.LoggedIn();
-            var q = new RdbQuery(typeof(Employee));
-            q.AddClause(EmployeeDataRow.UserNameEntityColumn, EntityQueryOp.EQ, "admin");
-            CommonUser.CurrentUser = pm.GetEntity<Employee>(q, QueryStrategy.Normal);
+            TestDb.SignIn(pm);
             xMainForm.mPersMgr = pm;
             ProgramSettings.Default.WebApiName = "AspDotNetStorefront";
             var form = new xMainForm();
@@ -42,16 +37,11 @@ namespace WebOrderModule.Tests {
         }
 
         static AspDotNetStorefrontImportResult Ask(string request) {
-            return cConvert.XmlToWsiReply(cWsi.DoItUsernamePwd(new WSI.AspDotNetStorefrontImportWebService(), TestStore.WsiUser, TestStore.WsiPassword, request));
+            return cConvert.XmlToWsiReply(TestStore.WsiReply(request));
         }
 
         static string StoreQty(string productId) {
             return Ask(new cWsiXmlBuilder().BuildGetProductNewWebItemXml(productId)).GetProduct[0].Product[0].Variants.Variant[0].Inventory;
-        }
-
-        static void WaitFor(Func<bool> done) {
-            for (var end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
-            Assert.True(done());
         }
 
         [Fact]
@@ -65,7 +55,7 @@ namespace WebOrderModule.Tests {
             var newItems = Reflect.Get<BarLargeButtonItem>(form, "barNewWebItems");
             xMainForm.WsiGetOrdersComplete = false;
             Reflect.Call(form, "RunAsyncWsiQuery");
-            WaitFor(() => xMainForm.WsiGetOrdersComplete && newItems.Visibility == BarItemVisibility.Always);
+            Reflect.WaitFor(() => xMainForm.WsiGetOrdersComplete && newItems.Visibility == BarItemVisibility.Always);
 
             const string guid = "D67E3921-67C8-42F9-B3DC-5783E9E712A0";
             string id = TestDb.Sql("select id from weborderheader where orderguid = '" + guid + "'");
@@ -82,7 +72,7 @@ namespace WebOrderModule.Tests {
                 "on h.id = d.weborderheaderid where h.orderguid = '2E4077A0-192A-475B-B872-A37A454202A3' and d.kitproductname = 'Gift Kit'"));
 
             // Orders taken in are no longer new in the store.
-            Assert.DoesNotContain(guid, cWsi.DoItUsernamePwd(new WSI.AspDotNetStorefrontImportWebService(), TestStore.WsiUser, TestStore.WsiPassword, cWsiRequest.NewOrdersXmlString()));
+            Assert.DoesNotContain(guid, TestStore.WsiReply(cWsiRequest.NewOrdersXmlString()));
         }
 
         [Fact]
@@ -151,8 +141,8 @@ namespace WebOrderModule.Tests {
             var form = Form();
             WsiSettings.Default.EnableOrderUpdateQuery = true;
             const string guid = "1D08B85E-9B90-4F47-A89F-BF3A2D1F07E2";   // order 1003, taken in before (not new)
-            string id = TestDb.Sql("insert into weborderheader (companycode, ordernumber, orderguid, readytoship, isshipped, shippedvia, shippingtrackingnumber) " +
-                "values (1, '1003', '" + guid + "', true, false, 'UPS', '1Z-TEST-1003') returning id").Split('\n')[0];
+            long id = TestDb.Insert("insert into weborderheader (companycode, ordernumber, orderguid, readytoship, isshipped, shippedvia, shippingtrackingnumber) " +
+                "values (1, '1003', '" + guid + "', true, false, 'UPS', '1Z-TEST-1003') returning id");
             Reflect.Call(form, "LoadWebOrders");
             Reflect.Call(form, "ProcessReadyToShipOrders");
             Assert.Equal("t", TestDb.Sql("select isshipped from weborderheader where id = " + id));
