@@ -602,6 +602,7 @@ namespace WebOrderModule
         private void mWsiSetup_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             xWebApiSetup.ShowForm(mPersMgr);
+            Api2Cart.a2cInterface.LoadSiteList(mPersMgr);
             wsiAuthError = false;
 
             // Manufacturers and shipping methods are queried again if either list is empty after

@@ -78,8 +78,9 @@ namespace WebOrderModule
         }
 
         /// <summary>
-        /// Sets the sites' enabled flags on every visible web item, saves the items and sends each to the
-        /// sites (a site switched off gets quantity 0). An empty list means the dialog was closed without saving.
+        /// Sets the sites' enabled flags on every visible web item, sends each to the sites (a site switched
+        /// off gets quantity 0) and saves the items with the product ids of sites that added them. An empty
+        /// list means the dialog was closed without saving.
         /// </summary>
         private void SetSiteFlags(List<a2cProductId2> sites)
         {
@@ -104,9 +105,9 @@ namespace WebOrderModule
                 cInvWebField.Api2CartProdIds_set(item, itemSites);
                 changed.Add(item);
             }
-            if (changed.Count > 0) cPersistenceHelper.SaveAllChanges_General(mPersMgr, changed, 5);
             foreach (InvWebField item in changed)
                 a2cInterface.UpdateProduct(mPersMgr, item, new a2cProductUpdate(item.WebId) { inactive = item.Inactive == true }, false);
+            if (changed.Count > 0) cPersistenceHelper.SaveAllChanges_General(mPersMgr, changed, 5);
             LoadData();
         }
 

@@ -369,7 +369,8 @@ namespace WebOrderModule.Api2Cart
         }
 
         /// <summary>
-        /// Sends the set fields of pRow to the web item's product on each site it is enabled on, then pushes its
+        /// Sends the set fields of pRow to the web item's product on each site it is enabled on (adding the
+        /// product where the site has none), then pushes its
         /// quantities, so a re-enabled product is for sale again. On a site switched off for the item (its
         /// Api2CartProdIds entry), or on every site when pRow marks the item inactive, the quantities go to 0.
         /// </summary>
@@ -389,7 +390,7 @@ namespace WebOrderModule.Api2Cart
                         continue;
                     }
                     if (!cInvWebField.Api2Cart_storeEnabled(pPersMgr, webField, site.apiPk)) continue;
-                    Json.Product product = site.FindProduct(pPersMgr, webField, inventories, pRow.id);
+                    Json.Product product = site.FindProduct(pPersMgr, webField, inventories, pRow.id) ?? site.AddProduct(pPersMgr, webField, inventories, entry);
                     if (product == null) continue;
                     a2cProductUpdate row = new a2cProductUpdate(product.id)
                     {
@@ -450,6 +451,24 @@ namespace WebOrderModule.Api2Cart
                 if (byVariant != null) return byVariant;
             }
             return null;
+        }
+
+        /// <summary>
+        /// Adds the web item to this site (product.add) and keeps the new product id in its Api2CartProdIds
+        /// entry for the site, so FindProduct reads it. Null when the site gives no product id.
+        /// </summary>
+        private Json.Product AddProduct(PersistenceManager pPersMgr, Model.InvWebField webField, IList<Model.Inventory> inventories, a2cProductId2 entry)
+        {
+            string reply = a2cProduct.add(api, webField, siteCredentials);
+            if (!reply.StartsWith("product_id:")) return null;
+            string id = reply.Substring("product_id:".Length);
+            if (entry == null) cInvWebField.Api2CartProdIds_update(webField, true, apiPk, id);
+            else
+            {
+                entry.productId = id;
+                cInvWebField.Api2CartProdIds_update(webField, entry);
+            }
+            return FindProduct(pPersMgr, webField, inventories);
         }
 
         /// <summary>

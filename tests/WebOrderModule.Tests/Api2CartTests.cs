@@ -209,6 +209,20 @@ namespace WebOrderModule.Tests {
         }
 
         [Fact]
+        public void NewWebItemSavedInTheEditorIsAddedToTheSites() {
+            using (var edit = new xWebItemEdit(pm, null)) {
+                Reflect.Click(edit, "xWebItemEdit_Load");
+                Reflect.Get<Control>(edit, "mWebName_TE").Text = "Float Keychain";
+                Reflect.Get<Control>(edit, "mWebSku_TE").Text = "BAG-KEY-RED";
+                Reflect.Click(edit, "buttonSave_Click");
+            }
+            var find = new a2cProductFind("BAG-KEY-RED") { find_where = "model", find_params = "whole_words" };
+            var product = a2cProduct.find_json(Site(TestStore.NorthKey), find, false).Single();
+            Assert.Equal("Float Keychain", product.name);
+            Assert.Contains(north + ",True,North Shop," + product.id + ",", TestDb.Sql("select api2cartprodids from invwebfield where websku = 'BAG-KEY-RED'"));
+        }
+
+        [Fact]
         public void MultiSiteFlagReachesTheSites() {
             List<a2cProductId2> sites;
             using (var dialog = new xApi2CartMultiSiteSet(pm)) {
