@@ -455,19 +455,16 @@ namespace WebOrderModule.Api2Cart
 
         /// <summary>
         /// Adds the web item to this site (product.add) and keeps the new product id in its Api2CartProdIds
-        /// entry for the site, so FindProduct reads it. Null when the site gives no product id.
+        /// entry for the site (a new enabled entry when it has none), so FindProduct reads it. Null when the
+        /// site gives no product id.
         /// </summary>
         private Json.Product AddProduct(PersistenceManager pPersMgr, Model.InvWebField webField, IList<Model.Inventory> inventories, a2cProductId2 entry)
         {
             string reply = a2cProduct.add(api, webField, siteCredentials);
             if (!reply.StartsWith("product_id:")) return null;
-            string id = reply.Substring("product_id:".Length);
-            if (entry == null) cInvWebField.Api2CartProdIds_update(webField, true, apiPk, id);
-            else
-            {
-                entry.productId = id;
-                cInvWebField.Api2CartProdIds_update(webField, entry);
-            }
+            a2cProductId2 kept = entry ?? new a2cProductId2(new[] { apiPk, "True", siteCredentials.Name });
+            kept.productId = reply.Substring("product_id:".Length);
+            cInvWebField.Api2CartProdIds_update(webField, kept);
             return FindProduct(pPersMgr, webField, inventories);
         }
 
