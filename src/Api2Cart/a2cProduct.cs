@@ -738,11 +738,11 @@ namespace WebOrderModule.Api2Cart
 
             string nextPage = "";
             string previousPage = "";
-            // Unlike the first page from the count overload, cursor pages do not ask for
-            // product_variants. Products after the first page therefore come back without variant
-            // data.
-            @params["params"] = "id,price,description,u_model,images,quantity,name"; // this saves time on not requesting more data than we need
+            // Like the first page from the count overload, cursor pages ask for product_variants
+            // with full variant data.
+            @params["params"] = "id,price,description,u_model,images,quantity,name,product_variants"; // this saves time on not requesting more data than we need
             @params["page_cursor"] = pageCursor;
+            @params["product_variant_params"] = "force_all";
 
             String resultStream = api.initRequest("product.list", @params).ToString();
             try
