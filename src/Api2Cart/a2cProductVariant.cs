@@ -82,6 +82,7 @@ namespace WebOrderModule.Api2Cart
                             // The second pass sends no quantity. The saved qty is then applied to
                             // the returned id through update.
                             String id2 = add(api, pItem, true);
+                            result = id2;
                             a2cProductUpdate new_item = new a2cProductUpdate(id2);
                             new_item.product_id = pItem.id;
                             new_item.name = pItem.name;
