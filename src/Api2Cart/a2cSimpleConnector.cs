@@ -53,7 +53,7 @@ namespace WebOrderModule.Api2Cart
             // Variant add packs all attributes into one value, which arrives as
             // "attributes=attributes%5b...". Decoding it and then removing the duplicated name
             // turns it into separate attributes[type][value]=price parameters.
-            if (sQuery.Contains("attributes=attributes") | sQuery.Contains("tracking_numbers=tracking_numbers")) sQuery = fixHtmlEncoding(sQuery);
+            if (sQuery.Contains("attributes=attributes") | sQuery.Contains("tracking_numbers=tracking_numbers")) sQuery = decodePackedParams(sQuery);
             if(sQuery.Contains("product.variant.add")) sQuery = sQuery.Replace("attributes=attributes", "attributes");
 
             System.Console.WriteLine("QUERY_STRING:");
@@ -113,6 +113,17 @@ namespace WebOrderModule.Api2Cart
                 }
             }
             Query.Append(requestParams.ToString());
+        }
+
+        private String decodePackedParams(String query)
+        {
+            String[] parts = query.Split('&');
+            for (int i = 0; i < parts.Length; i++)
+            {
+                if (parts[i].StartsWith("attributes=attributes") || parts[i].StartsWith("tracking_numbers=tracking_numbers"))
+                    parts[i] = Uri.UnescapeDataString(parts[i]);
+            }
+            return String.Join("&", parts);
         }
 
         private String maskKeys(String text)
