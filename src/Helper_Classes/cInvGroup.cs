@@ -60,7 +60,7 @@ namespace WebOrderModule.Helper_Classes
             foreach (a2cProductId3 site in pList)
             {
                 if (val != "") val += ";";
-                val += string.Format("{0},{1},{2}", site.storeKey, site.isEnabled, site.storeName);
+                val += string.Format("{0},{1},{2}", site.storeKey, site.isEnabled, (site.storeName ?? "").Replace(',', ' ').Replace(';', ' '));
             }
             invGroup.Api2CartData = val;
         }

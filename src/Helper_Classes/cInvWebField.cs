@@ -31,8 +31,6 @@ namespace WebOrderModule.Helper_Classes {
             try {
                 //'use invWebField.Api2CartProdIds value
                 string val = invWebField.Api2CartProdIds;
-                // A store name that contains ',' or ';' shifts the fields of its entry when parsed
-                // back.
                 string[] arrstoreInfo = val.Split(';');
                 System.Collections.ArrayList arrInfo = new System.Collections.ArrayList();
                 foreach (string strKey in arrstoreInfo) {
@@ -103,7 +101,7 @@ namespace WebOrderModule.Helper_Classes {
         public static void Api2CartProdIds_set(Model.InvWebField pItem, List<a2cProductId2> pList) {
             string val = "";
             foreach (a2cProductId2 storeInfo in pList) {
-                string strVal = string.Format("{0},{1},{2},{3},{4}", storeInfo.store_key, storeInfo.isEnabled, storeInfo.storeName, storeInfo.productId, storeInfo.isConsolidated);
+                string strVal = string.Format("{0},{1},{2},{3},{4}", storeInfo.store_key, storeInfo.isEnabled, (storeInfo.storeName ?? "").Replace(',', ' ').Replace(';', ' '), storeInfo.productId, storeInfo.isConsolidated);
                 if (val != "") val += ";";
                 val += strVal;
             }
@@ -149,7 +147,7 @@ namespace WebOrderModule.Helper_Classes {
 
         /// <summary>
         /// With at most one site, the first stored entry is returned whatever the key. An item with
-        /// no entries then throws on the index.
+        /// no entries then gets the default entry.
         /// </summary>
         public static a2cProductId2 Api2Cart_store(PersistenceManager pPersMgr, Model.InvWebField invItem, string store_Key) {
             string[] strVal2 = { store_Key, "false", "" };
@@ -161,7 +159,7 @@ namespace WebOrderModule.Helper_Classes {
             //if only 1 store, no need for mapping from store to webid
             if (a2cInterface.siteList.Count <= 1) {
                 List<a2cProductId2> arrStoreInfo = cInvWebField.Api2CartProdIds_get(invItem);
-                return arrStoreInfo[0];
+                return arrStoreInfo.Count > 0 ? arrStoreInfo[0] : storeInfo;
             } else {
                 List<a2cProductId2> arrStoreInfo = cInvWebField.Api2CartProdIds_get(invItem);
 
