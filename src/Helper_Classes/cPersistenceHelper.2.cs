@@ -518,9 +518,9 @@ namespace WebOrderModule.Helper_Classes {
 
                         InvQtyAudit _entityWithError = (InvQtyAudit)entityWithError;
 
-                        // Handling is delegated, and the return value replaces result. A true from
-                        // an earlier entity in the list can be turned back to false here.
-                        result = HandleRowError_InvQtyAudit(mPersMgr, _entityWithError);
+                        // Handling is delegated, and the return value is combined with result. A
+                        // true from an earlier entity in the list is kept.
+                        result = HandleRowError_InvQtyAudit(mPersMgr, _entityWithError) || result;
 
                     } catch (Exception ex) {
                         TraceFns.WriteLineIf(true, "Could not fix Entity of Type: " + entityWithError.GetType().ToString() + ". Error: " + ex.Message);
@@ -695,9 +695,9 @@ namespace WebOrderModule.Helper_Classes {
 
                         InvWebField _entityWithError = (InvWebField)entityWithError;
 
-                        // This is delegated like InvQtyAudit. The handler's return value
-                        // overwrites result.
-                        result = HandleRowError_InvWebField(mPersMgr, _entityWithError);
+                        // This is delegated like InvQtyAudit, and a true from an earlier entity is
+                        // kept.
+                        result = HandleRowError_InvWebField(mPersMgr, _entityWithError) || result;
 
                     } catch (Exception ex) {
                         TraceFns.WriteLineIf(true, "Could not fix Entity of Type: " + entityWithError.GetType().ToString() + ". Error: " + ex.Message);
@@ -707,7 +707,7 @@ namespace WebOrderModule.Helper_Classes {
 
                         InvWebMapping _entityWithError = (InvWebMapping)entityWithError;
 
-                        result = HandleRowError_InvWebMapping(mPersMgr, _entityWithError);
+                        result = HandleRowError_InvWebMapping(mPersMgr, _entityWithError) || result;
 
                     } catch (Exception ex) {
                         TraceFns.WriteLineIf(true, "Could not fix Entity of Type: " + entityWithError.GetType().ToString() + ". Error: " + ex.Message);
@@ -717,7 +717,7 @@ namespace WebOrderModule.Helper_Classes {
 
                         InvWebPriceLevel _entityWithError = (InvWebPriceLevel)entityWithError;
 
-                        result = HandleRowError_InvWebPriceLevel(mPersMgr, _entityWithError);
+                        result = HandleRowError_InvWebPriceLevel(mPersMgr, _entityWithError) || result;
 
                     } catch (Exception ex) {
                         TraceFns.WriteLineIf(true, "Could not fix Entity of Type: " + entityWithError.GetType().ToString() + ". Error: " + ex.Message);
@@ -731,7 +731,7 @@ namespace WebOrderModule.Helper_Classes {
 
                             if (_entityWithError.RowError.Contains("PK_PackagesGroup")) {
                                 GenPrimaryKey_PackagesGroup(mPersMgr, _entityWithError);
-                                result = false;
+                                result = true;
                             }
 
                         } else if (cRowErrorType.isCheckConstraint(_entityWithError)) {
@@ -1498,9 +1498,9 @@ namespace WebOrderModule.Helper_Classes {
 
                         WebOrderDetail _entityWithError = (WebOrderDetail)entityWithError;
 
-                        // The web order detail and header repairs are delegated. Their return
-                        // values replace result.
-                        result = HandleRowError_WebOrderDetail(mPersMgr, _entityWithError);
+                        // The web order detail and header repairs are delegated, and a true from an
+                        // earlier entity is kept.
+                        result = HandleRowError_WebOrderDetail(mPersMgr, _entityWithError) || result;
 
                     } catch (Exception ex) {
                         TraceFns.WriteLineIf(true, "Could not fix Entity of Type: " + entityWithError.GetType().ToString() + ". Error: " + ex.Message);
@@ -1510,7 +1510,7 @@ namespace WebOrderModule.Helper_Classes {
 
                         WebOrderHeader _entityWithError = (WebOrderHeader)entityWithError;
 
-                        result = HandleRowError_WebOrderHeader(mPersMgr, _entityWithError);
+                        result = HandleRowError_WebOrderHeader(mPersMgr, _entityWithError) || result;
 
                     } catch (Exception ex) {
                         TraceFns.WriteLineIf(true, "Could not fix Entity of Type: " + entityWithError.GetType().ToString() + ". Error: " + ex.Message);
