@@ -483,11 +483,15 @@ namespace WebOrderModule.Helper_Classes
             lPageInvWebMapping.PagesShouldOverlap = false;
             lInvWebMapping.ReplaceRange(mPersMgr.GetEntities<InvWebMapping>(lPageInvWebMapping, QueryStrategy.CacheOnly));
             // The first page is loaded before the loop and the next page is loaded at its end.
-            // Rows from the last page are therefore only processed if an earlier loop pass reaches
-            // them, so a single-page cache is never processed.
-            while (!lPageInvWebMapping.IsLastPage)
+            // The pass that starts on the last page processes it and then ends the loop.
+            bool bLastPageReached = false;
+            while (!bLastPageReached)
             {
-                lPageInvWebMapping.NextPage();
+                bLastPageReached = lPageInvWebMapping.IsLastPage;
+                if (!bLastPageReached)
+                {
+                    lPageInvWebMapping.NextPage();
+                }
                 if (lInvWebMapping.Count > 0)
                 {
                     while (lInvWebMapping.Count > 0)
