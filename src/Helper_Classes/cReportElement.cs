@@ -108,7 +108,7 @@ namespace WebOrderModule.Helper_Classes
             catch { }
 
             shippingcost = 0m;
-            cost = cConvert.ToDecimal(pDetail.Inventory.Cost);
+            cost = pDetail.ItemNum.HasValue ? cConvert.ToDecimal(pDetail.Inventory.Cost) : 0m;
             quantity = cConvert.ToInt64(pDetail.Quantity);
             hasshipped = cConvert.ToBool(pHeader.IsShipped);
             orderdate = pHeader.OrderDate;
@@ -158,7 +158,7 @@ namespace WebOrderModule.Helper_Classes
             tax = pHeader.Tax ?? 0m;
             shippingcost = pHeader.ShippingCost ?? 0m;
             quantity = 0;
-            hasshipped = false;
+            hasshipped = cConvert.ToBool(pHeader.IsShipped);
             orderdate = pHeader.OrderDate;
             shipdate = pHeader.ShippedOn;
             ShippedVia = pHeader.ShippedVia;
