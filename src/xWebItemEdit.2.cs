@@ -352,13 +352,23 @@ namespace WebOrderModule
                 {
                     if (ms.Length > 0)
                     {
+                        System.IO.MemoryStream designLayout = new System.IO.MemoryStream();
+                        mInventoryGV.SaveLayoutToStream(designLayout);
                         #region Set all columns to Visible=False and restore the user layout
                         foreach(DevExpress.XtraGrid.Columns.GridColumn col in mInventoryGV.Columns)
                         {
                             col.Visible = false;
                         }
                         
-                        mInventoryGV.RestoreLayoutFromStream(ms);
+                        try
+                        {
+                            mInventoryGV.RestoreLayoutFromStream(ms);
+                        }
+                        catch
+                        {
+                            designLayout.Seek(0, System.IO.SeekOrigin.Begin);
+                            mInventoryGV.RestoreLayoutFromStream(designLayout);
+                        }
                         #endregion
                     }
                 }

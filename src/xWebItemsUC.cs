@@ -199,11 +199,21 @@ namespace WebOrderModule
                 MemoryStream stream = new MemoryStream(FormLayouts.Default.WebItemList as byte[]);
                 if (stream.Length > 0)
                 {
+                    MemoryStream designLayout = new MemoryStream();
+                    gridView1.SaveLayoutToStream(designLayout);
                     foreach (GridColumn gc in gridView1.Columns)
                     {
                         gc.Visible = false;
                     }
-                    gridView1.RestoreLayoutFromStream(stream);
+                    try
+                    {
+                        gridView1.RestoreLayoutFromStream(stream);
+                    }
+                    catch
+                    {
+                        designLayout.Seek(0, SeekOrigin.Begin);
+                        gridView1.RestoreLayoutFromStream(designLayout);
+                    }
                 }
             }
             catch { }

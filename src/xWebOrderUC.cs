@@ -933,13 +933,24 @@ namespace WebOrderModule
                 MemoryStream stream = new MemoryStream(b);
                 if (stream.Length > 0)
                 {
+                    MemoryStream designLayout = new MemoryStream();
+                    gridView1.SaveLayoutToStream(designLayout);
                     // Columns are hidden first, so any column not marked visible in the saved
                     // layout stays hidden.
                     foreach (GridColumn gc in gridView1.Columns)
                     {
                         gc.Visible = false;
                     }
-                    gridView1.RestoreLayoutFromStream(stream);
+                    // A saved layout that cannot be read gives way to the designer layout.
+                    try
+                    {
+                        gridView1.RestoreLayoutFromStream(stream);
+                    }
+                    catch
+                    {
+                        designLayout.Seek(0, SeekOrigin.Begin);
+                        gridView1.RestoreLayoutFromStream(designLayout);
+                    }
                 }
             }
             catch { }

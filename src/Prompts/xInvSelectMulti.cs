@@ -282,6 +282,9 @@ namespace WebOrderModule.Prompts {
 
                 // An empty saved layout also leaves the designer column setup as it is.
                 if (ms.Length > 0) {
+                    MemoryStream designLayout = new MemoryStream();
+                    gridView1.SaveLayoutToStream(designLayout);
+
                     // Make all columns hidden
                     foreach (GridColumn col in gridView1.Columns) {
                         // Every column is hidden first, so any column that is not visible in the
@@ -289,8 +292,13 @@ namespace WebOrderModule.Prompts {
                         col.Visible = false;
                     }
 
-                    // Restore last saved layout
-                    gridView1.RestoreLayoutFromStream(ms);
+                    // Restore last saved layout, falling back to the designer layout if it cannot be read
+                    try {
+                        gridView1.RestoreLayoutFromStream(ms);
+                    } catch {
+                        designLayout.Seek(0, SeekOrigin.Begin);
+                        gridView1.RestoreLayoutFromStream(designLayout);
+                    }
                 }
             } catch {
             }
