@@ -50,10 +50,11 @@ namespace WebOrderModule
         {
             var frm = new xApi2CartMultiSiteSet(pPersMgr);
 
-            frm.ShowDialog();
+            if (frm.ShowDialog() != DialogResult.OK)
+                siteIntegration.Clear();
             frm.Dispose();
 
-            // An empty list means the user chose Close. Otherwise the list holds the rows loaded
+            // An empty list means the user did not choose Save. Otherwise the list holds the rows loaded
             // in Load with any check-box edits made in the grid.
             return siteIntegration;
         }
@@ -84,13 +85,13 @@ namespace WebOrderModule
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.OK;
             Close();
         }
 
         private void buttonClose_Click(object sender, EventArgs e)
         {
-            // Clearing the list is the cancel signal to ShowForm's caller, since no dialog result
-            // is set.
+            // Clearing the list is the cancel signal to ShowForm's caller.
             siteIntegration.Clear();
 
             Close();
