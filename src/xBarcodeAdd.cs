@@ -82,8 +82,8 @@ namespace WebOrderModule
             this.ConfigureBindingSources();
             this.LoadData();
 
-            // A checkpoint is opened only for a manual add. In auto-add mode Cancel is never
-            // reachable because the form closes from Load, so no rollback is needed.
+            // A checkpoint is opened only for a manual add, so Cancel rolls back only in that
+            // mode.
             if (!mAutoAdd)
             {
                 mPersMgr.BeginCheckpoint();
@@ -152,16 +152,9 @@ namespace WebOrderModule
             }
             else
             {
-                if (mAutoAdd)
-                {
-                    // In auto-add mode the raw SKU is stored without padding or upper-casing, even
-                    // though the duplicate check above used the padded form.
-                    this.AddNewItem(mSku);
-                }
-                else
-                {
-                    this.AddNewItem(mNewBarcode2);
-                }
+                // In both modes the barcode is stored in the same padded, upper-cased form that
+                // the duplicate check above used.
+                this.AddNewItem(mNewBarcode2);
 
                 if (mAutoAdd)
                 {
@@ -195,7 +188,10 @@ namespace WebOrderModule
         {
             // This undoes any barcode created since the checkpoint that Load opened in manual
             // mode.
-            mPersMgr.RollbackCheckpoint();
+            if (!mAutoAdd)
+            {
+                mPersMgr.RollbackCheckpoint();
+            }
 
             Close();
         }
