@@ -237,7 +237,7 @@ namespace WebOrderModule
 
                 // A quantity above the shown limit changes nothing and only resets the entry box
                 // to 0.
-                if (lQty <= lMax)
+                if (lQty >= 0 && lQty <= lMax)
                 {
                     //First, remove the components from the store
                     foreach (InvKitItems lKItem in mInvKitItem)
@@ -315,7 +315,7 @@ namespace WebOrderModule
 
                 // Breaking is limited by the kit count shown for the store, not by component
                 // stock.
-                if (lQty <= lMax)
+                if (lQty >= 0 && lQty <= lMax)
                 {
                     //First, add the items used to create the Kit back to the store
                     foreach (InvKitItems lKItem in mInvKitItem)
@@ -343,7 +343,7 @@ namespace WebOrderModule
                         }
                         else
                         {
-                            this.CreateInvStoreQuantity(lIG, lValue, cConvert.ToInt64(lKItem.ItemNum));
+                            this.CreateInvStoreQuantity(lIG, lValue, lInv.ItemNum);
                         }
                     }
                     //Next, remove the Kit from the store
