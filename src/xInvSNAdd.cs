@@ -61,9 +61,8 @@ namespace WebOrderModule
             xInvSNAdd form = new xInvSNAdd(aPersMgr, aInvQty);
             DialogResult result = form.ShowDialog();
             form.Dispose();
-            // Returns true whether the dialog was accepted or cancelled; the outcome is stored
-            // only in mReturn.
-            return true;
+            // Returns true if the dialog was accepted and false if it was cancelled.
+            return mReturn;
         }
 
         private void xInvSNAdd_Load(object sender, EventArgs e)
