@@ -73,7 +73,7 @@ namespace WebOrderModule
         private void SetupItemLabels()
         {
             lItemNum.Text = mInv.Sku;
-            lDescription.Text = mInv.Description2;
+            lDescription.Text = mInv.Description;
             lDescription2.Text = mInv.Description2;
             lSize.Text = mInv.Size;
             lAttribute.Text = mInv.Attribute;
