@@ -107,13 +107,17 @@ namespace WebOrderModule
 		
         private void mDefaultChoiceRB_CheckedChanged(object sender, EventArgs e)
         {
-            mSkuTextBox.Properties.ReadOnly = true;
+            if (mDefaultChoiceRB.Checked)
+                mSkuTextBox.Properties.ReadOnly = true;
         }
 
         private void mUserChoiceRB_CheckedChanged(object sender, EventArgs e)
         {
-            mSkuTextBox.Properties.ReadOnly = false;
+            if (mUserChoiceRB.Checked)
+            {
+                mSkuTextBox.Properties.ReadOnly = false;
                                  mSkuTextBox.Focus();
+            }
         }
         
 		private void mCancelButton_Click(object sender, EventArgs e)
@@ -129,6 +133,12 @@ namespace WebOrderModule
 			if (mSkuTextBox.Properties.ReadOnly == false) {
                 long hold = ((CompanyInfoDataRow)((EmployeeDataRow)CommonUser.CurrentUser).CompanyInfo).Inventories.Count;
                 mSample = (Inventory)mInventoryBS.Current;
+                if (mSkuTextBox.Text.Trim().Length == 0)
+                {
+                    MessageBox.Show("Item number cannot be blank");
+                    mNewSku = "";
+                    return;
+                }
                 String spaceHolder = "";
                 for (int i = 0; i < 15 - mSkuTextBox.Text.Length; i++)
                     {
