@@ -186,10 +186,10 @@ namespace WebOrderModule
             // The span brings each header's detail records along with it, which PopulateReportData
             // walks through WebOrderDetails.
             lCustomerQuery.AddSpan(EntityRelations.WebOrderHeader_WebOrderDetail);
-            // CacheOnly reads only entities already held by the persistence manager, so orders not
-            // fetched into its cache do not appear. ReplaceRange drops the previous range so a
+            // Normal queries the database as well as the persistence manager's cache, so orders not
+            // yet cached also appear. ReplaceRange drops the previous range so a
             // refresh never accumulates headers from earlier date ranges.
-            mWebOrderHeader.ReplaceRange(mPersMgr.GetEntities<WebOrderHeader>(lCustomerQuery, QueryStrategy.CacheOnly));
+            mWebOrderHeader.ReplaceRange(mPersMgr.GetEntities<WebOrderHeader>(lCustomerQuery, QueryStrategy.Normal));
         }
 
         /// <summary>
