@@ -25,6 +25,7 @@ namespace WebOrderModule
     private Boolean mAddNew = false;
     private int mPosition = -1;
     private long mCompanyCode;
+    private Boolean mCheckpointOpen = false;
 
     private DevExpress.XtraEditors.SimpleButton mCancelButton;
     private DevExpress.XtraEditors.SimpleButton mSaveButton;
@@ -57,6 +58,7 @@ namespace WebOrderModule
       // The checkpoint starts before LoadData so that, in add mode, the new SubCategory falls
       // inside it and Close can roll it back.
       mPersMgr.BeginCheckpoint();
+      mCheckpointOpen = true;
       LoadData();
       // Runs after LoadData because add mode replaces aSubcategory with the newly created entity.
       LoadUserFields();
@@ -147,6 +149,7 @@ namespace WebOrderModule
         {
           SaveDetail();
           cPersistenceHelper.SaveAllChanges_General(mPersMgr, 5);
+          mCheckpointOpen = false;
           this.Close();
         }
       }
@@ -160,7 +163,18 @@ namespace WebOrderModule
       // Undoes every change made through mPersMgr since the checkpoint, including a SubCategory
       // created in add mode.
       mPersMgr.RollbackCheckpoint();
+      mCheckpointOpen = false;
       this.Close();
+    }
+
+    protected override void OnFormClosed(FormClosedEventArgs e)
+    {
+      if (mCheckpointOpen)
+      {
+        mPersMgr.RollbackCheckpoint();
+        mCheckpointOpen = false;
+      }
+      base.OnFormClosed(e);
     }
 
     protected override void Dispose(bool disposing)
