@@ -141,7 +141,7 @@ namespace WebOrderModule
             Api2CartCred item = Api2CartCred.Create(this.mPersMgr, 0L);
             item.Name = $"New Site {num}";
             this.mApiCred.Add(item);
-            this.Api2Cart_Load();
+            this.buttonApi2CartAdd.Enabled = this.mApiCred.Count < this.Api2Cart_SiteLimit;
         }
 
         /// <summary>
@@ -156,8 +156,7 @@ namespace WebOrderModule
             decimal num2 = (decimal) (num / 10L);
             num2 /= 60M;
             this.mAsyncTimer_SE2.Text = num2.ToString();
-            // The list is rebuilt and rebound on every call, including after Add, so the grid
-            // always shows the query result.
+            // The list is rebuilt and rebound on every call, so the grid shows the query result.
             this.mApiCred = new EntityList<Api2CartCred>();
             this.mApiCredBS.DataSource = this.mApiCred;
             RdbQuery query = new RdbQuery(typeof(Api2CartCred));
@@ -182,8 +181,8 @@ namespace WebOrderModule
             }
             this.mSiteType = a2cSiteType.BuildList();
             this.mSiteTypeBS.DataSource = this.mSiteType;
-            // Add is disabled once the count reaches Api2Cart_SiteLimit (10). Reloading after each
-            // Add keeps this check current.
+            // Add is disabled once the count reaches Api2Cart_SiteLimit (10). Api2Cart_Add repeats
+            // this check after each Add.
             this.buttonApi2CartAdd.Enabled = this.mApiCred.Count < this.Api2Cart_SiteLimit;
             this.checkEnableNewOrderQuery.Checked = WsiSettings.Default.EnableNewOrderQuery;
             this.checkA2CUpdateOrder.Checked = WsiSettings.Default.a2cUpdateOrder;
