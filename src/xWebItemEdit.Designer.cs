@@ -117,8 +117,8 @@ namespace WebOrderModule
             this.colproductId = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colisConsolidated = new DevExpress.XtraGrid.Columns.GridColumn();
             this.xtraTabControl2 = new DevExpress.XtraTab.XtraTabControl();
-            this.pageWebSummary = new DevExpress.XtraTab.XtraTabPage();
             this.pageWebDescription = new DevExpress.XtraTab.XtraTabPage();
+            this.pageWebSummary = new DevExpress.XtraTab.XtraTabPage();
             this.mWebDescription_RTE = new DevExpress.XtraRichEdit.RichEditControl();
             ((System.ComponentModel.ISupportInitialize)(this.mWebID_TE.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.mWebGUID_TE.Properties)).BeginInit();
@@ -1124,21 +1124,21 @@ namespace WebOrderModule
             this.xtraTabControl2.Size = new System.Drawing.Size(888, 208);
             this.xtraTabControl2.TabIndex = 60;
             this.xtraTabControl2.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
-            this.pageWebSummary,
-            this.pageWebDescription});
-            // 
-            // pageWebSummary
-            // 
-            this.pageWebSummary.Name = "pageWebSummary";
-            this.pageWebSummary.Size = new System.Drawing.Size(888, 183);
-            this.pageWebSummary.Text = "Description";
-            this.pageWebSummary.Controls.Add(this.mWebDescription_RTE);
+            this.pageWebDescription,
+            this.pageWebSummary});
             // 
             // pageWebDescription
             // 
             this.pageWebDescription.Name = "pageWebDescription";
             this.pageWebDescription.Size = new System.Drawing.Size(888, 183);
-            this.pageWebDescription.Text = "Summary";
+            this.pageWebDescription.Text = "Description";
+            this.pageWebDescription.Controls.Add(this.mWebDescription_RTE);
+            // 
+            // pageWebSummary
+            // 
+            this.pageWebSummary.Name = "pageWebSummary";
+            this.pageWebSummary.Size = new System.Drawing.Size(888, 183);
+            this.pageWebSummary.Text = "Summary";
             // 
             // mWebDescription_RTE
             // 

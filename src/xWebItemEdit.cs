@@ -545,7 +545,7 @@ namespace WebOrderModule
             // LoadWebFields twice would add a second control to the page.
             webSummary = new WebItemForms.xWebDescripUC();
             webSummary.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pageWebDescription.Controls.Add(webSummary);
+            this.pageWebSummary.Controls.Add(webSummary);
             // The summary is loaded as HTML text through the user control, not through the
             // RichEditControl on the form.
             webSummary.LoadHtmlText(mWebItem.Summary);
