@@ -381,12 +381,12 @@ namespace WebOrderModule {
                 mInvWebPriceLevel.Add(aLevel);
                 mInvWebPriceLevelGV.RefreshData();
                 try {
-                    mCustomerLevelUnused.Remove((Helper_Classes.cWebCustomerLevel)aList[0]);
+                    mCustomerLevelUnused.Remove(mCustomerLevel.Find(delegate(Helper_Classes.cWebCustomerLevel pLevel) { return pLevel.Name == pName; }));
                 } catch {
                 }
                 // remove the customer level from avail list
                 try {
-                    custLevelAvail.Remove(((Helper_Classes.cWebCustomerLevel)aList[0]).Name);
+                    custLevelAvail.Remove(pName);
                 } catch {
                 }
             }
