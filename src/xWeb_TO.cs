@@ -342,6 +342,7 @@ namespace WebOrderModule
                     // Not all is covered. The form stays open so another source can be chosen for
                     // the rest.
                     FilterSOTransfer();
+                    aInvGroup = null;
                     mNoticeLabel.Visible = true;
                 }
             }
@@ -465,7 +466,7 @@ namespace WebOrderModule
                     // result is "121011".
                     foreach (TransferHeader ae in TheaderList)
                     {
-                        string currstr = ae.TransferNum.Replace(CompLoc[0].StoreNum.Trim(), "");
+                        string currstr = ae.TransferNum.Substring(CompLoc[0].StoreNum.Trim().Length);
                         long currnum = cConvert.ToInt64(currstr);
 
                         if (currnum >= highnum)
