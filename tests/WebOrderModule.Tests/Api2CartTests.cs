@@ -110,7 +110,7 @@ namespace WebOrderModule.Tests {
             header.Locale = "South Shop";
             header.ReadyToShip = true;
             header.IsShipped = false;
-            header.ShippedVia = "UPS";
+            header.ShippedVia = "Post & Parcel";
             header.ShippingTrackingNumber = "1Z7001";
             bool updateOrder = WsiSettings.Default.a2cUpdateOrder;
             WsiSettings.Default.a2cUpdateOrder = true;
@@ -124,6 +124,7 @@ namespace WebOrderModule.Tests {
             var site = cApi2CartCred.getList(pm).Single(c => c.Name == "South Shop");
             var order = a2cOrder.list_json(Site(TestStore.SouthKey), 100, "2000-01-01 00:00:00", site).Single(o => o.id == "7001");
             Assert.Equal("Complete", order.status);
+            Assert.Contains("Post & Parcel", Site(TestStore.SouthKey).initRequest("order.list", new Dictionary<string, string> { ["count"] = "100" }).ToString());   // the shipment's provider
         }
 
         [Fact]
@@ -241,6 +242,9 @@ namespace WebOrderModule.Tests {
             // Each North variant gets its item's stock summed over the stores.
             Assert.Equal(TestDb.Sql("select string_agg(s::text, ',') from (select sum(locationohqty) s from invstorequantity where itemnum in (1001, 1002) group by itemnum order by itemnum) q"),
                 string.Join(",", Product(TestStore.NorthKey, "101").product_variants.Select(v => v.quantity)));
+            List<a2cProductId2> closed = null;   // the dialog closed by its window, not by Save, sets nothing
+            Assert.True(TabAndDialogTests.ClosingMessageBoxes(() => closed = xApi2CartMultiSiteSet.ShowForm(pm)));
+            Assert.Empty(closed);
         }
     }
 }

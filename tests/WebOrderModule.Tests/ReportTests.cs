@@ -62,6 +62,10 @@ namespace WebOrderModule.Tests {
             var table = Export(pivot);
             var total = table.Single(r => r[0] == "Report Test Total");   // ExtPrice and Quantity are the last two columns
             Assert.Equal(new[] { "50.00", "5" }, total.Skip(total.Length - 2));
+            WebOrderTests.Order("R-4", false, false, 9101, 1);   // made after the session loaded its cache
+            Reflect.Click(report, "buttonRefreshData_Click");
+            total = Export(pivot).Single(r => r[0] == "Report Test Total");
+            Assert.Equal(new[] { "60.00", "6" }, total.Skip(total.Length - 2));
         }
 
         [Fact]

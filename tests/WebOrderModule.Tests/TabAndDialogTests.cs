@@ -21,7 +21,7 @@ namespace WebOrderModule.Tests {
         }
 
         /// <summary>Runs the action; a modal message box it opens is closed at once. Returns whether one opened.</summary>
-        static bool ClosingMessageBoxes(Action action) {
+        internal static bool ClosingMessageBoxes(Action action) {
             bool shown = false;
             using (var timer = new Timer { Interval = 50 }) {
                 timer.Tick += (s, e) => {

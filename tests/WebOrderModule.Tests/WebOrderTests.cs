@@ -267,6 +267,9 @@ namespace WebOrderModule.Tests {
             Reflect.Click(form, "mAcceptButton_Click");
             Assert.True(form.Visible);
             Assert.True(Reflect.Get<Control>(form, "mNoticeLabel").Visible);
+            // Accept again without choosing another source: a warning, and no second line for the stock already taken.
+            Assert.True(TabAndDialogTests.ClosingMessageBoxes(() => Reflect.Click(form, "mAcceptButton_Click")));
+            Assert.Single(pm.GetEntities<TransferDetail>(System.Data.DataRowState.Added));
             Reflect.Click(form, "mCancelButton_Click");
             Assert.Empty(pm.GetEntities<TransferDetail>(System.Data.DataRowState.Added));
             Assert.True(cPersistenceHelper.SaveAllChanges_General(pm, 5));
