@@ -87,9 +87,9 @@ namespace WebOrderModule
             this.mUsername_TE.Text = WsiSettings.Default.Username;
             this.mHashedPassword_TE.Text = WsiSettings.Default.HashedPassword;
             long asyncTimer = WsiSettings.Default.AsyncTimer;
-            decimal num = (decimal) (asyncTimer / 10L);
-            num /= (decimal) 60;
-            this.mAsyncTimer_SE.Text = num.ToString();
+            decimal minutes = asyncTimer / 10L;
+            minutes /= 60;
+            this.mAsyncTimer_SE.Text = minutes.ToString();
             this.checkEnableNewOrderQuery.Checked = WsiSettings.Default.EnableNewOrderQuery;
             this.checkEnableOrderUpdateQuery.Checked = WsiSettings.Default.EnableOrderUpdateQuery;
             this.checkProductUpdate.Checked = WsiSettings.Default.EnableProductUpdateQuery;
@@ -113,12 +113,12 @@ namespace WebOrderModule
             WsiSettings.Default.Username = this.mUsername_TE.Text;
             // The text is stored exactly as typed, with no hashing done here.
             WsiSettings.Default.HashedPassword = this.StorePassword();
-            decimal d = cConvert.ToDecimal(this.mAsyncTimer_SE.Text) * 60M;
-            d *= 10M;
-            long num2 = Convert.ToInt64(d);
-            if (num2 > WsiSettings.Default.AsyncTimerMin)
+            decimal tenths = cConvert.ToDecimal(this.mAsyncTimer_SE.Text) * 60M;
+            tenths *= 10M;
+            long asyncTimer = Convert.ToInt64(tenths);
+            if (asyncTimer > WsiSettings.Default.AsyncTimerMin)
             {
-                WsiSettings.Default.AsyncTimer = num2;
+                WsiSettings.Default.AsyncTimer = asyncTimer;
             }
             else
             {
@@ -137,9 +137,9 @@ namespace WebOrderModule
         /// </summary>
         private void Api2Cart_Add()
         {
-            int num = this.mApiCred.Count + 1;
+            int siteNumber = this.mApiCred.Count + 1;
             Api2CartCred item = Api2CartCred.Create(this.mPersMgr, 0L);
-            item.Name = $"New Site {num}";
+            item.Name = $"New Site {siteNumber}";
             this.mApiCred.Add(item);
             this.buttonApi2CartAdd.Enabled = this.mApiCred.Count < this.Api2Cart_SiteLimit;
         }
@@ -152,10 +152,10 @@ namespace WebOrderModule
         /// </summary>
         private void Api2Cart_Load()
         {
-            long num = WsiSettings.Default.AsyncTimer;
-            decimal num2 = (decimal) (num / 10L);
-            num2 /= 60M;
-            this.mAsyncTimer_SE2.Text = num2.ToString();
+            long asyncTimer = WsiSettings.Default.AsyncTimer;
+            decimal minutes = asyncTimer / 10L;
+            minutes /= 60M;
+            this.mAsyncTimer_SE2.Text = minutes.ToString();
             // The list is rebuilt and rebound on every call, so the grid shows the query result.
             this.mApiCred = new EntityList<Api2CartCred>();
             this.mApiCredBS.DataSource = this.mApiCred;
@@ -169,10 +169,10 @@ namespace WebOrderModule
                 try
                 {
                     string apiKey = cred.ApiKey;
-                    string str2 = apiKey.Trim();
-                    if (apiKey != str2)
+                    string trimmedKey = apiKey.Trim();
+                    if (apiKey != trimmedKey)
                     {
-                        cred.ApiKey = str2;
+                        cred.ApiKey = trimmedKey;
                     }
                 }
                 catch
@@ -199,12 +199,12 @@ namespace WebOrderModule
         /// </summary>
         private void Api2Cart_Save()
         {
-            decimal d = cConvert.ToDecimal(this.mAsyncTimer_SE2.Text) * 60M;
-            d *= 10M;
-            long num2 = Convert.ToInt64(d);
-            if (num2 > WsiSettings.Default.AsyncTimerMin)
+            decimal tenths = cConvert.ToDecimal(this.mAsyncTimer_SE2.Text) * 60M;
+            tenths *= 10M;
+            long asyncTimer = Convert.ToInt64(tenths);
+            if (asyncTimer > WsiSettings.Default.AsyncTimerMin)
             {
-                WsiSettings.Default.AsyncTimer = num2;
+                WsiSettings.Default.AsyncTimer = asyncTimer;
             }
             else
             {
@@ -222,8 +222,8 @@ namespace WebOrderModule
 
         private void buttonA2cGetShippingMethods_Click(object sender, EventArgs e)
         {
-            int num = a2cInterface.getShippingMethods(this.mPersMgr);
-            XtraMessageBox.Show($"Shipping Methods Retrieved: {num}");
+            int count = a2cInterface.getShippingMethods(this.mPersMgr);
+            XtraMessageBox.Show($"Shipping Methods Retrieved: {count}");
         }
 
         private void buttonApi2CartAdd_Click(object sender, EventArgs e)
@@ -243,11 +243,11 @@ namespace WebOrderModule
         private void buttonApi2CartTest_Click(object sender, EventArgs e)
         {
             List<Api2Cart.Json.Carrier_Info> source = a2cInterface.cart_info(this.mPersMgr);
-            List<string> list2 = (from s in source select s.name).ToList<string>();
-            string str = "Supported Web Site Carriers:";
-            foreach (string str2 in list2)
+            List<string> carrierNames = (from s in source select s.name).ToList<string>();
+            string carrierText = "Supported Web Site Carriers:";
+            foreach (string carrier in carrierNames)
             {
-                str = str + Environment.NewLine + str2;
+                carrierText = carrierText + Environment.NewLine + carrier;
             }
             if (source.Count > 0)
             {
