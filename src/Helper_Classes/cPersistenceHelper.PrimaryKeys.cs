@@ -475,9 +475,9 @@ namespace WebOrderModule.Helper_Classes
             int c_TempCount = 0;
             EntityList<InvWebMapping> LtrCleanupQueue = new EntityList<InvWebMapping>();
             EntityList<InvWebMapping> lInvWebMapping = new EntityList<InvWebMapping>();
-            RdbQuery _mse_tmp_query = new RdbQuery(typeof(InvWebMapping));
-            _mse_tmp_query.AddClause(CompanyCodeClause);
-            PagedRdbQuery lPageInvWebMapping = new PagedRdbQuery(_mse_tmp_query);
+            RdbQuery lMappingQuery = new RdbQuery(typeof(InvWebMapping));
+            lMappingQuery.AddClause(CompanyCodeClause);
+            PagedRdbQuery lPageInvWebMapping = new PagedRdbQuery(lMappingQuery);
             // Each page holds 10000 rows, and the temp Id flush below runs every 9900 new keys.
             lPageInvWebMapping.PageSize = 10000;
             lPageInvWebMapping.PagesShouldOverlap = false;
@@ -502,12 +502,12 @@ namespace WebOrderModule.Helper_Classes
                         lInvWebMapping.Remove(looping_InvWebMapping);
                         bool bIsDirty = false;
                         EntityList<InvWebMapping> lValidateList = new EntityList<InvWebMapping>();
-                        RdbQuery _mse_tmp_query_a = new RdbQuery(typeof(InvWebMapping));
-                        _mse_tmp_query_a.AddClause(CompanyCodeClause);
-                        _mse_tmp_query_a.AddClause(InvWebMappingDataRow.IdEntityColumn, EntityQueryOp.EQ, looping_InvWebMapping.Id);
+                        RdbQuery lSameIdQuery = new RdbQuery(typeof(InvWebMapping));
+                        lSameIdQuery.AddClause(CompanyCodeClause);
+                        lSameIdQuery.AddClause(InvWebMappingDataRow.IdEntityColumn, EntityQueryOp.EQ, looping_InvWebMapping.Id);
                         // Normal strategy lets the lookup reach the data source, so it also finds
                         // rows sharing the Id that are not in the cache.
-                        lValidateList.ReplaceRange(mPersMgr.GetEntities<InvWebMapping>(_mse_tmp_query_a, QueryStrategy.Normal));
+                        lValidateList.ReplaceRange(mPersMgr.GetEntities<InvWebMapping>(lSameIdQuery, QueryStrategy.Normal));
                         if (lValidateList.Count > 1)
                         {
                             // Only rows not yet saved can safely take a new key; existing rows
@@ -557,9 +557,9 @@ namespace WebOrderModule.Helper_Classes
             int c_TempCount = 0;
             EntityList<InvWebMapping> LtrCleanupQueue = new EntityList<InvWebMapping>();
             EntityList<InvWebMapping> lInvWebMapping = new EntityList<InvWebMapping>();
-            RdbQuery _mse_tmp_query = new RdbQuery(typeof(InvWebMapping));
-            _mse_tmp_query.AddClause(CompanyCodeClause);
-            lInvWebMapping.ReplaceRange(mPersMgr.GetEntities<InvWebMapping>(_mse_tmp_query, QueryStrategy.CacheOnly));
+            RdbQuery lMappingQuery = new RdbQuery(typeof(InvWebMapping));
+            lMappingQuery.AddClause(CompanyCodeClause);
+            lInvWebMapping.ReplaceRange(mPersMgr.GetEntities<InvWebMapping>(lMappingQuery, QueryStrategy.CacheOnly));
             if (lInvWebMapping.Count > 0)
             {
                 int tmpTotal = lInvWebMapping.Count;
@@ -574,10 +574,10 @@ namespace WebOrderModule.Helper_Classes
                     lxInfomation.SetPosition(currPosition);
                     bool bIsDirty = false;
                     EntityList<InvWebMapping> lValidateList = new EntityList<InvWebMapping>();
-                    RdbQuery _mse_tmp_query_a = new RdbQuery(typeof(InvWebMapping));
-                    _mse_tmp_query_a.AddClause(CompanyCodeClause);
-                    _mse_tmp_query_a.AddClause(InvWebMappingDataRow.IdEntityColumn, EntityQueryOp.EQ, looping_InvWebMapping.Id);
-                    lValidateList.ReplaceRange(mPersMgr.GetEntities<InvWebMapping>(_mse_tmp_query_a, QueryStrategy.Normal));
+                    RdbQuery lSameIdQuery = new RdbQuery(typeof(InvWebMapping));
+                    lSameIdQuery.AddClause(CompanyCodeClause);
+                    lSameIdQuery.AddClause(InvWebMappingDataRow.IdEntityColumn, EntityQueryOp.EQ, looping_InvWebMapping.Id);
+                    lValidateList.ReplaceRange(mPersMgr.GetEntities<InvWebMapping>(lSameIdQuery, QueryStrategy.Normal));
                     if (lValidateList.Count > 1)
                     {
                         switch (looping_InvWebMapping.RowState)

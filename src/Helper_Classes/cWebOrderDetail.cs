@@ -12,24 +12,24 @@ namespace WebOrderModule.Helper_Classes
         /// </summary>
         public static bool isNullEntity(WebOrderDetail pItem)
         {
-            bool _mse_tmp_bool_137;
+            bool isNull;
             try
             {
                 if (pItem == null)
                 {
-                    _mse_tmp_bool_137 = true;
+                    isNull = true;
                 }
                 else if (pItem.IsNullEntity)
                 {
-                    _mse_tmp_bool_137 = true;
+                    isNull = true;
                 }
                 else if (!((WebOrderDetailDataRow)pItem).CompanyCode.HasValue)
                 {
-                    _mse_tmp_bool_137 = true;
+                    isNull = true;
                 }
                 else
                 {
-                    _mse_tmp_bool_137 = false;
+                    isNull = false;
                 }
             }
             catch
@@ -42,7 +42,7 @@ namespace WebOrderModule.Helper_Classes
             {
             }
 
-            return _mse_tmp_bool_137;
+            return isNull;
         }
     }
 }

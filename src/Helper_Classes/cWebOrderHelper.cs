@@ -12,13 +12,13 @@ namespace WebOrderModule.Helper_Classes
         {
             get
             {
-                string _mse_tmp_string;
+                string result;
                 try
                 {
                     string lPromptString = "All refunds/voids need to be done through the webstore.";
                     lPromptString += Environment.NewLine + "This action does not effect payments/website.";
                     lPromptString += Environment.NewLine + "Are you sure you want to cancel this order?";
-                    _mse_tmp_string = lPromptString;
+                    result = lPromptString;
                 }
                 catch
                 {
@@ -28,7 +28,7 @@ namespace WebOrderModule.Helper_Classes
                 {
                 }
 
-                return _mse_tmp_string;
+                return result;
             }
         }
 
@@ -36,12 +36,12 @@ namespace WebOrderModule.Helper_Classes
         {
             get
             {
-                string _mse_tmp_string;
+                string result;
                 try
                 {
                     // Fixed marker text for a cancelled order. Anything that searches for it must
                     // match this exact string.
-                    _mse_tmp_string = "******CANCELLED***ORDER******";
+                    result = "******CANCELLED***ORDER******";
                 }
                 catch
                 {
@@ -51,7 +51,7 @@ namespace WebOrderModule.Helper_Classes
                 {
                 }
 
-                return _mse_tmp_string;
+                return result;
             }
         }
     }
