@@ -162,42 +162,5 @@ namespace WebOrderModule.Api2Cart
         {
             get { return this.DataFormat; }
         }
-
-        /// <summary>
-        /// Turns percent-escapes back into literal characters. It matches lowercase hex, as
-        /// produced by the encoding in BuildQueryString.
-        /// </summary>
-        public String fixHtmlEncoding(string query) {
-	        query = query.Replace("%20", " ");
-	        query = query.Replace("%21", "!");
-	        query = query.Replace("%22", "\"");
-		query = query.Replace("%23", "#");
-		query = query.Replace("%24", "$");
-		query = query.Replace("%25", "%");
-		query = query.Replace("%26", "&");
-	        query = query.Replace("%27", "'");
-	        query = query.Replace("%28", "(");
- 	        query = query.Replace("%29", ")");
-		query = query.Replace("%2a", "*");
-		query = query.Replace("%2b", "+");
-	        query = query.Replace("%2c", ",");
-		query = query.Replace("%2d", "-");
-	        query = query.Replace("%2e", ".");
-           	query = query.Replace("%2f", "/");
-                query = query.Replace("%3a", ":");
-                query = query.Replace("%3b", ";");
-		query = query.Replace("%3c", "<");
-                query = query.Replace("%3d", "=");
-		query = query.Replace("%3e", ">");
-		query = query.Replace("%3f", "?");
-	        query = query.Replace("%40", "@");
-		query = query.Replace("%5b", "[");
-		    query = query.Replace("%5c", "\\");
-		query = query.Replace("%5d", "]");
-		query = query.Replace("%5e", "^");
-		query = query.Replace("%5f", "_");
-		query = query.Replace("%60", "`");
-	        return query;
-        }
     }
 }
