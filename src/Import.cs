@@ -77,7 +77,7 @@ public class AspDotNetStorefrontImportGetCriteria {
     
     private bool isNewFieldSpecified;
     
-    private byte productIDField;
+    private int productIDField;
     
     private bool productIDFieldSpecified;
     
@@ -85,7 +85,7 @@ public class AspDotNetStorefrontImportGetCriteria {
     
     private bool orderNumberFieldSpecified;
     
-    private ushort customerIDField;
+    private int customerIDField;
     
     private bool customerIDFieldSpecified;
 
@@ -110,7 +110,7 @@ public class AspDotNetStorefrontImportGetCriteria {
     }
 
     [System.Xml.Serialization.XmlAttributeAttribute()]
-    public byte ProductID {
+    public int ProductID {
         get {
             return this.productIDField;
         }
@@ -150,7 +150,7 @@ public class AspDotNetStorefrontImportGetCriteria {
     }
 
     [System.Xml.Serialization.XmlAttributeAttribute()]
-    public ushort CustomerID {
+    public int CustomerID {
         get {
             return this.customerIDField;
         }

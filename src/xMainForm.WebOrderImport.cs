@@ -136,8 +136,7 @@ namespace WebOrderModule
 
     /// <summary>
     /// Any exception is logged and swallowed, and the method still returns true. When the kit item
-    /// has no match, wField is null, so the dereference throws and no detail line is added for that
-    /// kit item.
+    /// has no match, wField is null and the detail line is created without an ItemNum or SKU.
     /// </summary>
     private bool CreateNewWebOrderDetail(AspDotNetStorefrontImportResultGetOrderKitItem vItem, WebOrderHeader aHeader) {
       try {
@@ -146,13 +145,13 @@ namespace WebOrderModule
 
         var wField = WsiFindMatchingInvItemAlt(vItem);
 
-        // wField is null when nothing matched, so this line throws and the catch block handles it.
-        WebOrderDetail wWebOrderDetail = WebOrderDetail.Create(mPersMgr, aHeader.Id, wField.ItemNum);
+        // wField is null when nothing matched, so the line has no ItemNum.
+        WebOrderDetail wWebOrderDetail = WebOrderDetail.Create(mPersMgr, aHeader.Id, wField?.ItemNum);
 
         wWebOrderDetail.ProductId         = Convert.ToString(vItem.ProductID);
         wWebOrderDetail.Description       = vItem.KitItemName;
         // The SKU comes from the matched web field, not from the kit item itself.
-        wWebOrderDetail.ProductSku        = wField.InvWebField.WebSku;
+        wWebOrderDetail.ProductSku        = wField?.InvWebField.WebSku;
         wWebOrderDetail.Price             = WebOrderModule.Helper_Classes.cConvert.ToDecimal(vItem.KitItemPriceDelta);
         wWebOrderDetail.Quantity          = WebOrderModule.Helper_Classes.cConvert.ToDecimal(vItem.Quantity);
         wWebOrderDetail.ShippedQty        = Convert.ToDecimal(0);
@@ -165,7 +164,7 @@ namespace WebOrderModule
         // tied back to the kit product.
         wWebOrderDetail.ShoppingCartRecId = vItem.ShoppingCartRecID;    // used to match with original product
         wWebOrderDetail.KitGroupName      = vItem.KitGroupName;
-        wWebOrderDetail.ItemNum           = wField.ItemNum;
+        wWebOrderDetail.ItemNum           = wField?.ItemNum;
 
 
         mWebOrderDetail.Add(wWebOrderDetail);
@@ -212,10 +211,10 @@ namespace WebOrderModule
         ConfigureBindingSources();
       }
 
-      InvWebField wInvWebField = InvWebField.Create(mPersMgr, null);
-      wInvWebField.WebId = getProduct.ID.ToString();
-      wInvWebField.WebGUID = getProduct.GUID;
       foreach (AspDotNetStorefrontImportResultGetProductProduct wProd in getProduct.Product) {
+        InvWebField wInvWebField = InvWebField.Create(mPersMgr, null);
+        wInvWebField.WebId = getProduct.ID.ToString();
+        wInvWebField.WebGUID = getProduct.GUID;
         wInvWebField.WebName = wProd.Name;
         wInvWebField.WebDescription = wProd.Description;
         wInvWebField.Summary = wProd.Summary;

@@ -587,14 +587,14 @@ namespace WebOrderModule
         /// Returns false if any detail lacks stock in the store. Every detail is still checked, so
         /// all shortages are collected.
         /// </summary>
-        private bool CheckStockLevels(WebOrderHeader vHeader, InvGroup aInvGroup)
+        private bool CheckStockLevels(WebOrderHeader vHeader, InvGroup aInvGroup, bool deductShipped = true)
         {
             bool mResult = true;
             foreach (WebOrderDetail mDetail in vHeader.WebOrderDetails)
             {
-                // Stock is decremented only for orders already flagged shipped. Unshipped orders
-                // are only checked.
-                if (vHeader.IsShipped == true)
+                // Stock is decremented only for orders already flagged shipped, and not when the
+                // store picker only rechecks the listed orders. Unshipped orders are only checked.
+                if (deductShipped && vHeader.IsShipped == true)
                 {
                     UpdateQty(mDetail, aInvGroup, vHeader.OrderNumber);
                 }
@@ -774,7 +774,7 @@ namespace WebOrderModule
                 // Reuses storeChange as a temporary. After the loop it holds the last order's
                 // result, which decides whether the next EditValueChanged runs without a preceding
                 // change.
-                storeChange = CheckStockLevels(mWebOrder, mInvGroup);
+                storeChange = CheckStockLevels(mWebOrder, mInvGroup, false);
                 mWebOrder.EnoughStock = storeChange;
             }
 

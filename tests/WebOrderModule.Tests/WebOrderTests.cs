@@ -127,10 +127,18 @@ namespace WebOrderModule.Tests {
         public void ChoosingAStoreMarksTheOrdersItLacksStockFor() {
             long stocked = Order("S-STOCKED", false, false, 1007, 1);
             long lacking = Order("S-LACKING", false, false, 1005, TestDb.OnHand(1005, 2) + 1);
+            Order("S-SHIPPED", true, true, 1007, 1);
+            long onHand = TestDb.OnHand(1007, 2);
             var tab = Tab(Session());
             Reflect.Get<LookUpEdit>(tab, "mInvGroup_LE").EditValue = 2L;
             Assert.True(Listed(tab).Single(h => h.Id == stocked).EnoughStock);
             Assert.False(Listed(tab).Single(h => h.Id == lacking).EnoughStock);
+            // With shipped orders shown, choosing a store only checks them: their stock is not taken again.
+            Reflect.Get<CheckEdit>(tab, "mShowAssigned_CE").Checked = true;
+            Reflect.Get<CheckEdit>(tab, "mShowShipped_CE").Checked = true;
+            Reflect.Get<LookUpEdit>(tab, "mInvGroup_LE").EditValue = 1L;
+            Reflect.Get<LookUpEdit>(tab, "mInvGroup_LE").EditValue = 2L;
+            Assert.Equal(onHand, TestDb.OnHand(1007, 2));
         }
 
         [Fact]

@@ -67,9 +67,13 @@ namespace WebOrderModule.Tests {
             Assert.Equal("101|M|Navy|1001\n108||Natural|1008", TestDb.Sql(lines + "'" + guid + "' order by d.productid"));
             // The cap of order 1004 is not a web item yet: its line has no item, and it waits under New Items!!.
             Assert.Equal("101|L|Navy|1002\n111||Navy|", TestDb.Sql(lines + "'74A32D7C-2DAD-4A25-AAAB-891C03C95AB1' order by d.productid"));
-            // A kit line becomes its matched components (order 1002's gift kit holds a tee and a beanie).
-            Assert.Equal("Beanie|1006,Tee|1002", TestDb.Sql("select string_agg(d.kitgroupname || '|' || d.itemnum, ',' order by d.kitgroupname) from weborderdetail d join weborderheader h " +
-                "on h.id = d.weborderheaderid where h.orderguid = '2E4077A0-192A-475B-B872-A37A454202A3' and d.kitproductname = 'Gift Kit'"));
+            // A kit line becomes its components (order 1002's gift kit holds a tee, a beanie and an opener that is no web item).
+            Assert.Equal("Beanie|1006,Opener|,Tee|1002", TestDb.Sql("select string_agg(d.kitgroupname || '|' || coalesce(d.itemnum::text, ''), ',' order by d.kitgroupname) from weborderdetail d " +
+                "join weborderheader h on h.id = d.weborderheaderid where h.orderguid = '2E4077A0-192A-475B-B872-A37A454202A3' and d.kitproductname = 'Gift Kit'"));
+            // A product reply of two entries gives a web field for each.
+            Reflect.Call(form, "WsiProcessNewItems", cConvert.XmlToWsiReply("<AspDotNetStorefrontImportResult><GetProduct ID=\"120\">" +
+                "<Product><Name>Dock Mug</Name></Product><Product><Name>Dock Cup</Name></Product></GetProduct></AspDotNetStorefrontImportResult>"));
+            Assert.Equal(new[] { "Dock Cup", "Dock Mug" }, Reflect.Get<EntityList<InvWebField>>(form, "mInvWebFields").Where(f => f.WebId == "120").Select(f => f.WebName).OrderBy(n => n));
 
             // Orders taken in are no longer new in the store.
             Assert.DoesNotContain(guid, TestStore.WsiReply(cWsiRequest.NewOrdersXmlString()));
